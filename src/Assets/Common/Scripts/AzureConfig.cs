@@ -1,0 +1,4 @@
+public class AzureConfig
+{
+    public const string DLL = "AzureMobile";
+}

@@ -1,0 +1,88 @@
+using LuaInterface;
+using System;
+using UnityEngine;
+
+namespace LuaInterface
+{
+    public class LuaRegistryRef
+    {
+        IntPtr m_L;
+
+        int m_refValue = -2;
+
+        private LuaRegistryRef(IntPtr L, int funcRef)
+		{
+            m_L = L;
+            m_refValue = funcRef;
+		}
+		
+        public bool hasRef
+        {
+            get
+            {
+                return m_refValue != -2;
+            }
+        }
+
+        public bool hasNonNilRef
+        {
+            get
+            {
+                return m_refValue != -2 && m_refValue != -1;
+            }
+        }
+
+        public static LuaRegistryRef CreateRef(IntPtr L)
+        {
+            int funRef = LuaDLL.luaL_ref(L, -10000);
+            return new LuaRegistryRef(L, funRef);
+        }
+
+        public void PushValue(IntPtr L)
+        {
+            if (L != m_L)
+            {
+                throw new Exception("try to pushValue after LuaState changed");
+            }
+            if (!hasRef)
+            {
+                Debug.LogError("try to pushValue when refValue is invalid");
+                LuaDLL.lua_pushnil(L);
+            }
+            else
+            {
+                LuaDLL.lua_rawgeti(L, -10000, m_refValue);
+            }
+        }
+
+        public void Unref(IntPtr L)
+        {
+            GC.SuppressFinalize(this);
+            if (hasNonNilRef)
+            {
+                if (L == m_L)
+                {
+                    LuaDLL.luaL_unref(wLua.L.L, -10000, m_refValue);
+                }
+                else
+                {
+                    Debug.LogError("try to dispose after LuaState changed");
+                }
+            }
+            m_L = IntPtr.Zero;
+            m_refValue = -2;
+        }
+
+        ~LuaRegistryRef()
+        {
+            if (hasNonNilRef)
+            {
+                if (wLua.L != null)
+                {
+                    Debug.LogError("lua registry ref not disposed properly");
+                }
+            }
+        }
+        
+    }
+}

@@ -1,0 +1,140 @@
+using System;
+using System.Collections.Generic;
+
+namespace LuaGenerated
+{
+    public class LuaUIDragCamera
+    {
+        [LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.lua_CFunction))]
+        public static int get_draggableCamera(IntPtr L)
+        {
+            UIDragCamera objOnLua = LuaInterface.Funcs.GetObj(L, 1) as UIDragCamera;
+            if ((UnityEngine.Object)objOnLua == (UnityEngine.Object)null)
+            {
+                LuaInterface.LuaStatic.traceback(L, "nullobj call");
+                LuaInterface.LuaDLL.lua_error(L);
+                return 1;
+            }
+            if ((UnityEngine.Object)objOnLua.draggableCamera == (UnityEngine.Object)null)
+            {
+                LuaInterface.LuaStatic.AddGameObject2Lua(L, null);
+            }
+            else
+            {
+                LuaInterface.LuaStatic.AddGameObject2Lua(L, objOnLua.draggableCamera);
+            }
+            return 1;
+        }
+
+        [LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.lua_CFunction))]
+        public static int set_draggableCamera(IntPtr L)
+        {
+            UIDragCamera objOnLua = LuaInterface.Funcs.GetObj(L, 1) as UIDragCamera;
+            if ((UnityEngine.Object)objOnLua == (UnityEngine.Object)null)
+            {
+                LuaInterface.LuaStatic.traceback(L, "nullobj call");
+                LuaInterface.LuaDLL.lua_error(L);
+                return 1;
+            }
+            if (!LuaInterface.LuaDLL.lua_isnil(L, 2))
+            {
+                objOnLua.draggableCamera = (UIDraggableCamera)LuaInterface.Funcs.GetObj(L, 2);
+            }
+            else
+            {
+                objOnLua.draggableCamera = null;
+            }
+            return 0;
+        }
+
+        public static readonly Dictionary<long, object> objs = LuaInterface.LuaStatic.objs;
+
+        [LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.lua_CFunction))]
+        public static int get_isnil(IntPtr L)
+        {
+            IntPtr ud = LuaInterface.LuaDLL.lua_touserdata(L, 1);
+            UIDragCamera objOnLua = null;
+            object o = null;
+            if (objs.TryGetValue(ud.ToInt64(), out o))
+            {
+                objOnLua = (UIDragCamera)o;
+                LuaInterface.LuaDLL.lua_pushboolean(L, (UnityEngine.Object)objOnLua == (UnityEngine.Object)null);
+            }
+            else
+            {
+                LuaInterface.LuaDLL.lua_pushboolean(L, true);
+            }
+            return 1;
+        }
+
+        public static void Initialize(System.IntPtr L, LuaInitializeType initializeType)
+        {
+            switch (initializeType)
+            {
+                case LuaInitializeType.LUA_REGISTER:
+                    {
+                        LuaUIDragCamera.Register(L);
+                        break;
+                    }
+                case LuaInitializeType.LUA_SET_MTLINK:
+                    {
+                        LuaUIDragCamera.SetMtLink(L);
+                        break;
+                    }
+                case LuaInitializeType.LUA_ADD_TYPE_NAME:
+                    {
+                        LuaStringToTypeMapper.Instance.AddClassType(typeof(UIDragCamera));
+                        break;
+                    }
+            }
+        }
+
+        public static void Register(System.IntPtr L)
+        {
+            LuaInterface.LuaDLL.lua_newtable(L);
+            LuaInterface.LuaDLL.lua_pushcfunction(L, new LuaInterface.lua_CFunction(get_draggableCamera));
+            LuaInterface.LuaDLL.lua_setfield(L, -2, "get_draggableCamera");
+            LuaInterface.LuaDLL.lua_pushcfunction(L, new LuaInterface.lua_CFunction(set_draggableCamera));
+            LuaInterface.LuaDLL.lua_setfield(L, -2, "set_draggableCamera");
+            LuaInterface.LuaDLL.lua_pushcfunction(L, new LuaInterface.lua_CFunction(get_isnil));
+            LuaInterface.LuaDLL.lua_setfield(L, -2, "get_isnil");
+            LuaInterface.LuaDLL.lua_pushcfunction(L, new LuaInterface.lua_CFunction(LuaInterface.LuaStatic.dummyFunction));
+            LuaInterface.LuaDLL.lua_setfield(L, -2, "unbind");
+            LuaInterface.LuaStatic.RegisterClassTable(L, typeof(UIDragCamera));
+            LuaInterface.LuaDLL.lua_pop(L, 1);
+        }
+
+        public static void SetMtLink(System.IntPtr L)
+        {
+            LuaInterface.LuaStatic.GetClassTable(L, typeof(UIDragCamera));
+            if (LuaInterface.LuaStatic.GetClassMetatable(L, typeof(UIDragCamera)))
+            {
+                LuaInterface.LuaDLL.lua_setmetatable(L, -2);
+            }
+            LuaInterface.LuaDLL.lua_newtable(L);
+            LuaInterface.LuaDLL.lua_pushstring(L, "UIDragCamera");
+            LuaInterface.LuaDLL.lua_setfield(L, -2, "name");
+            LuaInterface.LuaDLL.lua_pushcfunction(L, new LuaInterface.lua_CFunction(LuaInterface.LuaStatic.GameObjectGC));
+            LuaInterface.LuaDLL.lua_setfield(L, -2, "__gc");
+            LuaInterface.LuaDLL.lua_newtable(L);
+            LuaInterface.LuaDLL.lua_getglobal(L, "createcstable");
+            LuaInterface.LuaDLL.lua_pushvalue(L, -4);
+            LuaInterface.LuaDLL.lua_pushvalue(L, -4);
+            LuaInterface.LuaDLL.lua_pushvalue(L, -4);
+            LuaInterface.LuaDLL.lua_pcall(L, 3, 0, 0);
+            LuaInterface.LuaDLL.lua_setmetatable(L, -2);
+            LuaInterface.LuaDLL.lua_getglobal(L, "package");
+            LuaInterface.LuaDLL.lua_getfield(L, -1, "loaded");
+            LuaInterface.LuaDLL.lua_pushvalue(L, -3);
+            LuaInterface.LuaDLL.lua_setfield(L, -2, "UIDragCamera");
+            if (LuaStringToTypeMapper.Instance.IsValidTypeShortName("UIDragCamera"))
+            {
+                LuaInterface.LuaDLL.lua_pushvalue(L, -3);
+                LuaInterface.LuaDLL.lua_setglobal(L, "UIDragCamera");
+            }
+            LuaInterface.LuaDLL.lua_pushvalue(L, -3);
+            LuaInterface.LuaStatic.RegisterUserdataMetatable(L, typeof(UIDragCamera));
+            LuaInterface.LuaDLL.lua_pop(L, 5);
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public enum ECLogLevel
+{
+	None,
+	Exception,
+	Error,
+	Warning,
+	Log,	
+	All,
+}

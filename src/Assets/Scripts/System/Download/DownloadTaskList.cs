@@ -1,0 +1,6 @@
+using UnityEngine;
+
+namespace Downloader
+{
+    public delegate void DownloadProgressHandler(object sender, DownloadEventArgs e);
+}

@@ -1,0 +1,7 @@
+public enum ExpansionPackStateType
+{
+	Missing = -1,
+	None,
+	Downloaded,
+	Installed
+}

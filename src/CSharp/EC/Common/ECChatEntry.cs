@@ -1,0 +1,7 @@
+public static class ECChatEntry
+{
+    public static void Init()
+    {
+        NGUIHTMLEntry.Init();
+    }
+}

@@ -1,0 +1,3 @@
+using GNET.Common;
+
+public delegate string PONRECEIVEHELPSTATES(Octets data, int myInt);

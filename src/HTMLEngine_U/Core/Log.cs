@@ -1,0 +1,9 @@
+namespace HTMLEngine {
+    public enum HtLogLevel {
+        Debug = 0,
+        Info,
+        Warning,
+        Error,
+    }
+
+}

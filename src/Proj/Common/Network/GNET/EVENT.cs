@@ -1,0 +1,13 @@
+namespace GNET
+{
+    public enum EVENT
+    {
+        EVENT_ADDSESSION = 0x0001,
+        EVENT_DELSESSION = 0x0002,
+        EVENT_ABORTSESSION = 0x0003,
+        EVENT_PINGRETURN = 0x0004,
+        EVENT_DISCONNECT = 0x0005,
+        EVENT_DECODEERR = 0x0006,
+        EVENT_DISCONNECT_ACTIVE = 0x0064
+    }
+}

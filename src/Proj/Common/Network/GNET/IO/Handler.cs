@@ -1,0 +1,11 @@
+using GNET.Common;
+
+namespace GNET.IO
+{
+    public struct SyncInfo
+    {
+        public double RecvTime;
+        public ushort Times;
+        public ushort UserData;
+    };
+}

@@ -1,0 +1,7 @@
+namespace S2C
+{
+    public enum S2C_COMMAND
+    {
+        PROTOCOL_COMMAND = -1
+    }
+}
