@@ -129,7 +129,7 @@ namespace LuaInterface
                 { typeof(IntPtr), (L, obj) => LuaDLL.lua_pushlightuserdata(L, (IntPtr)obj) },
                 { typeof(Vector2), (L, obj) => LuaStatic.WriteVector2ToLua(L, (Vector2)obj) },
                 { typeof(Vector3), (L, obj) => LuaStatic.WriteVector3ToLua(L, (Vector3)obj) },
-                { typeof(Vector4), (L, obj) => LuaStatic.WriteVector3ToLua(L, (Vector4)obj) },
+                { typeof(Vector4), (L, obj) => LuaStatic.WriteVector4ToLua(L, (Vector4)obj) },
                 { typeof(Rect), (L, obj) => LuaStatic.WriteRectToLua(L, (Rect)obj) },
             };
         }

@@ -9,6 +9,7 @@ namespace LuaInterface
         public const int LUA_REGISTRYINDEX = -10000;
         public const int LUA_ENVIRONINDEX = -10001;
         public const int LUA_GLOBALSINDEX = -10002;
+        public const int LUA_MULTRET = -1;
     }
 
     public sealed class LUAREF

@@ -1,0 +1,31 @@
+using System;
+using System.IO;
+using System.Runtime.InteropServices;
+
+// File access for the Lua loaders, over plain files: a file's bytes in a native buffer
+public static class AFileWrapper
+{
+    public static bool af_ReadFileAllBytes(string path, out IntPtr buffer, out int length)
+    {
+        buffer = IntPtr.Zero;
+        length = 0;
+        if (!File.Exists(path))
+        {
+            return false;
+        }
+
+        byte[] bytes = File.ReadAllBytes(path);
+        buffer = Marshal.AllocHGlobal(Math.Max(bytes.Length, 1));
+        Marshal.Copy(bytes, 0, buffer, bytes.Length);
+        length = bytes.Length;
+        return true;
+    }
+
+    public static void exp_af_ReleaseFileBuffer(IntPtr buffer)
+    {
+        if (buffer != IntPtr.Zero)
+        {
+            Marshal.FreeHGlobal(buffer);
+        }
+    }
+}

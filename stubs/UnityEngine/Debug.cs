@@ -1,0 +1,16 @@
+// Stand-in for UnityEngine.Debug: the console log, written to standard output.
+namespace UnityEngine
+{
+    public static class Debug
+    {
+        static void Write(string prefix, object message)
+        {
+            string text = message == null ? "Null" : message.ToString();
+            System.Console.WriteLine(prefix + text);
+        }
+
+        public static void Log(object message) { Write(string.Empty, message); }
+        public static void LogWarning(object message) { Write("Warning: ", message); }
+        public static void LogError(object message) { Write("Error: ", message); }
+    }
+}

@@ -1,0 +1,53 @@
+// Stand-in for UnityEngine.Transform: parent and children of the scene graph.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class Transform : Component
+    {
+        Transform m_Parent;
+        readonly List<Transform> m_Children = new List<Transform>();
+
+        public Transform parent
+        {
+            get { return m_Parent; }
+            set
+            {
+                if (m_Parent != null)
+                    m_Parent.m_Children.Remove(this);
+                m_Parent = value;
+                if (value != null)
+                    value.m_Children.Add(this);
+            }
+        }
+
+        public int childCount { get { return m_Children.Count; } }
+
+        public Transform GetChild(int index)
+        {
+            return m_Children[index];
+        }
+
+        // A path of child names separated by '/', each step one level down.
+        public Transform Find(string n)
+        {
+            Transform node = this;
+            foreach (string step in n.Split('/'))
+            {
+                Transform next = null;
+                foreach (var child in node.m_Children)
+                {
+                    if (child.name == step)
+                    {
+                        next = child;
+                        break;
+                    }
+                }
+                if (next == null)
+                    return null;
+                node = next;
+            }
+            return node;
+        }
+    }
+}
