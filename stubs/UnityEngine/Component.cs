@@ -13,6 +13,13 @@ namespace UnityEngine
 
         internal override void OnDestroyObject()
         {
+            var script = this as MonoBehaviour;
+            if (script != null && gameObject.activeInHierarchy)
+            {
+                if (script.enabled)
+                    script.Message("OnDisable");
+                script.Message("OnDestroy");
+            }
             m_GameObject.m_Components.Remove(this);
         }
     }
@@ -21,7 +28,21 @@ namespace UnityEngine
     {
         bool m_Enabled = true;
 
-        public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
+        public bool enabled
+        {
+            get { return m_Enabled; }
+            set
+            {
+                if (m_Enabled == value)
+                    return;
+                m_Enabled = value;
+                OnEnabledChanged();
+            }
+        }
+
+        internal virtual void OnEnabledChanged()
+        {
+        }
     }
 
     public class Renderer : Component

@@ -12,5 +12,6 @@ namespace UnityEngine
         public static void Log(object message) { Write(string.Empty, message); }
         public static void LogWarning(object message) { Write("Warning: ", message); }
         public static void LogError(object message) { Write("Error: ", message); }
+        public static void LogException(System.Exception exception) { Write("Exception: ", exception); }
     }
 }

@@ -1,4 +1,5 @@
-// Stand-in for UnityEngine.GameObject: a node of the scene graph holding components.
+// Stand-in for UnityEngine.GameObject: a node of the scene graph holding components; activating
+// and deactivating it sends OnEnable/OnDisable to its scripts and those of its children.
 using System;
 using System.Collections.Generic;
 
@@ -6,7 +7,11 @@ namespace UnityEngine
 {
     public sealed class GameObject : Object
     {
+        // Every live GameObject, in creation order: the scene the player loop runs.
+        internal static readonly List<GameObject> s_Scene = new List<GameObject>();
+
         internal readonly List<Component> m_Components = new List<Component>();
+        bool m_ActiveSelf = true;
 
         public GameObject() : this("New Game Object")
         {
@@ -16,18 +21,94 @@ namespace UnityEngine
         {
             this.name = name;
             AddComponent(typeof(Transform));
+            s_Scene.Add(this);
         }
 
         public int layer { get; set; }
 
         public Transform transform { get { return (Transform)m_Components[0]; } }
 
+        public bool activeSelf { get { return m_ActiveSelf; } }
+
+        public bool activeInHierarchy
+        {
+            get
+            {
+                Transform parent = transform.parent;
+                return m_ActiveSelf && (parent == null || parent.gameObject.activeInHierarchy);
+            }
+        }
+
+        public void SetActive(bool value)
+        {
+            if (m_ActiveSelf == value)
+                return;
+            bool was = activeInHierarchy;
+            m_ActiveSelf = value;
+            if (was != activeInHierarchy)
+                HierarchyActivated(value);
+        }
+
+        void HierarchyActivated(bool active)
+        {
+            foreach (var c in m_Components.ToArray())
+            {
+                var script = c as MonoBehaviour;
+                if (script == null)
+                    continue;
+                if (active)
+                    script.Awaken();
+                else
+                    script.StopAllCoroutines();
+                if (script.enabled)
+                    script.Message(active ? "OnEnable" : "OnDisable");
+            }
+            for (int i = 0; i < transform.childCount; ++i)
+            {
+                GameObject child = transform.GetChild(i).gameObject;
+                if (child.m_ActiveSelf)
+                    child.HierarchyActivated(active);
+            }
+        }
+
         public Component AddComponent(Type componentType)
         {
             var component = (Component)Activator.CreateInstance(componentType);
             component.m_GameObject = this;
             m_Components.Add(component);
+            var script = component as MonoBehaviour;
+            if (script != null)
+                Serialized(script);
+            if (script != null && activeInHierarchy)
+            {
+                script.Awaken();
+                if (script.enabled)
+                    script.Message("OnEnable");
+            }
             return component;
+        }
+
+        // A script's public fields come out of serialization as the inspector shows them:
+        // arrays, lists and strings empty rather than null.
+        static void Serialized(MonoBehaviour script)
+        {
+            foreach (var field in script.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
+            {
+                if (field.GetValue(script) != null || field.IsInitOnly)
+                    continue;
+                Type type = field.FieldType;
+                if (type.IsArray)
+                    field.SetValue(script, Array.CreateInstance(type.GetElementType(), 0));
+                else if (type == typeof(string))
+                    field.SetValue(script, string.Empty);
+                else if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
+                    field.SetValue(script, Activator.CreateInstance(type));
+            }
+        }
+
+        public T AddComponent<T>() where T : Component
+        {
+            return (T)AddComponent(typeof(T));
         }
 
         public Component GetComponent(Type type)
@@ -36,6 +117,11 @@ namespace UnityEngine
                 if (type.IsInstanceOfType(c))
                     return c;
             return null;
+        }
+
+        public T GetComponent<T>()
+        {
+            return (T)(object)GetComponent(typeof(T));
         }
 
         // By type name, as Unity resolves it: the short name of a component's class.
@@ -55,7 +141,7 @@ namespace UnityEngine
         public Component[] GetComponentsInChildren(Type type, bool includeInactive)
         {
             var found = new List<Component>();
-            Collect(transform, type, found);
+            Collect(transform, type, includeInactive, found);
             return found.ToArray();
         }
 
@@ -64,18 +150,33 @@ namespace UnityEngine
             return Array.ConvertAll(GetComponentsInChildren(typeof(T), false), c => (T)(object)c);
         }
 
-        static void Collect(Transform node, Type type, List<Component> found)
+        static void Collect(Transform node, Type type, bool includeInactive, List<Component> found)
         {
+            if (!includeInactive && !node.gameObject.activeInHierarchy)
+                return;
             found.AddRange(node.gameObject.GetComponents(type));
             for (int i = 0; i < node.childCount; ++i)
-                Collect(node.GetChild(i), type, found);
+                Collect(node.GetChild(i), type, includeInactive, found);
         }
 
         internal override void OnDestroyObject()
         {
-            transform.parent = null;
-            foreach (var c in m_Components)
+            for (int i = transform.childCount - 1; i >= 0; --i)
+                DestroyImmediate(transform.GetChild(i).gameObject);
+            bool active = activeInHierarchy;
+            foreach (var c in m_Components.ToArray())
+            {
+                var script = c as MonoBehaviour;
+                if (script != null && active)
+                {
+                    if (script.enabled)
+                        script.Message("OnDisable");
+                    script.Message("OnDestroy");
+                }
                 c.m_Destroyed = true;
+            }
+            transform.parent = null;
+            s_Scene.Remove(this);
         }
     }
 }

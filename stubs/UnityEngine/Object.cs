@@ -1,5 +1,7 @@
 // Stand-in for UnityEngine.Object: a named engine object that compares equal to
 // null once destroyed, as Unity's objects do.
+using System.Collections.Generic;
+
 namespace UnityEngine
 {
     public class Object
@@ -43,6 +45,20 @@ namespace UnityEngine
         public static void DestroyImmediate(Object obj)
         {
             DestroyImmediate(obj, false);
+        }
+
+        // Objects Destroy was called on, destroyed by the player loop at the end of the frame.
+        internal static readonly List<Object> s_DestroyAtFrameEnd = new List<Object>();
+
+        public static void Destroy(Object obj)
+        {
+            if (obj != null && !s_DestroyAtFrameEnd.Contains(obj))
+                s_DestroyAtFrameEnd.Add(obj);
+        }
+
+        // Scenes are not loaded here: every object lives until destroyed.
+        public static void DontDestroyOnLoad(Object target)
+        {
         }
     }
 }

@@ -1,0 +1,2 @@
+// The player host (stubs/UnityPlayer) runs the engine's loop through its internals.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("UnityPlayer")]

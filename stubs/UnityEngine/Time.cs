@@ -1,0 +1,21 @@
+// Stand-in for UnityEngine.Time: advanced by the host's player loop each frame.
+using System.Diagnostics;
+
+namespace UnityEngine
+{
+    public static class Time
+    {
+        static readonly Stopwatch s_Clock = Stopwatch.StartNew();
+
+        public static float time { get; internal set; }
+
+        public static float deltaTime { get; internal set; }
+
+        public static int frameCount { get; internal set; }
+
+        public static float realtimeSinceStartup
+        {
+            get { return (float)s_Clock.Elapsed.TotalSeconds; }
+        }
+    }
+}

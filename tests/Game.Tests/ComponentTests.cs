@@ -1,0 +1,119 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+
+public class ComponentTests
+{
+    const float Frame = 1f / 30f;
+
+    static IEnumerator Steps(List<string> log, string name, int count)
+    {
+        for (int i = 0; i < count; ++i)
+        {
+            log.Add(name + i);
+            yield return null;
+        }
+    }
+
+    [Fact]
+    public void TaskQueueRunsWithinItsPerFrameBudgets()
+    {
+        var queue = new TaskQueue("queue") { ActionCountLimit = 2, CoroutineCountLimit = 1 };
+        var log = new List<string>();
+        for (int i = 0; i < 5; ++i)
+        {
+            int n = i;
+            queue.AddActionInMainThread(() => log.Add("action" + n));
+        }
+        queue.AddCoroutineInMainThread(Steps(log, "a", 2));
+        queue.AddCoroutineInMainThread(Steps(log, "b", 1));
+        Assert.Equal(new[] { "action0", "action1" }, log);
+
+        var frames = new List<string>();
+        for (int frame = 0; frame < 5; ++frame)
+        {
+            log.Clear();
+            Player.Frame(Frame);
+            frames.Add(string.Join(" ", log));
+        }
+        Assert.Equal(new[] { "", "a0", "action2 action3 a1", "action4", "b0" }, frames);
+    }
+
+    [Fact]
+    public void TaskQueueDefersActionsPastItsTimeBudget()
+    {
+        var queue = new TaskQueue("slow queue") { ActionTimeLimit = 0.02f };
+        int ran = 0;
+        for (int i = 0; i < 3; ++i)
+            queue.AddActionInMainThread(() => { Thread.Sleep(30); ran++; });
+        Assert.Equal(1, ran);
+
+        Player.Frame(Frame);
+        Player.Frame(Frame);
+        Assert.Equal(1, ran);
+        Player.Frame(Frame);
+        Assert.Equal(2, ran);
+    }
+
+    [Fact]
+    public void UIActivatorTargetsFollowTheirObjects()
+    {
+        var a = new GameObject("a");
+        var b = new GameObject("b");
+        var target = new GameObject("target");
+        var activator = new GameObject("activator").AddComponent<UIActivator>();
+        activator.objects = new[] { a, b };
+        activator.targets = new[] { target };
+
+        var states = new List<bool>();
+        Player.Frame(Frame);
+        states.Add(target.activeSelf);
+        b.SetActive(false);
+        Player.Frame(Frame);
+        states.Add(target.activeSelf);
+        activator.anyOf = true;
+        Player.Frame(Frame);
+        states.Add(target.activeSelf);
+        activator.whenHidden = true;
+        a.SetActive(false);
+        Player.Frame(Frame);
+        states.Add(target.activeSelf);
+        Assert.Equal(new[] { true, false, true, true }, states);
+
+        activator.anyOf = false;
+        a.SetActive(true);
+        Player.Frame(Frame);
+        Assert.False(target.activeSelf);
+        foreach (var go in new[] { a, b, target, activator.gameObject })
+            Object.DestroyImmediate(go);
+    }
+
+    class Move : ECBehavior
+    {
+        public Move(BehaviorType type) { m_Type = type; }
+        public override bool Tick(float dt) { return true; }
+    }
+
+    [Fact]
+    public void BehaviorCacheKeepsUpToItsLimitPerType()
+    {
+        var cache = ECBehaviorCache.Instance;
+        cache.Clear();
+        var move = new Move(BehaviorType.Move) { IsValid = false };
+        var turns = new[] { new Move(BehaviorType.Turn), new Move(BehaviorType.Turn), new Move(BehaviorType.Turn) };
+        cache.CacheBehavior(move);
+        foreach (var turn in turns)
+            cache.CacheBehavior(turn);
+        cache.CacheBehavior(new Move(BehaviorType.Jump));
+
+        Assert.Same(move, cache.GetBehavior(BehaviorType.Move));
+        Assert.True(move.IsValid);
+        Assert.Null(cache.GetBehavior(BehaviorType.Move));
+        Assert.Same(turns[1], cache.GetBehavior(BehaviorType.Turn));
+        Assert.Same(turns[0], cache.GetBehavior(BehaviorType.Turn));
+        Assert.Null(cache.GetBehavior(BehaviorType.Turn));
+        Assert.Null(cache.GetBehavior(BehaviorType.Jump));
+    }
+}
