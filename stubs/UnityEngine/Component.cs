@@ -49,6 +49,8 @@ namespace UnityEngine
     {
         bool m_Enabled = true;
 
+        public Material[] materials { get; set; } = new Material[0];
+
         public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
     }
 

@@ -21,6 +21,8 @@ namespace UnityEngine
 
         public static bool operator !=(Object x, Object y) { return !(x == y); }
 
+        public static implicit operator bool(Object exists) { return exists != null; }
+
         public override bool Equals(object other)
         {
             if (other == null)

@@ -1,4 +1,5 @@
-// Stand-in for UnityEngine.Transform: parent and children of the scene graph.
+// Stand-in for UnityEngine.Transform: parent and children of the scene graph; setting the
+// parent keeps the world position, as Unity does.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -13,12 +14,23 @@ namespace UnityEngine
             get { return m_Parent; }
             set
             {
+                Vector3 world = position;
                 if (m_Parent != null)
                     m_Parent.m_Children.Remove(this);
                 m_Parent = value;
                 if (value != null)
                     value.m_Children.Add(this);
+                position = world;
             }
+        }
+
+        public Vector3 localPosition { get; set; }
+
+        // No rotation or scale is kept here, so the world position adds up the local ones.
+        public Vector3 position
+        {
+            get { return m_Parent == null ? localPosition : m_Parent.position + localPosition; }
+            set { localPosition = m_Parent == null ? value : value - m_Parent.position; }
         }
 
         public int childCount { get { return m_Children.Count; } }

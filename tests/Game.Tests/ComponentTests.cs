@@ -117,3 +117,48 @@ public class ComponentTests
         Assert.Null(cache.GetBehavior(BehaviorType.Jump));
     }
 }
+
+public class LightmapTests
+{
+    static LightmapToCharacterConfig Config(params Color[] colors)
+    {
+        var config = new GameObject("lightmap").AddComponent<LightmapToCharacterConfig>();
+        config.textureSize = new Vector2(2, 2);
+        config.lightmapColors = colors;
+        config.mapSizeOffset = new Vector4(100, 100, 10, 0);
+        return config;
+    }
+
+    [Fact]
+    public void PbrColorTintsACharacterByItsPlaceOnTheLightmap()
+    {
+        Color red = new Color(1, 0, 0), green = new Color(0, 1, 0), blue = new Color(0, 0, 1);
+        LightmapToCharacter.SetLightmapConfig(Config(red, green, blue, Color.black));
+        LightmapToCharacter.Effective = 1f;
+
+        var character = new GameObject("character");
+        var body = new GameObject("body");
+        body.transform.parent = character.transform;
+        var material = new Material { color = Color.white };
+        body.AddComponent<MeshRenderer>().materials = new[] { material };
+        character.AddComponent<PbrColor>().Height01 = 0f;
+
+        character.transform.position = new Vector3(-15, 3, -25);
+        Player.Frame(1f / 30f);
+        Assert.Equal(red, material.color);
+        character.transform.position = new Vector3(35, 3, -25);
+        Player.Frame(1f / 30f);
+        Assert.Equal(green, material.color);
+
+        LightmapToCharacter.SetBlendConfig(Config(red, green, blue, Color.black), Config(blue, blue, blue, blue));
+        LightmapToCharacter.Blend = 0.5f;
+        character.transform.position = new Vector3(-15, 3, -25);
+        Player.Frame(1f / 30f);
+        Assert.Equal(new Color(0.5f, 0, 0.5f), material.color);
+
+        LightmapToCharacter.Effective = 0.7f;
+        LightmapToCharacter.Blend = 0f;
+        LightmapToCharacter.Clear();
+        Object.DestroyImmediate(character);
+    }
+}

@@ -1,0 +1,31 @@
+// Stand-in for UnityEngine.Material and the renderers holding them: property values are kept,
+// nothing is drawn.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class Material : Object
+    {
+        readonly Dictionary<string, Color> m_Colors = new Dictionary<string, Color>();
+
+        // The main colour, the shader's "_Color" property.
+        public Color color
+        {
+            get { return m_Colors["_Color"]; }
+            set { m_Colors["_Color"] = value; }
+        }
+
+        public bool HasProperty(string name)
+        {
+            return m_Colors.ContainsKey(name);
+        }
+    }
+
+    public class MeshRenderer : Renderer
+    {
+    }
+
+    public class SkinnedMeshRenderer : Renderer
+    {
+    }
+}
