@@ -11,7 +11,8 @@ namespace UnityEngine
 
         public override string name { get { return m_GameObject.name; } set { m_GameObject.name = value; } }
 
-        internal override void OnDestroyObject()
+        // A script's last messages: OnDisable and OnDestroy while its object is active.
+        internal void SendDestroyMessages()
         {
             var script = this as MonoBehaviour;
             if (script != null && gameObject.activeInHierarchy)
@@ -20,6 +21,11 @@ namespace UnityEngine
                     script.Message("OnDisable");
                 script.Message("OnDestroy");
             }
+        }
+
+        internal override void OnDestroyObject()
+        {
+            SendDestroyMessages();
             m_GameObject.m_Components.Remove(this);
         }
     }

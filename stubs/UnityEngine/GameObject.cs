@@ -163,16 +163,9 @@ namespace UnityEngine
         {
             for (int i = transform.childCount - 1; i >= 0; --i)
                 DestroyImmediate(transform.GetChild(i).gameObject);
-            bool active = activeInHierarchy;
             foreach (var c in m_Components.ToArray())
             {
-                var script = c as MonoBehaviour;
-                if (script != null && active)
-                {
-                    if (script.enabled)
-                        script.Message("OnDisable");
-                    script.Message("OnDestroy");
-                }
+                c.SendDestroyMessages();
                 c.m_Destroyed = true;
             }
             transform.parent = null;
