@@ -1,7 +1,7 @@
 // Stand-in for UnityEngine.Application: the host stops its loop once Quit is called.
 namespace UnityEngine
 {
-    public static class Application
+    public static partial class Application
     {
         internal static bool s_Quit;
 

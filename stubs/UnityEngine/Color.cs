@@ -3,7 +3,7 @@ using System;
 
 namespace UnityEngine
 {
-    public struct Color
+    public partial struct Color
     {
         public float r;
         public float g;
@@ -42,7 +42,7 @@ namespace UnityEngine
         }
     }
 
-    public static class Mathf
+    public static partial class Mathf
     {
         public static float Clamp(float value, float min, float max)
         {

@@ -1,7 +1,7 @@
 // Stand-in for UnityEngine.Component and the plain component classes the game names.
 namespace UnityEngine
 {
-    public class Component : Object
+    public partial class Component : Object
     {
         internal GameObject m_GameObject;
 
@@ -30,7 +30,7 @@ namespace UnityEngine
         }
     }
 
-    public class Behaviour : Component
+    public partial class Behaviour : Component
     {
         bool m_Enabled = true;
 
@@ -49,28 +49,5 @@ namespace UnityEngine
         internal virtual void OnEnabledChanged()
         {
         }
-    }
-
-    public class Renderer : Component
-    {
-        bool m_Enabled = true;
-
-        public Material[] materials { get; set; } = new Material[0];
-
-        public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
-    }
-
-    public class Collider : Component
-    {
-        bool m_Enabled = true;
-
-        public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
-    }
-
-    public class Rigidbody : Component
-    {
-        public bool isKinematic { get; set; }
-
-        public bool detectCollisions { get; set; }
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for UnityEngine.Debug: the console log, written to standard output.
 namespace UnityEngine
 {
-    public static class Debug
+    public static partial class Debug
     {
         static void Write(string prefix, object message)
         {

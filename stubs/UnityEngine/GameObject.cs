@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public sealed class GameObject : Object
+    public sealed partial class GameObject : Object
     {
         // Every live GameObject, in creation order: the scene the player loop runs.
         internal static readonly List<GameObject> s_Scene = new List<GameObject>();

@@ -1,7 +1,7 @@
 // Stand-in for UnityEngine.SceneManagement: scene loading is the host's (UnityPlayer's) part.
 namespace UnityEngine.SceneManagement
 {
-    public static class SceneManager
+    public static partial class SceneManager
     {
     }
 }

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public class Transform : Component
+    public partial class Transform : Component
     {
         Transform m_Parent;
         readonly List<Transform> m_Children = new List<Transform>();

@@ -1,7 +1,7 @@
 // Stand-in for Unity's vector and rectangle value types.
 namespace UnityEngine
 {
-    public struct Vector2
+    public partial struct Vector2
     {
         public float x;
         public float y;
@@ -21,7 +21,7 @@ namespace UnityEngine
         public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
     }
 
-    public struct Vector3
+    public partial struct Vector3
     {
         public float x;
         public float y;
@@ -42,7 +42,7 @@ namespace UnityEngine
         public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
     }
 
-    public struct Vector4
+    public partial struct Vector4
     {
         public float x;
         public float y;
@@ -62,7 +62,7 @@ namespace UnityEngine
         public static implicit operator Vector2(Vector4 v) { return new Vector2(v.x, v.y); }
     }
 
-    public struct Rect
+    public partial struct Rect
     {
         public float x;
         public float y;
