@@ -25,25 +25,125 @@ namespace UnityEngine
         public static Color white { get { return new Color(1f, 1f, 1f, 1f); } }
         public static Color black { get { return new Color(0f, 0f, 0f, 1f); } }
 
+        public static Color red { get { return new Color(1f, 0f, 0f, 1f); } }
+        public static Color green { get { return new Color(0f, 1f, 0f, 1f); } }
+        public static Color blue { get { return new Color(0f, 0f, 1f, 1f); } }
+        public static Color yellow { get { return new Color(1f, 0.92156863f, 0.015686275f, 1f); } }
+        public static Color cyan { get { return new Color(0f, 1f, 1f, 1f); } }
+        public static Color magenta { get { return new Color(1f, 0f, 1f, 1f); } }
+        public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f, 1f); } }
+        public static Color grey { get { return gray; } }
+        public static Color clear { get { return new Color(0f, 0f, 0f, 0f); } }
+
+        public float grayscale { get { return 0.299f * r + 0.587f * g + 0.114f * b; } }
+
+        // sRGB and linear space, the alpha kept as it is.
+        public Color linear { get { return new Color(ToLinear(r), ToLinear(g), ToLinear(b), a); } }
+        public Color gamma { get { return new Color(ToGamma(r), ToGamma(g), ToGamma(b), a); } }
+
+        static float ToLinear(float c)
+        {
+            return c <= 0.04045f ? c / 12.92f : (float)Math.Pow((c + 0.055f) / 1.055f, 2.4);
+        }
+
+        static float ToGamma(float c)
+        {
+            return c <= 0.0031308f ? c * 12.92f : 1.055f * (float)Math.Pow(c, 1 / 2.4) - 0.055f;
+        }
+
+        public static Color operator +(Color x, Color y)
+        {
+            return new Color(x.r + y.r, x.g + y.g, x.b + y.b, x.a + y.a);
+        }
+
         public static Color operator -(Color x, Color y)
         {
             return new Color(x.r - y.r, x.g - y.g, x.b - y.b, x.a - y.a);
         }
 
+        public static Color operator *(Color x, Color y)
+        {
+            return new Color(x.r * y.r, x.g * y.g, x.b * y.b, x.a * y.a);
+        }
+
+        public static Color operator *(Color x, float d)
+        {
+            return new Color(x.r * d, x.g * d, x.b * d, x.a * d);
+        }
+
+        public static Color operator *(float d, Color x)
+        {
+            return x * d;
+        }
+
+        public static Color operator /(Color x, float d)
+        {
+            return new Color(x.r / d, x.g / d, x.b / d, x.a / d);
+        }
+
+        public static bool operator ==(Color x, Color y)
+        {
+            return x.r == y.r && x.g == y.g && x.b == y.b && x.a == y.a;
+        }
+
+        public static bool operator !=(Color x, Color y)
+        {
+            return !(x == y);
+        }
+
         public static Color Lerp(Color x, Color y, float t)
         {
-            t = Mathf.Clamp01(t);
+            return LerpUnclamped(x, y, Mathf.Clamp01(t));
+        }
+
+        public static Color LerpUnclamped(Color x, Color y, float t)
+        {
             return new Color(x.r + (y.r - x.r) * t, x.g + (y.g - x.g) * t, x.b + (y.b - x.b) * t, x.a + (y.a - x.a) * t);
+        }
+
+        public static Color HSVToRGB(float H, float S, float V)
+        {
+            return HSVToRGB(H, S, V, true);
+        }
+
+        // Hue, saturation and value in 0..1; without hdr the result is clamped to 0..1.
+        public static Color HSVToRGB(float H, float S, float V, bool hdr)
+        {
+            float h = (H - (float)Math.Floor(H)) * 6f;
+            int sector = (int)h % 6;
+            float f = h - (float)Math.Floor(h);
+            float p = V * (1f - S), q = V * (1f - S * f), t = V * (1f - S * (1f - f));
+            Color c;
+            switch (sector)
+            {
+                case 0: c = new Color(V, t, p); break;
+                case 1: c = new Color(q, V, p); break;
+                case 2: c = new Color(p, V, t); break;
+                case 3: c = new Color(p, q, V); break;
+                case 4: c = new Color(t, p, V); break;
+                default: c = new Color(V, p, q); break;
+            }
+            if (!hdr)
+                c = new Color(Mathf.Clamp01(c.r), Mathf.Clamp01(c.g), Mathf.Clamp01(c.b));
+            return c;
         }
 
         public override string ToString()
         {
-            return string.Format("RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a);
+            return ToString("F3");
+        }
+
+        public string ToString(string format)
+        {
+            return string.Format("RGBA({0}, {1}, {2}, {3})", r.ToString(format), g.ToString(format), b.ToString(format), a.ToString(format));
         }
     }
 
     public static partial class Mathf
     {
+        public const float Deg2Rad = (float)(Math.PI / 180.0);
+        public const float Rad2Deg = (float)(180.0 / Math.PI);
+
         public static float Clamp(float value, float min, float max)
         {
             return value < min ? min : value > max ? max : value;
