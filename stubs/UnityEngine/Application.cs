@@ -1,13 +1,30 @@
-// Stand-in for UnityEngine.Application: the host stops its loop once Quit is called.
+// Stand-in for UnityEngine.Application: the player runs on Linux; the host stops its loop once Quit is called.
 namespace UnityEngine
 {
     public static partial class Application
     {
         internal static bool s_Quit;
 
+        public static RuntimePlatform platform
+        {
+            get { return RuntimePlatform.LinuxPlayer; }
+        }
+
         public static void Quit()
         {
             s_Quit = true;
         }
+    }
+
+    // Values as the game's LuaEnum tables give them.
+    public enum RuntimePlatform
+    {
+        OSXEditor = 0,
+        OSXPlayer = 1,
+        WindowsPlayer = 2,
+        WindowsEditor = 7,
+        IPhonePlayer = 8,
+        Android = 11,
+        LinuxPlayer = 13,
     }
 }

@@ -13,6 +13,9 @@ namespace UnityEngine
 
         public static int frameCount { get; internal set; }
 
+        // The host scales each frame's deltaTime by it.
+        public static float timeScale { get; set; } = 1f;
+
         public static float realtimeSinceStartup
         {
             get { return (float)s_Clock.Elapsed.TotalSeconds; }

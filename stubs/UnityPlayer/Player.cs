@@ -2,14 +2,23 @@
 // the command line, then runs the player loop frame by frame until Application.Quit is called
 // or the given number of frames has run.
 //
-//   mono UnityPlayer.exe [--scene FILE] [--frames N] [Component] [Field=Value] ...
+//   mono UnityPlayer.exe [--scene FILE] [--input FILE] [--frames N] [Component] [Field=Value] ...
 //
 // A scene file holds the same words as the command line, one a line ('#' starts a comment).
 // A component's name creates a GameObject of that name holding it; Field=Value sets an
 // inspector field of the component named last. The command line comes after the scene file.
+//
+// An input file feeds Input: one event a line ('#' starts a comment), given to the first frame
+// whose Time.time reaches its seconds (counted from when the file is read):
+//   <seconds> key down|up <KeyCode>                               0.5 key down Escape
+//   <seconds> mouse down|up <button>                              0.5 mouse down 0
+//   <seconds> touch began|moved|ended|canceled <finger> <x> <y>   0.5 touch began 0 100 200
+// A touch is Began in the frame it begins, Moved in a frame it moves, else Stationary, and
+// Ended (or Canceled) in the frame it ends.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -20,6 +29,8 @@ public static class Player
 {
     const float FrameTime = 1f / 30f;
 
+    static readonly List<KeyValuePair<float, Action>> s_InputEvents = new List<KeyValuePair<float, Action>>();
+
     public static int Main(string[] args)
     {
         int frames = -1;
@@ -28,6 +39,9 @@ public static class Player
         {
             if (args[i] == "--frames")
                 frames = int.Parse(args[++i]);
+            else if (args[i] == "--input")
+                using (var reader = File.OpenText(args[++i]))
+                    ReadInput(reader);
             else if (args[i] == "--scene")
                 words.InsertRange(0, File.ReadAllLines(args[++i]).Select(l => l.Split('#')[0].Trim()).Where(l => l.Length > 0));
             else
@@ -78,6 +92,41 @@ public static class Player
         field.SetValue(component, type.IsEnum ? Enum.Parse(type, value) : Convert.ChangeType(value, type));
     }
 
+    // Input events, one a line as described at the top; each is given to Input in its frame.
+    public static void ReadInput(TextReader reader)
+    {
+        string line;
+        while ((line = reader.ReadLine()) != null)
+        {
+            string[] w = line.Split('#')[0].Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+            if (w.Length == 0)
+                continue;
+            float time = Time.time + float.Parse(w[0], CultureInfo.InvariantCulture);
+            bool down = w[2] == "down";
+            Action feed;
+            if (w[1] == "key")
+            {
+                var key = (KeyCode)Enum.Parse(typeof(KeyCode), w[3]);
+                feed = () => Input.SetKey(key, down);
+            }
+            else if (w[1] == "mouse")
+            {
+                int button = int.Parse(w[3]);
+                feed = () => Input.SetMouseButton(button, down);
+            }
+            else if (w[1] == "touch")
+            {
+                var phase = (TouchPhase)Enum.Parse(typeof(TouchPhase), w[2], true);
+                int finger = int.Parse(w[3]);
+                var position = new Vector2(float.Parse(w[4], CultureInfo.InvariantCulture), float.Parse(w[5], CultureInfo.InvariantCulture));
+                feed = () => Input.SetTouch(finger, phase, position);
+            }
+            else
+                throw new FormatException("not an input event: " + line);
+            s_InputEvents.Add(new KeyValuePair<float, Action>(time, feed));
+        }
+    }
+
     static List<MonoBehaviour> Scripts()
     {
         var scripts = new List<MonoBehaviour>();
@@ -92,13 +141,19 @@ public static class Player
         return script != null && script.gameObject.activeInHierarchy;
     }
 
-    // One turn of the player loop: Start, Update, Invoke, coroutines, LateUpdate, then the
-    // objects destroyed during the frame.
+    // One turn of the player loop: the frame's input, Start, Update, Invoke, coroutines,
+    // LateUpdate, then the objects destroyed during the frame.
     public static void Frame(float deltaTime)
     {
         Time.frameCount++;
-        Time.deltaTime = deltaTime;
-        Time.time += deltaTime;
+        Time.deltaTime = deltaTime * Time.timeScale;
+        Time.time += Time.deltaTime;
+
+        Input.NextFrame();
+        var due = s_InputEvents.Where(e => e.Key <= Time.time).ToList();
+        s_InputEvents.RemoveAll(e => e.Key <= Time.time);
+        foreach (var e in due)
+            e.Value();
 
         var scripts = Scripts();
         foreach (var script in scripts)
