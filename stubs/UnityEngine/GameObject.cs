@@ -1,5 +1,6 @@
 // Stand-in for UnityEngine.GameObject: a node of the scene graph holding components; activating
-// and deactivating it sends OnEnable/OnDisable to its scripts and those of its children.
+// and deactivating it sends OnEnable/OnDisable to its scripts and those of its children. A copy
+// (Instantiate) takes its components, their fields and its children along.
 using System;
 using System.Collections.Generic;
 
@@ -25,6 +26,8 @@ namespace UnityEngine
         }
 
         public int layer { get; set; }
+
+        public string tag { get; set; } = "Untagged";
 
         public Transform transform { get { return (Transform)m_Components[0]; } }
 
@@ -133,6 +136,28 @@ namespace UnityEngine
             return null;
         }
 
+        public Component GetComponentInChildren(Type type)
+        {
+            Component[] found = GetComponentsInChildren(type, false);
+            return found.Length > 0 ? found[0] : null;
+        }
+
+        public Component GetComponentInParent(Type type)
+        {
+            Component[] found = GetComponentsInParent(type, false);
+            return found.Length > 0 ? found[0] : null;
+        }
+
+        // This object's components first, then its parent's and so on up to the root.
+        public Component[] GetComponentsInParent(Type type, bool includeInactive)
+        {
+            var found = new List<Component>();
+            for (Transform node = transform; node != null; node = node.parent)
+                if (includeInactive || node.gameObject.activeInHierarchy)
+                    found.AddRange(node.gameObject.GetComponents(type));
+            return found.ToArray();
+        }
+
         public Component[] GetComponents(Type type)
         {
             return m_Components.FindAll(c => type.IsInstanceOfType(c)).ToArray();
@@ -170,6 +195,56 @@ namespace UnityEngine
             }
             transform.parent = null;
             s_Scene.Remove(this);
+        }
+   
+        // An asset (a prefab): a GameObject outside the scene, which only copies of it join.
+        internal static GameObject Asset(string name)
+        {
+            var asset = new GameObject(name);
+            s_Scene.Remove(asset);
+            return asset;
+        }
+
+        // A copy of the hierarchy under source, at source's position; the copies' scripts get
+        // their Awake/OnEnable once every field of the copy is set.
+        internal static GameObject Copy(GameObject source, Dictionary<Object, Object> copies)
+        {
+            GameObject root = CopyNode(source, copies);
+            foreach (var pair in copies)
+            {
+                var from = pair.Key as Component;
+                if (from == null || from is Transform)
+                    continue;
+                CopyFields(from, pair.Value, copies);
+                var behaviour = from as Behaviour;
+                if (behaviour != null)
+                    ((Behaviour)pair.Value).enabled = behaviour.enabled;
+            }
+            root.name = source.name + "(Clone)";
+            root.transform.position = source.transform.position;
+            root.SetActive(source.activeSelf);
+            return root;
+        }
+
+        static GameObject CopyNode(GameObject source, Dictionary<Object, Object> copies)
+        {
+            var copy = new GameObject(source.name);
+            copy.m_ActiveSelf = false;
+            copy.layer = source.layer;
+            copy.tag = source.tag;
+            copies[source] = copy;
+            copies[source.transform] = copy.transform;
+            for (int i = 1; i < source.m_Components.Count; ++i)
+                copies[source.m_Components[i]] = copy.AddComponent(source.m_Components[i].GetType());
+            for (int i = 0; i < source.transform.childCount; ++i)
+            {
+                GameObject child = source.transform.GetChild(i).gameObject;
+                GameObject childCopy = CopyNode(child, copies);
+                childCopy.transform.parent = copy.transform;
+                childCopy.transform.localPosition = child.transform.localPosition;
+                childCopy.m_ActiveSelf = child.m_ActiveSelf;
+            }
+            return copy;
         }
     }
 }
