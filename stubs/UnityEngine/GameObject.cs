@@ -205,7 +205,7 @@ namespace UnityEngine
             return asset;
         }
 
-        // A copy of the hierarchy under source, at source's position; the copies' scripts get
+        // A copy of the hierarchy under source, placed as source is; the copies' scripts get
         // their Awake/OnEnable once every field of the copy is set.
         internal static GameObject Copy(GameObject source, Dictionary<Object, Object> copies)
         {
@@ -222,6 +222,8 @@ namespace UnityEngine
             }
             root.name = source.name + "(Clone)";
             root.transform.position = source.transform.position;
+            root.transform.rotation = source.transform.rotation;
+            root.transform.localScale = source.transform.localScale;
             root.SetActive(source.activeSelf);
             return root;
         }
@@ -242,6 +244,8 @@ namespace UnityEngine
                 GameObject childCopy = CopyNode(child, copies);
                 childCopy.transform.parent = copy.transform;
                 childCopy.transform.localPosition = child.transform.localPosition;
+                childCopy.transform.localRotation = child.transform.localRotation;
+                childCopy.transform.localScale = child.transform.localScale;
                 childCopy.m_ActiveSelf = child.m_ActiveSelf;
             }
             return copy;

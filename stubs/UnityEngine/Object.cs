@@ -124,6 +124,20 @@ namespace UnityEngine
             return copies[original];
         }
 
+        // A copy placed at position and rotation.
+        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
+        {
+            Object copy = Instantiate(original);
+            var component = copy as Component;
+            Transform placed = component != null ? component.transform : copy is GameObject ? ((GameObject)copy).transform : null;
+            if (placed != null)
+            {
+                placed.position = position;
+                placed.rotation = rotation;
+            }
+            return copy;
+        }
+
         // The fields a copy takes over: an engine class's own, a script's serialized ones (public or
         // [SerializeField], not [NonSerialized] or readonly); the base classes' state is the copy's own.
         internal static void CopyFields(Object from, Object to, Dictionary<Object, Object> copies)
