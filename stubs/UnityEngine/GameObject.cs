@@ -196,7 +196,7 @@ namespace UnityEngine
             transform.parent = null;
             s_Scene.Remove(this);
         }
-   
+
         // An asset (a prefab): a GameObject outside the scene, which only copies of it join.
         internal static GameObject Asset(string name)
         {
@@ -213,12 +213,15 @@ namespace UnityEngine
             foreach (var pair in copies)
             {
                 var from = pair.Key as Component;
-                if (from == null || from is Transform)
+                if (from == null || from == from.gameObject.transform)
                     continue;
                 CopyFields(from, pair.Value, copies);
                 var behaviour = from as Behaviour;
                 if (behaviour != null)
                     ((Behaviour)pair.Value).enabled = behaviour.enabled;
+                var placement = from as Transform;
+                if (placement != null)
+                    CopyPlacement(placement, (Transform)pair.Value);
             }
             root.name = source.name + "(Clone)";
             root.transform.position = source.transform.position;
@@ -243,12 +246,17 @@ namespace UnityEngine
                 GameObject child = source.transform.GetChild(i).gameObject;
                 GameObject childCopy = CopyNode(child, copies);
                 childCopy.transform.parent = copy.transform;
-                childCopy.transform.localPosition = child.transform.localPosition;
-                childCopy.transform.localRotation = child.transform.localRotation;
-                childCopy.transform.localScale = child.transform.localScale;
+                CopyPlacement(child.transform, childCopy.transform);
                 childCopy.m_ActiveSelf = child.m_ActiveSelf;
             }
             return copy;
+        }
+
+        static void CopyPlacement(Transform from, Transform to)
+        {
+            to.localPosition = from.localPosition;
+            to.localRotation = from.localRotation;
+            to.localScale = from.localScale;
         }
     }
 }

@@ -100,7 +100,7 @@ namespace UnityEngine
         public static void DontDestroyOnLoad(Object target)
         {
         }
-   
+
         // A copy: a GameObject with its components and children, a component with its whole
         // GameObject (the copy's matching component is returned), any other object field by field.
         // References into the copied hierarchy point at the copy's counterparts.
@@ -139,17 +139,18 @@ namespace UnityEngine
         }
 
         // The fields a copy takes over: an engine class's own, a script's serialized ones (public or
-        // [SerializeField], not [NonSerialized] or readonly); the base classes' state is the copy's own.
+        // [SerializeField]; not [NonSerialized], readonly or delegates); the base classes' state is
+        // the copy's own.
         internal static void CopyFields(Object from, Object to, Dictionary<Object, Object> copies)
         {
-            for (Type t = from.GetType(); t != typeof(Object) && t != typeof(Component) && t != typeof(Behaviour) && t != typeof(MonoBehaviour); t = t.BaseType)
+            for (Type t = from.GetType(); t != typeof(Object) && t != typeof(Component) && t != typeof(Behaviour) && t != typeof(MonoBehaviour) && t != typeof(Transform); t = t.BaseType)
             {
                 bool engine = t.Assembly == typeof(Object).Assembly;
                 foreach (var field in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
                     if (field.IsNotSerialized || field.IsInitOnly && !engine)
                         continue;
-                    if (!engine && !field.IsPublic && !field.IsDefined(typeof(SerializeField), false))
+                    if (!engine && (!field.IsPublic && !field.IsDefined(typeof(SerializeField), false) || typeof(Delegate).IsAssignableFrom(field.FieldType)))
                         continue;
                     field.SetValue(to, CopyValue(field.GetValue(from), copies));
                 }
@@ -165,7 +166,7 @@ namespace UnityEngine
             if (!ReferenceEquals(obj, null))
                 return copies.TryGetValue(obj, out copy) ? copy : obj;
             var array = value as Array;
-            if (array != null)
+            if (array != null && array.Rank == 1)
             {
                 var newArray = (Array)array.Clone();
                 for (int i = 0; i < newArray.Length; ++i)
