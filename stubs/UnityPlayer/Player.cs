@@ -179,6 +179,7 @@ public static class Player
             if (Live(script) && script.enabled && script.m_Started)
                 script.Message("LateUpdate");
 
+        Object.DestroyDue();
         var destroyed = Object.s_DestroyAtFrameEnd.ToArray();
         Object.s_DestroyAtFrameEnd.Clear();
         foreach (var obj in destroyed)
