@@ -96,6 +96,8 @@ namespace UnityEngine
 
         public bool humanMotion { get; }
 
+        public Bounds localBounds { get; set; }
+
         // As long as its longest curve.
         public float length
         {
@@ -211,6 +213,8 @@ namespace UnityEngine
         public bool animateOnlyIfVisible { get; set; }
 
         public AnimationCullingType cullingType { get; set; }
+
+        public Bounds localBounds { get; set; }
 
         // Plays on with the game clock while enabled on an active object; every call first catches up.
         void Sync()
@@ -599,14 +603,9 @@ namespace UnityEngine
         }
     }
 
-    // Members of the console log the animation helpers call.
+    // The console log with the object a message is about, as AnimationClipList calls it.
     public static partial class Debug
     {
-        public static void LogWarningFormat(string format, params object[] args)
-        {
-            LogWarning(string.Format(format, args));
-        }
-
         public static void LogWarning(object message, Object context)
         {
             LogWarning(message);

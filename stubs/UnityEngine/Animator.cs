@@ -155,6 +155,7 @@ namespace UnityEngine
         LayerRun[] m_Layers = new LayerRun[0];
         readonly Dictionary<int, double> m_Values = new Dictionary<int, double>();
         readonly Dictionary<int, Vector3> m_Vectors = new Dictionary<int, Vector3>();
+        readonly Dictionary<int, Quaternion> m_Quaternions = new Dictionary<int, Quaternion>();
         float m_Speed = 1f;
         bool m_Bound;
         float m_Clock;
@@ -197,6 +198,7 @@ namespace UnityEngine
         {
             m_Values.Clear();
             m_Vectors.Clear();
+            m_Quaternions.Clear();
             if (m_Controller == null)
             {
                 m_Layers = new LayerRun[0];
@@ -356,6 +358,18 @@ namespace UnityEngine
         public void SetVector(string name, Vector3 value) { SetVector(StringToHash(name), value); }
 
         public void SetVector(int id, Vector3 value) { m_Vectors[id] = value; }
+
+        public Quaternion GetQuaternion(string name) { return GetQuaternion(StringToHash(name)); }
+
+        public Quaternion GetQuaternion(int id)
+        {
+            Quaternion value;
+            return m_Quaternions.TryGetValue(id, out value) ? value : Quaternion.identity;
+        }
+
+        public void SetQuaternion(string name, Quaternion value) { SetQuaternion(StringToHash(name), value); }
+
+        public void SetQuaternion(int id, Quaternion value) { m_Quaternions[id] = value; }
 
         // Layers and states
 
@@ -591,6 +605,7 @@ namespace UnityEngine
 
         readonly Vector3[] m_IKPositions = new Vector3[4];
         readonly float[] m_IKPositionWeights = new float[4];
+        readonly Quaternion[] m_IKRotations = { Quaternion.identity, Quaternion.identity, Quaternion.identity, Quaternion.identity };
         readonly float[] m_IKRotationWeights = new float[4];
         readonly Vector3[] m_IKHintPositions = new Vector3[4];
         readonly float[] m_IKHintWeights = new float[4];
@@ -602,6 +617,10 @@ namespace UnityEngine
         public float GetIKPositionWeight(AvatarIKGoal goal) { return m_IKPositionWeights[(int)goal]; }
 
         public void SetIKPositionWeight(AvatarIKGoal goal, float value) { m_IKPositionWeights[(int)goal] = value; }
+
+        public Quaternion GetIKRotation(AvatarIKGoal goal) { return m_IKRotations[(int)goal]; }
+
+        public void SetIKRotation(AvatarIKGoal goal, Quaternion goalRotation) { m_IKRotations[(int)goal] = goalRotation; }
 
         public float GetIKRotationWeight(AvatarIKGoal goal) { return m_IKRotationWeights[(int)goal]; }
 
@@ -618,6 +637,10 @@ namespace UnityEngine
         public void SetLookAtPosition(Vector3 lookAtPosition) { }
 
         public void SetLookAtWeight(float weight, float bodyWeight = 0f, float headWeight = 1f, float eyesWeight = 0f, float clampWeight = 0.5f) { }
+
+        public void SetBoneLocalRotation(HumanBodyBones humanBoneId, Quaternion rotation) { }
+
+        public void MatchTarget(Vector3 matchPosition, Quaternion matchRotation, AvatarTarget targetBodyPart, MatchTargetWeightMask weightMask, float startNormalizedTime, float targetNormalizedTime = 1f) { }
 
         public Transform GetBoneTransform(HumanBodyBones humanBoneId) { return null; }
 
@@ -650,6 +673,14 @@ namespace UnityEngine
         public Vector3 angularVelocity { get; }
 
         public Vector3 rootPosition { get; set; }
+
+        public Quaternion rootRotation { get; set; } = Quaternion.identity;
+
+        public Quaternion deltaRotation { get; } = Quaternion.identity;
+
+        public Quaternion bodyRotation { get; set; } = Quaternion.identity;
+
+        public Quaternion targetRotation { get; } = Quaternion.identity;
 
         public bool applyRootMotion { get; set; }
 
