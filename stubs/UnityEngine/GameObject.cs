@@ -58,7 +58,13 @@ namespace UnityEngine
             {
                 var script = c as MonoBehaviour;
                 if (script == null)
+                {
+                    // an engine behaviour sees its life change as when it is enabled or disabled
+                    var behaviour = c as Behaviour;
+                    if (behaviour != null && behaviour.enabled)
+                        behaviour.OnEnabledChanged();
                     continue;
+                }
                 if (active)
                     script.Awaken();
                 else
