@@ -8,5 +8,9 @@ namespace UnityEngine
         public Material[] materials { get; set; } = new Material[0];
 
         public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
+
+        public int lightmapIndex { get; set; }
+
+        public Vector4 lightmapScaleOffset { get; set; }
     }
 }

@@ -145,7 +145,7 @@ public class LightmapSavingData : MonoBehaviour
 
     public void ApplyLightMapSettings(int index)
     {
-        int oldCount = index;
+        int oldCount = index, i = 0;
 
         List<LightmapData> data = new List<LightmapData>(LightmapSettings.lightmaps);
 
@@ -161,7 +161,7 @@ public class LightmapSavingData : MonoBehaviour
             lightMapData.lightmapColor = texData.lightmapFar;
             lightMapData.lightmapDir = texData.lightmapNear;
 
-            data[oldCount] = lightMapData;
+            data[oldCount + i++] = lightMapData;
         }
 
         LightmapSettings.lightmaps = data.ToArray();
