@@ -1,5 +1,4 @@
-// Stand-in for UnityEngine.Material and the renderers holding them: property values are kept,
-// nothing is drawn.
+// Stand-in for UnityEngine.Material: property values are kept, nothing is drawn.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -19,13 +18,5 @@ namespace UnityEngine
         {
             return m_Colors.ContainsKey(name);
         }
-    }
-
-    public partial class MeshRenderer : Renderer
-    {
-    }
-
-    public partial class SkinnedMeshRenderer : Renderer
-    {
     }
 }

@@ -1,4 +1,6 @@
 // Stand-in for UnityEngine.Terrain: its lightmap placement is kept, nothing is drawn.
+using System.Collections.Generic;
+
 namespace UnityEngine
 {
     public partial class Terrain : Behaviour
@@ -8,18 +10,8 @@ namespace UnityEngine
         {
             get
             {
-                foreach (GameObject go in GameObject.s_Scene)
-                {
-                    if (!go.activeInHierarchy)
-                        continue;
-                    foreach (Component c in go.m_Components)
-                    {
-                        var terrain = c as Terrain;
-                        if (terrain != null && terrain.enabled)
-                            return terrain;
-                    }
-                }
-                return null;
+                List<Terrain> terrains = RenderScene.Enabled<Terrain>();
+                return terrains.Count > 0 ? terrains[0] : null;
             }
         }
 

@@ -139,3 +139,148 @@ namespace UnityEngine
         }
     }
 }
+
+namespace UnityEngine
+{
+    public enum RenderTextureFormat
+    {
+    }
+
+    public enum RenderTextureReadWrite
+    {
+    }
+
+    public enum VRTextureUsage
+    {
+    }
+
+    // A handle to a render texture's colour or depth buffer on the GPU: nothing here.
+    public struct RenderBuffer
+    {
+    }
+
+    public partial class Cubemap : Texture
+    {
+    }
+
+    // A render target: its settings are kept; nothing is rendered into it.
+    public partial class RenderTexture : Texture
+    {
+        bool m_Created;
+
+        public RenderTexture(int width, int height, int depth)
+        {
+            this.width = width;
+            this.height = height;
+            this.depth = depth;
+            antiAliasing = 1;
+        }
+
+        public static RenderTexture active { get; set; }
+
+        public static bool enabled { get; set; }
+
+        public static RenderTexture GetTemporary(int width, int height, int depthBuffer = 0,
+            RenderTextureFormat format = default(RenderTextureFormat),
+            RenderTextureReadWrite readWrite = default(RenderTextureReadWrite), int antiAliasing = 1,
+            VRTextureUsage vrUsage = default(VRTextureUsage))
+        {
+            var texture = new RenderTexture(width, height, depthBuffer);
+            texture.format = format;
+            texture.antiAliasing = antiAliasing;
+            texture.vrUsage = vrUsage;
+            return texture;
+        }
+
+        public static void ReleaseTemporary(RenderTexture temp)
+        {
+            temp.Release();
+        }
+
+        // Stencil support is a property of the GPU's formats: none here.
+        public static bool SupportsStencil(RenderTexture rt)
+        {
+            return false;
+        }
+
+        public int depth { get; set; }
+
+        public int antiAliasing { get; set; }
+
+        public bool autoGenerateMips { get; set; }
+
+        public bool useMipMap { get; set; }
+
+        public bool enableRandomWrite { get; set; }
+
+        public bool isCubemap { get; set; }
+
+        public bool isVolume { get; set; }
+
+        public bool isPowerOfTwo { get; set; }
+
+        public int volumeDepth { get; set; }
+
+        public bool sRGB { get; private set; }
+
+        public RenderTextureFormat format { get; set; }
+
+        public Rendering.TextureDimension dimension { get; set; }
+
+        public VRTextureUsage vrUsage { get; set; }
+
+        public RenderBuffer colorBuffer { get { return new RenderBuffer(); } }
+
+        public RenderBuffer depthBuffer { get { return new RenderBuffer(); } }
+
+        public bool Create()
+        {
+            m_Created = true;
+            return true;
+        }
+
+        public bool IsCreated()
+        {
+            return m_Created;
+        }
+
+        public void Release()
+        {
+            m_Created = false;
+        }
+
+        // What follows acts on the GPU's copy: nothing is done.
+        public void DiscardContents(bool discardColor = true, bool discardDepth = true)
+        {
+        }
+
+        public void MarkRestoreExpected()
+        {
+        }
+
+        public void GenerateMips()
+        {
+        }
+
+        public void SetGlobalShaderProperty(string propertyName)
+        {
+        }
+
+        public Vector2 GetTexelOffset()
+        {
+            return Vector2.zero;
+        }
+
+        public System.IntPtr GetNativeDepthBufferPtr()
+        {
+            return System.IntPtr.Zero;
+        }
+    }
+}
+
+namespace UnityEngine.Rendering
+{
+    public enum TextureDimension
+    {
+    }
+}

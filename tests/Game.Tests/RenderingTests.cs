@@ -4,7 +4,7 @@ using LuaInterface;
 using UnityEngine;
 using Xunit;
 
-public class LightmapDataTests
+public class RenderingTests
 {
     static Texture2D Map(string name)
     {
@@ -60,6 +60,33 @@ public class LightmapDataTests
             LightmapSettings.lightmaps = null;
             foreach (var go in new[] { rock.gameObject, tree.gameObject, day.gameObject, night.gameObject })
                 Object.DestroyImmediate(go);
+        }
+    }
+
+    [Fact]
+    public void ScriptWidensTheCameraAndSeesPointsMoveToTheCentre()
+    {
+        using (var lua = new LuaStart())
+        {
+            var camera = new GameObject("camera").AddComponent<Camera>();
+            camera.pixelRect = new Rect(0, 0, 800, 600);
+            Funcs.AddObj(lua.L, camera);
+            LuaDLL.lua_setglobal(lua.L, "camera");
+
+            Assert.True(wLua.L.DoString(@"
+                local function x(fov)
+                    camera.fieldOfView = fov
+                    local p = camera:WorldToScreenPoint(Vector3.new(3, 0, 4))
+                    return string.format('%.0f %.0f %.0f', p.x, p.y, p.z)
+                end
+                narrow, wide = x(90), x(120)
+                fov = camera.fieldOfView
+            "), lua.Log);
+
+            Assert.Equal("625 300 4", lua.Global("narrow"));
+            Assert.Equal("530 300 4", lua.Global("wide"));
+            Assert.Equal("120", lua.Global("fov"));
+            Object.DestroyImmediate(camera.gameObject);
         }
     }
 }
