@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Material: property values are kept, nothing is drawn.
+// Stand-in for UnityEngine.Material and Shader: property values are kept, nothing is drawn.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -18,5 +18,9 @@ namespace UnityEngine
         {
             return m_Colors.ContainsKey(name);
         }
+    }
+
+    public partial class Shader : Object
+    {
     }
 }
