@@ -1,5 +1,4 @@
-// Stand-in for UnityEngine.Material and the renderers holding them: property values are kept,
-// nothing is drawn.
+// Stand-in for UnityEngine.Material and Shader: property values are kept, nothing is drawn.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -21,11 +20,7 @@ namespace UnityEngine
         }
     }
 
-    public partial class MeshRenderer : Renderer
-    {
-    }
-
-    public partial class SkinnedMeshRenderer : Renderer
+    public partial class Shader : Object
     {
     }
 }
