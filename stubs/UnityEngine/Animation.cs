@@ -598,13 +598,4 @@ namespace UnityEngine
                 + (-2f * s3 + 3f * s2) * b.value + (s3 - s2) * dt * b.inTangent;
         }
     }
-
-    // The console log with the object a message is about, as AnimationClipList calls it.
-    public static partial class Debug
-    {
-        public static void LogWarning(object message, Object context)
-        {
-            LogWarning(message);
-        }
-    }
 }

@@ -735,18 +735,6 @@ namespace UnityEngine
     }
 }
 
-namespace UnityEngine
-{
-    // The component lookup AnimatorStateRecover calls on itself.
-    public partial class Component
-    {
-        public T GetComponent<T>()
-        {
-            return m_GameObject.GetComponent<T>();
-        }
-    }
-}
-
 namespace UnityEngine.Playables
 {
     public partial struct PlayableGraph

@@ -14,6 +14,11 @@ namespace UnityEngine
 
         public GameObject gameObject { get { return m_GameObject; } }
 
+        public T GetComponent<T>()
+        {
+            return m_GameObject.GetComponent<T>();
+        }
+
         public Transform transform { get { return m_GameObject.transform; } }
 
         public override string name { get { return m_GameObject.name; } set { m_GameObject.name = value; } }
