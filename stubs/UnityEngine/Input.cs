@@ -11,6 +11,11 @@ namespace UnityEngine
         static readonly HashSet<int> s_MouseButtons = new HashSet<int>();
         static readonly List<Touch> s_Touches = new List<Touch>();
 
+        public static bool GetKey(KeyCode key)
+        {
+            return s_Keys.Contains(key);
+        }
+
         public static bool GetKeyDown(KeyCode key)
         {
             return s_KeysDown.Contains(key);
@@ -97,5 +102,11 @@ namespace UnityEngine
         K = 107,
         T = 116,
         Home = 278,
+        RightShift = 303,
+        LeftShift = 304,
+        RightControl = 305,
+        LeftControl = 306,
+        RightAlt = 307,
+        LeftAlt = 308,
     }
 }
