@@ -23,6 +23,7 @@ namespace UnityEngine
     public partial class Camera : Behaviour
     {
         float? m_Aspect;
+        Rect? m_PixelRect;
         Matrix4x4? m_Projection;
         Matrix4x4? m_WorldToCamera;
 
@@ -90,8 +91,12 @@ namespace UnityEngine
         // The viewport in 0..1 of the screen.
         public Rect rect { get; set; } = new Rect(0f, 0f, 1f, 1f);
 
-        // The viewport in pixels; the screen's size is not known here, so it is kept as set.
-        public Rect pixelRect { get; set; }
+        // The viewport in pixels: the screen's part that rect gives, unless set.
+        public Rect pixelRect
+        {
+            get { return m_PixelRect ?? new Rect(rect.x * Screen.width, rect.y * Screen.height, rect.width * Screen.width, rect.height * Screen.height); }
+            set { m_PixelRect = value; }
+        }
 
         public int pixelWidth { get { return (int)pixelRect.width; } }
 

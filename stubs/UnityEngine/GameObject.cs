@@ -6,6 +6,16 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
+    public enum PrimitiveType
+    {
+        Sphere = 0,
+        Capsule = 1,
+        Cylinder = 2,
+        Cube = 3,
+        Plane = 4,
+        Quad = 5,
+    }
+
     public sealed partial class GameObject : Object
     {
         // Every live GameObject, in creation order: the scene the player loop runs.
@@ -26,6 +36,61 @@ namespace UnityEngine
         }
 
         public int layer { get; set; }
+
+        // Only kept: nothing is batched here.
+        public bool isStatic { get; set; }
+
+        public bool CompareTag(string tag)
+        {
+            return this.tag == tag;
+        }
+
+        // An active object by name; a name with '/' is a path down from an object named by its
+        // first step (a root one when the path starts with '/').
+        public static GameObject Find(string name)
+        {
+            bool rooted = name.StartsWith("/");
+            string[] steps = name.TrimStart('/').Split(new[] { '/' }, 2);
+            foreach (var go in s_Scene)
+            {
+                if (!go.activeInHierarchy || go.name != steps[0] || (rooted && go.transform.parent != null))
+                    continue;
+                if (steps.Length == 1)
+                    return go;
+                Transform found = go.transform.Find(steps[1]);
+                if (found != null && found.gameObject.activeInHierarchy)
+                    return found.gameObject;
+            }
+            return null;
+        }
+
+        public static GameObject FindWithTag(string tag)
+        {
+            GameObject[] found = FindGameObjectsWithTag(tag);
+            return found.Length > 0 ? found[0] : null;
+        }
+
+        public static GameObject[] FindGameObjectsWithTag(string tag)
+        {
+            return s_Scene.FindAll(go => go.activeInHierarchy && go.tag == tag).ToArray();
+        }
+
+        // Sends to the scripts of this object, as Component.SendMessage does.
+        public void SendMessage(string methodName, object value, SendMessageOptions options)
+        {
+            transform.SendMessage(methodName, value, options);
+        }
+
+        // An object of the primitive's name with its mesh components; a cube gets its box collider.
+        public static GameObject CreatePrimitive(PrimitiveType type)
+        {
+            var go = new GameObject(type.ToString());
+            go.AddComponent<MeshFilter>().mesh = new Mesh { name = type.ToString() };
+            go.AddComponent<MeshRenderer>();
+            if (type == PrimitiveType.Cube)
+                go.AddComponent<BoxCollider>();
+            return go;
+        }
 
         public string tag { get; set; } = "Untagged";
 
@@ -179,6 +244,11 @@ namespace UnityEngine
         public T[] GetComponentsInChildren<T>()
         {
             return Array.ConvertAll(GetComponentsInChildren(typeof(T), false), c => (T)(object)c);
+        }
+
+        public T[] GetComponentsInChildren<T>(bool includeInactive)
+        {
+            return Array.ConvertAll(GetComponentsInChildren(typeof(T), includeInactive), c => (T)(object)c);
         }
 
         static void Collect(Transform node, Type type, bool includeInactive, List<Component> found)

@@ -9,6 +9,8 @@ namespace UnityEngine
         static readonly HashSet<KeyCode> s_KeysDown = new HashSet<KeyCode>();
         static readonly HashSet<KeyCode> s_KeysUp = new HashSet<KeyCode>();
         static readonly HashSet<int> s_MouseButtons = new HashSet<int>();
+        static readonly HashSet<int> s_MouseButtonsDown = new HashSet<int>();
+        static readonly HashSet<int> s_MouseButtonsUp = new HashSet<int>();
         static readonly List<Touch> s_Touches = new List<Touch>();
 
         public static bool GetKeyDown(KeyCode key)
@@ -26,6 +28,19 @@ namespace UnityEngine
             return s_MouseButtons.Contains(button);
         }
 
+        public static bool GetMouseButtonDown(int button)
+        {
+            return s_MouseButtonsDown.Contains(button);
+        }
+
+        public static bool GetMouseButtonUp(int button)
+        {
+            return s_MouseButtonsUp.Contains(button);
+        }
+
+        // In pixels from the screen's bottom left corner.
+        public static Vector3 mousePosition { get; private set; }
+
         public static int touchCount
         {
             get { return s_Touches.Count; }
@@ -42,6 +57,8 @@ namespace UnityEngine
         {
             s_KeysDown.Clear();
             s_KeysUp.Clear();
+            s_MouseButtonsDown.Clear();
+            s_MouseButtonsUp.Clear();
             s_Touches.RemoveAll(t => t.phase == TouchPhase.Ended || t.phase == TouchPhase.Canceled);
             for (int i = 0; i < s_Touches.Count; ++i)
             {
@@ -63,10 +80,15 @@ namespace UnityEngine
 
         internal static void SetMouseButton(int button, bool down)
         {
-            if (down)
-                s_MouseButtons.Add(button);
-            else
-                s_MouseButtons.Remove(button);
+            if (down && s_MouseButtons.Add(button))
+                s_MouseButtonsDown.Add(button);
+            else if (!down && s_MouseButtons.Remove(button))
+                s_MouseButtonsUp.Add(button);
+        }
+
+        internal static void SetMousePosition(Vector2 position)
+        {
+            mousePosition = position;
         }
 
         // A finger's event of this frame: Began adds the touch; Moved, Ended and Canceled change it

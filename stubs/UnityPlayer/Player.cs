@@ -11,10 +11,12 @@
 // An input file feeds Input: one event a line ('#' starts a comment), given to the first frame
 // whose Time.time reaches its seconds (counted from when the file is read):
 //   <seconds> key down|up <KeyCode>                               0.5 key down Escape
-//   <seconds> mouse down|up <button>                              0.5 mouse down 0
+//   <seconds> mouse down|up <button> [<x> <y>]                    0.5 mouse down 0 100 200
+//   <seconds> mouse move <x> <y>                                  0.5 mouse move 120 210
 //   <seconds> touch began|moved|ended|canceled <finger> <x> <y>   0.5 touch began 0 100 200
 // A touch is Began in the frame it begins, Moved in a frame it moves, else Stationary, and
-// Ended (or Canceled) in the frame it ends.
+// Ended (or Canceled) in the frame it ends. Positions are in pixels from the screen's bottom left;
+// a mouse button pressed or released at a position moves the mouse there first.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -109,10 +111,25 @@ public static class Player
                 var key = (KeyCode)Enum.Parse(typeof(KeyCode), w[3]);
                 feed = () => Input.SetKey(key, down);
             }
+            else if (w[1] == "mouse" && w[2] == "move")
+            {
+                var position = new Vector2(float.Parse(w[3], CultureInfo.InvariantCulture), float.Parse(w[4], CultureInfo.InvariantCulture));
+                feed = () => Input.SetMousePosition(position);
+            }
             else if (w[1] == "mouse")
             {
                 int button = int.Parse(w[3]);
-                feed = () => Input.SetMouseButton(button, down);
+                if (w.Length > 5)
+                {
+                    var position = new Vector2(float.Parse(w[4], CultureInfo.InvariantCulture), float.Parse(w[5], CultureInfo.InvariantCulture));
+                    feed = () =>
+                    {
+                        Input.SetMousePosition(position);
+                        Input.SetMouseButton(button, down);
+                    };
+                }
+                else
+                    feed = () => Input.SetMouseButton(button, down);
             }
             else if (w[1] == "touch")
             {
