@@ -234,6 +234,11 @@ namespace UnityEngine
             return m_Components.FindAll(c => type.IsInstanceOfType(c)).ToArray();
         }
 
+        public T[] GetComponents<T>()
+        {
+            return Array.ConvertAll(GetComponents(typeof(T)), c => (T)(object)c);
+        }
+
         public Component[] GetComponentsInChildren(Type type, bool includeInactive)
         {
             var found = new List<Component>();
