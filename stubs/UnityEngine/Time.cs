@@ -11,6 +11,9 @@ namespace UnityEngine
 
         public static float deltaTime { get; internal set; }
 
+        // The frame's time before timeScale.
+        public static float unscaledDeltaTime { get; internal set; }
+
         public static int frameCount { get; internal set; }
 
         // The host scales each frame's deltaTime by it.

@@ -146,6 +146,7 @@ public static class Player
     public static void Frame(float deltaTime)
     {
         Time.frameCount++;
+        Time.unscaledDeltaTime = deltaTime;
         Time.deltaTime = deltaTime * Time.timeScale;
         Time.time += Time.deltaTime;
 
