@@ -14,6 +14,9 @@ namespace UnityEngine
             set { m_Colors["_Color"] = value; }
         }
 
+        // The shader's "_MainTex", the texture NGUI's atlases and widgets draw from.
+        public Texture mainTexture { get; set; }
+
         public bool HasProperty(string name)
         {
             return m_Colors.ContainsKey(name);

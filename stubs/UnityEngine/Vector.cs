@@ -134,5 +134,8 @@ namespace UnityEngine
             this.width = width;
             this.height = height;
         }
+
+        public static bool operator ==(Rect a, Rect b) { return a.x == b.x && a.y == b.y && a.width == b.width && a.height == b.height; }
+        public static bool operator !=(Rect a, Rect b) { return !(a == b); }
     }
 }
