@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine.Font and FontStyle: a font asset only named and kept; nothing is drawn.
+// Stand-in for UnityEngine.Font and FontStyle: a font keeps no glyphs; nothing is rasterized.
 namespace UnityEngine
 {
     public enum FontStyle
@@ -11,5 +11,9 @@ namespace UnityEngine
 
     public partial class Font : Object
     {
+        // Rasterizes the characters into the font's texture on the GPU: there is none here.
+        public void RequestCharactersInTexture(string characters, int size, FontStyle style)
+        {
+        }
     }
 }
