@@ -489,17 +489,23 @@ public partial class UILabel : UIWidget
         return NGUIText.CalculateOffsetToFit(text);
     }
 
-    // Event targets that print the current progress bar's value, its percentage, or the current
-    // popup list's selection: they wait on those controls' stand-in.
+    // Event targets that show the current progress bar's value, its percentage, or the current
+    // popup list's selection.
     public void SetCurrentProgress()
     {
+        if (UIProgressBar.current != null)
+            text = UIProgressBar.current.value.ToString("F2");
     }
 
     public void SetCurrentPercent()
     {
+        if (UIProgressBar.current != null)
+            text = System.Math.Round(UIProgressBar.current.value * 100f) + "%";
     }
 
     public void SetCurrentSelection()
     {
+        if (UIPopupList.current != null)
+            text = UIPopupList.current.value;
     }
 }
