@@ -180,12 +180,40 @@ public partial class UIImageButton : MonoBehaviour
     public bool isEnabled { get; set; } = true;
 }
 
+// An event target of a toggle: its scripts follow the current toggle, on or off.
 public partial class UIToggledComponents : MonoBehaviour
 {
+    public List<MonoBehaviour> activate = new List<MonoBehaviour>();
+    public List<MonoBehaviour> deactivate = new List<MonoBehaviour>();
+
+    public void Toggle()
+    {
+        if (UIToggle.current == null)
+            return;
+        bool on = UIToggle.current.value;
+        foreach (var script in activate)
+            script.enabled = on;
+        foreach (var script in deactivate)
+            script.enabled = !on;
+    }
 }
 
+// An event target of a toggle: its objects are shown or hidden as the current toggle is on or off.
 public partial class UIToggledObjects : MonoBehaviour
 {
+    public List<GameObject> activate = new List<GameObject>();
+    public List<GameObject> deactivate = new List<GameObject>();
+
+    public void Toggle()
+    {
+        if (UIToggle.current == null)
+            return;
+        bool on = UIToggle.current.value;
+        foreach (var go in activate)
+            NGUITools.SetActive(go, on);
+        foreach (var go in deactivate)
+            NGUITools.SetActive(go, !on);
+    }
 }
 
 // A key that stands for a click or a selection of its object; the bindings enabled are known by key.

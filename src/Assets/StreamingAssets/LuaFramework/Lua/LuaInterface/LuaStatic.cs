@@ -142,6 +142,11 @@ namespace LuaInterface
             return 1;
         }
 
+        public static int traceback(IntPtr L, object err)
+        {
+            return traceback(L, err.ToString());
+        }
+
         [MonoPInvokeCallback(typeof(lua_CFunction))]
         public static int dummyFunction(IntPtr L)
         {
