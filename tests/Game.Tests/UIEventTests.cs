@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using LuaInterface;
 using UnityEngine;
 using Xunit;
 
@@ -36,5 +38,67 @@ public class UIEventTests
 
         Assert.Equal(new[] { "press True", "press False", "click button" }, heard);
         Object.DestroyImmediate(root);
+    }
+
+    static GameObject Widget(string name)
+    {
+        GameObject root = GUIRoot.GetUIRootObj();
+        var widget = new GameObject(name) { layer = root.layer };
+        widget.transform.parent = root.transform;
+        widget.AddComponent<BoxCollider>().size = new Vector3(0.2f, 0.2f, 0f);
+        return widget;
+    }
+
+    static void Tap(GameObject widget)
+    {
+        Vector3 at = GUIRoot.GetCamera().WorldToScreenPoint(widget.transform.position);
+        Player.ReadInput(new StringReader(string.Format(CultureInfo.InvariantCulture,
+            "0.02 touch began 0 {0} {1}\n0.05 touch ended 0 {0} {1}\n", at.x, at.y)));
+        for (int frame = 0; frame < 3; ++frame)
+            Player.Frame(Frame);
+    }
+
+    [Fact]
+    public void PressAndClickReachTheLuaHandlersUntilOneIsRemoved()
+    {
+        using (var lua = new LuaStart())
+        {
+            GameObject button = Widget("button");
+            Funcs.AddObj(lua.L, button);
+            LuaDLL.lua_setglobal(lua.L, "button");
+            Assert.True(wLua.L.DoString(@"
+                heard = ''
+                function onClick(go) heard = heard .. 'click ' .. go.name .. ' ' end
+                function onPress(go, down) heard = heard .. 'press ' .. tostring(down) .. ' ' end
+                button:AddUIEventHandler('onClick', onClick)
+                button:AddUIEventHandler('onPress', onPress)
+            "), lua.Log);
+            Tap(button);
+            Assert.Equal("press true press false click button ", lua.Global("heard"));
+            Assert.True(wLua.L.DoString("heard = '' button:RemoveUIEventHandler('onClick', onClick)"), lua.Log);
+            Tap(button);
+            Assert.Equal("press true press false ", lua.Global("heard"));
+            Object.DestroyImmediate(GUIRoot.GetUIRootObj());
+        }
+    }
+
+    [Fact]
+    public void ScriptBuildsAnObjectWithACameraThroughTheGameObjectBinding()
+    {
+        using (var lua = new LuaStart())
+        {
+            Assert.True(wLua.L.DoString(@"
+                local rig = GameObject.GameObject('rig')
+                local eye = GameObject.GameObject('eye')
+                eye.parent = rig
+                rig.position = Vector3.new(1, 2, 3)
+                eye.localPosition = Vector3.new(0, 1, 0)
+                eye:AddComponent('Camera').fieldOfView = 45
+                local p = eye.position
+                seen = string.format('%s %.0f %.0f %.0f %.0f', eye.parent.name, p.x, p.y, p.z, eye:GetComponent('Camera').fieldOfView)
+            "), lua.Log);
+            Assert.Equal("rig 1 3 3 45", lua.Global("seen"));
+            Object.DestroyImmediate(GameObject.Find("rig"));
+        }
     }
 }
