@@ -319,6 +319,81 @@ public partial class PropertyReference
     public Component target;
     public string name;
 
+    public bool isValid { get { return target != null && !string.IsNullOrEmpty(name); } }
+
+    public bool isEnabled
+    {
+        get
+        {
+            var behaviour = target as Behaviour;
+            return behaviour == null || (behaviour.enabled && behaviour.gameObject.activeInHierarchy);
+        }
+    }
+
+    public void Set(Component target, string name)
+    {
+        this.target = target;
+        this.name = name;
+    }
+
+    public void Clear()
+    {
+        target = null;
+        name = null;
+    }
+
+    // Members are looked up on each access, so there is nothing cached to forget.
+    public void Reset()
+    {
+    }
+
+    // The type of the field or property named, void when there is none.
+    public Type GetPropertyType()
+    {
+        if (!isValid)
+            return typeof(void);
+        Type type = target.GetType();
+        FieldInfo field = type.GetField(name, Members);
+        if (field != null)
+            return field.FieldType;
+        PropertyInfo property = type.GetProperty(name, Members);
+        return property != null ? property.PropertyType : typeof(void);
+    }
+
+    public override string ToString()
+    {
+        return ToString(target, name);
+    }
+
+    public static string ToString(Component comp, string property)
+    {
+        if (comp == null)
+            return null;
+        string typeName = comp.GetType().ToString();
+        return string.IsNullOrEmpty(property) ? typeName : typeName + "." + property;
+    }
+
+    // Whether a value of one type can be given to a member of another: assigned as it is, written
+    // as text, or turned from one number type into another.
+    public static bool Convert(Type from, Type to)
+    {
+        if (from == null || to == null)
+            return false;
+        return to.IsAssignableFrom(from) || to == typeof(string) || (IsNumber(from) && IsNumber(to));
+    }
+
+    public static bool Convert(object value, Type to)
+    {
+        if (value == null)
+            return to != null && !to.IsValueType;
+        return Convert(value.GetType(), to);
+    }
+
+    static bool IsNumber(Type type)
+    {
+        return type == typeof(int) || type == typeof(float) || type == typeof(double) || type == typeof(long);
+    }
+
     public object Get()
     {
         if (target == null || string.IsNullOrEmpty(name))

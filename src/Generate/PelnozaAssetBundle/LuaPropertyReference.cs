@@ -392,7 +392,7 @@ namespace LuaGenerated
 				SetMtLink(L);
 				break;
 			case LuaInitializeType.LUA_ADD_TYPE_NAME:
-				LuaInterface.LuaStringToTypeMapper.Instance.AddClassType(typeof(PropertyReference));
+				LuaStringToTypeMapper.Instance.AddClassType(typeof(PropertyReference));
 				break;
 			}
         }
@@ -472,7 +472,7 @@ namespace LuaGenerated
             LuaInterface.LuaDLL.lua_pushvalue(L, -3);
             LuaInterface.LuaDLL.lua_setfield(L, -2, "PropertyReference");
 
-            if (LuaInterface.LuaStringToTypeMapper.Instance.IsValidTypeShortName("PropertyReference"))
+            if (LuaStringToTypeMapper.Instance.IsValidTypeShortName("PropertyReference"))
             {
                 LuaInterface.LuaDLL.lua_pushvalue(L, -3);
                 LuaInterface.LuaDLL.lua_setglobal(L, "PropertyReference");
