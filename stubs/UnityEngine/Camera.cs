@@ -113,10 +113,15 @@ namespace UnityEngine
             m_Aspect = null;
         }
 
-        // Camera space looks down -z, as the projection expects.
+        // Camera space looks down -z, as the projection expects. It follows the camera's position
+        // and rotation, not its scale (a UI camera sits under a UI root scaled to the screen).
         public Matrix4x4 worldToCameraMatrix
         {
-            get { return m_WorldToCamera ?? Matrix4x4.Scaling(new Vector3(1f, 1f, -1f)) * transform.worldToLocalMatrix; }
+            get
+            {
+                return m_WorldToCamera ?? Matrix4x4.Scaling(new Vector3(1f, 1f, -1f)) *
+                    Matrix4x4.Rotation(Quaternion.Inverse(transform.rotation)) * Matrix4x4.Translation(-transform.position);
+            }
             set { m_WorldToCamera = value; }
         }
 

@@ -20,14 +20,15 @@ public class UIEventTests
 
         var button = new GameObject("button") { layer = root.layer };
         button.transform.parent = root.transform;
-        button.transform.localPosition = new Vector3(0.5f, 0f, 0f);
-        button.AddComponent<BoxCollider>().size = new Vector3(0.2f, 0.2f, 0f);
+        button.transform.localPosition = new Vector3(180f, 0f, 0f);
+        button.AddComponent<BoxCollider>().size = new Vector3(72f, 72f, 0f);
         var heard = new List<string>();
         UIEventListener listener = UIEventListener.Get(button);
         listener.onPress = (go, down) => heard.Add("press " + down);
         listener.onClick = go => heard.Add("click " + go.name);
 
         // the button's middle is a quarter of the screen's height right of its middle
+        Player.Frame(Frame);
         Vector3 middle = camera.WorldToScreenPoint(button.transform.position);
         Assert.Equal(Screen.width / 2f + Screen.height / 4f, middle.x, 2);
         Player.ReadInput(new StringReader(string.Format(System.Globalization.CultureInfo.InvariantCulture,
