@@ -84,7 +84,7 @@ namespace LuaGenerated
 				SetMtLink(L);
 				break;
 			case LuaInitializeType.LUA_ADD_TYPE_NAME:
-				LuaInterface.LuaStringToTypeMapper.Instance.AddClassType(typeof(RTT));
+				LuaStringToTypeMapper.Instance.AddClassType(typeof(RTT));
 				break;
 			}
         }
@@ -132,7 +132,7 @@ namespace LuaGenerated
             LuaInterface.LuaDLL.lua_pushvalue(L, -3);
             LuaInterface.LuaDLL.lua_setfield(L, -2, "RTT");
 
-            if (LuaInterface.LuaStringToTypeMapper.Instance.IsValidTypeShortName("RTT"))
+            if (LuaStringToTypeMapper.Instance.IsValidTypeShortName("RTT"))
             {
                 LuaInterface.LuaDLL.lua_pushvalue(L, -3);
                 LuaInterface.LuaDLL.lua_setglobal(L, "RTT");

@@ -6,6 +6,9 @@ namespace UnityEngine
     public partial class Material : Object
     {
         readonly Dictionary<string, Color> m_Colors = new Dictionary<string, Color>();
+        readonly Dictionary<string, Texture> m_Textures = new Dictionary<string, Texture>();
+
+        public Shader shader { get; set; }
 
         // The main colour, the shader's "_Color" property.
         public Color color
@@ -20,6 +23,11 @@ namespace UnityEngine
         public bool HasProperty(string name)
         {
             return m_Colors.ContainsKey(name);
+        }
+
+        public void SetTexture(string name, Texture value)
+        {
+            m_Textures[name] = value;
         }
     }
 

@@ -69,6 +69,11 @@ namespace UnityEngine
             return AngleAxis(euler.y, Vector3.up) * AngleAxis(euler.x, Vector3.right) * AngleAxis(euler.z, Vector3.forward);
         }
 
+        public static Quaternion Euler(float x, float y, float z)
+        {
+            return Euler(new Vector3(x, y, z));
+        }
+
         public Vector3 eulerAngles
         {
             get
@@ -270,7 +275,15 @@ namespace UnityEngine
             }
         }
 
+        // With the projective divide by w, for projection matrices.
         public Vector3 MultiplyPoint(Vector3 p)
+        {
+            float w = m30 * p.x + m31 * p.y + m32 * p.z + m33;
+            return MultiplyPoint3x4(p) / w;
+        }
+
+        // An affine transform: the bottom row is taken as (0, 0, 0, 1).
+        public Vector3 MultiplyPoint3x4(Vector3 p)
         {
             return new Vector3(m00 * p.x + m01 * p.y + m02 * p.z + m03,
                 m10 * p.x + m11 * p.y + m12 * p.z + m13,

@@ -6,6 +6,12 @@ namespace UnityEngine
 {
     public enum TextureFormat
     {
+        Alpha8,
+    }
+
+    public enum TextureWrapMode
+    {
+        Clamp,
     }
 
     public partial class Texture : Object
@@ -13,6 +19,8 @@ namespace UnityEngine
         public virtual int width { get; set; }
 
         public virtual int height { get; set; }
+
+        public TextureWrapMode wrapMode { get; set; }
     }
 
     public partial class Texture2D : Texture
@@ -20,6 +28,11 @@ namespace UnityEngine
         Color[] m_Pixels;
 
         public Texture2D(int width, int height, TextureFormat format, bool mipmap, bool linear)
+        {
+            Resize(width, height, format, mipmap);
+        }
+
+        public Texture2D(int width, int height, TextureFormat format, bool mipmap)
         {
             Resize(width, height, format, mipmap);
         }
@@ -67,8 +80,18 @@ namespace UnityEngine
             return Color.Lerp(bottom, top, y - y0);
         }
 
+        public Color[] GetPixels()
+        {
+            return (Color[])m_Pixels.Clone();
+        }
+
+        public void SetPixels(Color[] colors)
+        {
+            Array.Copy(colors, m_Pixels, m_Pixels.Length);
+        }
+
         // Only the full-size level is kept: miplevel is not used.
-        public Color[] GetPixels(int x, int y, int blockWidth, int blockHeight, int miplevel)
+        public Color[] GetPixels(int x, int y, int blockWidth, int blockHeight, int miplevel = 0)
         {
             var block = new Color[blockWidth * blockHeight];
             for (int row = 0; row < blockHeight; ++row)
@@ -76,7 +99,7 @@ namespace UnityEngine
             return block;
         }
 
-        public void SetPixels(int x, int y, int blockWidth, int blockHeight, Color[] colors, int miplevel)
+        public void SetPixels(int x, int y, int blockWidth, int blockHeight, Color[] colors, int miplevel = 0)
         {
             for (int row = 0; row < blockHeight; ++row)
                 Array.Copy(colors, row * blockWidth, m_Pixels, (y + row) * width + x, blockWidth);
@@ -105,7 +128,7 @@ namespace UnityEngine
         }
 
         // Uploading, compressing and reading back from the screen need a GPU: nothing is done.
-        public void Apply(bool updateMipmaps, bool makeNoLongerReadable)
+        public void Apply(bool updateMipmaps = true, bool makeNoLongerReadable = false)
         {
         }
 

@@ -14,7 +14,20 @@ namespace UnityEngine
 
         public static Vector2 zero { get { return new Vector2(0f, 0f); } }
 
+        public Vector2 normalized
+        {
+            get
+            {
+                float m = (float)System.Math.Sqrt(x * x + y * y);
+                return m > 1e-5f ? new Vector2(x / m, y / m) : zero;
+            }
+        }
+
         public static Vector2 operator -(Vector2 x, Vector2 y) { return new Vector2(x.x - y.x, x.y - y.y); }
+        public static Vector2 operator +(Vector2 x, Vector2 y) { return new Vector2(x.x + y.x, x.y + y.y); }
+        public static Vector2 operator *(Vector2 a, float d) { return new Vector2(a.x * d, a.y * d); }
+        public static bool operator ==(Vector2 a, Vector2 b) { return (a.x - b.x) * (a.x - b.x) + (a.y - b.y) * (a.y - b.y) < 1e-10f; }
+        public static bool operator !=(Vector2 a, Vector2 b) { return !(a == b); }
 
         public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0f); }
         public static implicit operator Vector4(Vector2 v) { return new Vector4(v.x, v.y, 0f, 0f); }
@@ -67,6 +80,25 @@ namespace UnityEngine
         }
 
         public static Vector3 Scale(Vector3 a, Vector3 b) { return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z); }
+
+        public void Scale(Vector3 scale) { this = Scale(this, scale); }
+
+        public static Vector3 Normalize(Vector3 value) { return value.normalized; }
+
+        // The unsigned angle in degrees between two directions; 0 if either has no length.
+        public static float Angle(Vector3 from, Vector3 to)
+        {
+            float lengths = (float)System.Math.Sqrt(from.sqrMagnitude * to.sqrMagnitude);
+            if (lengths < 1e-15f)
+                return 0f;
+            return (float)System.Math.Acos(Mathf.Clamp(Dot(from, to) / lengths, -1f, 1f)) * Mathf.Rad2Deg;
+        }
+
+        // The vector, shortened to maxLength if longer.
+        public static Vector3 ClampMagnitude(Vector3 vector, float maxLength)
+        {
+            return vector.sqrMagnitude > maxLength * maxLength ? vector.normalized * maxLength : vector;
+        }
 
         public static Vector3 Min(Vector3 a, Vector3 b)
         {

@@ -5,6 +5,7 @@
  * points of the library's own are written here from what their C# callers expect.
  */
 #include <stddef.h>
+#include <stdio.h>
 #include <zlib.h>
 #include <lua.h>
 #include <lauxlib.h>
@@ -20,4 +21,12 @@ int exp_zlib_uncompress(const unsigned char *data, int dataSize, unsigned char *
 {
     uLongf destLen = (uLongf)uncompressedDataSize;
     return uncompress(buffer, &destLen, data, (uLong)dataSize) == Z_OK;
+}
+
+/* ShowQuitTips.showQuitTips: the device's hint that pressing back again quits, shown here as a
+ * line on standard output. */
+void showQuitTips(void)
+{
+    puts("Press back again to quit");
+    fflush(stdout);
 }
