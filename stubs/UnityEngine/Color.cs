@@ -174,6 +174,11 @@ namespace UnityEngine
             return Math.Abs(value);
         }
 
+        public static float Abs(float f)
+        {
+            return Math.Abs(f);
+        }
+
         public static int Max(int a, int b)
         {
             return Math.Max(a, b);
