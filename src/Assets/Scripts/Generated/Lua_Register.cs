@@ -82,7 +82,6 @@ namespace LuaGenerated
             LuaUISpriteData.Initialize(L, initializeType);
             LuaUnityEngine.LuaComponent.Initialize(L, initializeType);
             LuaUnityEngine.LuaBehaviour.Initialize(L, initializeType);
-            LuaUIGrid.Initialize(L, initializeType);
             LuaUnityEngine.LuaStaticBatchingUtility.Initialize(L, initializeType);
             LuaUnityEngine.LuaMonoBehaviour.Initialize(L, initializeType);
             LuaUnityEngine.LuaAudioClip.Initialize(L, initializeType);

@@ -1,0 +1,7 @@
+// Stand-in for UnityEngine.RenderSettings: the scene's fog and ambient light settings; Lua reaches it by name only.
+namespace UnityEngine
+{
+    public static partial class RenderSettings
+    {
+    }
+}
