@@ -213,6 +213,11 @@ namespace UnityEngine
             return found.Length > 0 ? found[0] : null;
         }
 
+        public T GetComponentInChildren<T>()
+        {
+            return (T)(object)GetComponentInChildren(typeof(T));
+        }
+
         public Component GetComponentInParent(Type type)
         {
             Component[] found = GetComponentsInParent(type, false);

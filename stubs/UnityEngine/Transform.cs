@@ -157,6 +157,11 @@ namespace UnityEngine
             return Quaternion.Inverse(rotation) * direction;
         }
 
+        public void Translate(Vector3 translation)
+        {
+            Translate(translation, Space.Self);
+        }
+
         public void Translate(Vector3 translation, Space relativeTo)
         {
             position += relativeTo == Space.World ? translation : TransformDirection(translation);
@@ -176,6 +181,11 @@ namespace UnityEngine
             Quaternion turn = Quaternion.AngleAxis(angle, axis);
             position = point + turn * (position - point);
             rotation = turn * rotation;
+        }
+
+        public void LookAt(Vector3 worldPosition)
+        {
+            LookAt(worldPosition, Vector3.up);
         }
 
         public void LookAt(Vector3 worldPosition, Vector3 worldUp)

@@ -85,6 +85,39 @@ namespace UnityEngine
 
         public static Vector3 Normalize(Vector3 value) { return value.normalized; }
 
+        public void Normalize() { this = normalized; }
+
+        public void Set(float newX, float newY, float newZ)
+        {
+            x = newX;
+            y = newY;
+            z = newZ;
+        }
+
+        // From a to b by t, clamped to 0..1.
+        public static Vector3 Lerp(Vector3 a, Vector3 b, float t)
+        {
+            return a + (b - a) * Mathf.Clamp01(t);
+        }
+
+        // a turned toward b by the fraction t (clamped to 0..1) of the angle between them, its
+        // length going from a's to b's; opposite directions turn about the part of up (else of
+        // right) square to a.
+        public static Vector3 Slerp(Vector3 a, Vector3 b, float t)
+        {
+            t = Mathf.Clamp01(t);
+            float length = a.magnitude + (b.magnitude - a.magnitude) * t;
+            Vector3 axis = Cross(a, b);
+            if (axis.sqrMagnitude < 1e-12f)
+            {
+                Vector3 side = Cross(a, up);
+                if (side.sqrMagnitude < 1e-12f)
+                    side = Cross(a, right);
+                axis = Cross(side, a);
+            }
+            return Quaternion.AngleAxis(Angle(a, b) * t, axis) * a.normalized * length;
+        }
+
         // The unsigned angle in degrees between two directions; 0 if either has no length.
         public static float Angle(Vector3 from, Vector3 to)
         {

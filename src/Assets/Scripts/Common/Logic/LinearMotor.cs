@@ -16,7 +16,7 @@ public class LinearMotor : Motor {
     if (remain - d < tolerance) {
       finished = true;
     }
-    transform.position += delta.normalized * speed * dt;
+    transform.position += Vector3.ClampMagnitude(delta, d);
 
     Vector3 up = Vector3.up;
     if (up != delta) {
