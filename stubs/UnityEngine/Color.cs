@@ -184,6 +184,16 @@ namespace UnityEngine
             return Math.Max(a, b);
         }
 
+        public static float Max(float a, float b)
+        {
+            return Math.Max(a, b);
+        }
+
+        public static int Min(int a, int b)
+        {
+            return Math.Min(a, b);
+        }
+
         // From a to b by t, clamped to 0..1.
         public static float Lerp(float a, float b, float t)
         {

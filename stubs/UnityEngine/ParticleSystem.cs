@@ -69,6 +69,11 @@ namespace UnityEngine
         bool m_Playing;
         MinMaxCurve m_StartFrame;
 
+        // Seconds a system emits for, and a particle lives.
+        public float duration { get; set; }
+
+        public float startLifetime { get; set; }
+
         public TextureSheetAnimationModule textureSheetAnimation
         {
             get { return new TextureSheetAnimationModule { m_System = this }; }

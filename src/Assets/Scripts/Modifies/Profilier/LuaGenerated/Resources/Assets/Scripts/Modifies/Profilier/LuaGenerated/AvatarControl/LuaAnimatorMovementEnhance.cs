@@ -289,7 +289,7 @@ namespace LuaGenerated.LuaAvatarControl {
                 SetMtLink(L);
                 break;
             case LuaInitializeType.LUA_ADD_TYPE_NAME:
-                LuaInterface.LuaStringToTypeMapper.Instance.AddClassType(typeof(AvatarControl.AnimatorMovementEnhance));
+                LuaStringToTypeMapper.Instance.AddClassType(typeof(AvatarControl.AnimatorMovementEnhance));
                 break;
             }
         }
