@@ -7,6 +7,7 @@ namespace UnityEngine
     public enum TextureFormat
     {
         Alpha8,
+        RGB24,
     }
 
     public enum TextureWrapMode

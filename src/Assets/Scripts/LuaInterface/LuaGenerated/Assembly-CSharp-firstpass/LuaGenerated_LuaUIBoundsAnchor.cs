@@ -315,7 +315,7 @@ namespace LuaGenerated
 			return 1;
 		}
 
-		public static void Initialize(IntPtr L, LuaInterface.LuaInitializeType initializeType)
+		public static void Initialize(IntPtr L, LuaInitializeType initializeType)
 		{
 
 
@@ -333,7 +333,7 @@ namespace LuaGenerated
 					}
 				case LuaInitializeType.LUA_ADD_TYPE_NAME:
 					{
-						LuaInterface.LuaStringToTypeMapper.Instance.AddClassType(typeof(UIBoundsAnchor));
+						LuaStringToTypeMapper.Instance.AddClassType(typeof(UIBoundsAnchor));
 						break;
 					}
 			}
@@ -420,7 +420,7 @@ namespace LuaGenerated
 			LuaInterface.LuaDLL.lua_getfield(L, -1, "loaded");
 			LuaInterface.LuaDLL.lua_pushvalue(L, -3);
 			LuaInterface.LuaDLL.lua_setfield(L, -2, "UIBoundsAnchor");
-			if (LuaInterface.LuaStringToTypeMapper.Instance.IsValidTypeShortName("UIBoundsAnchor"))
+			if (LuaStringToTypeMapper.Instance.IsValidTypeShortName("UIBoundsAnchor"))
 			{
 				LuaInterface.LuaDLL.lua_pushvalue(L, -3);
 				LuaInterface.LuaDLL.lua_setglobal(L, "UIBoundsAnchor");
