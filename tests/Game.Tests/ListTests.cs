@@ -54,4 +54,32 @@ public class ListTests
             Object.DestroyImmediate(list.gameObject);
         }
     }
+
+    [Fact]
+    public void ShrinkingTheCountAtTheEndBringsTheViewBackAndHidesTheSpareItems()
+    {
+        using (var lua = new LuaStart())
+        {
+            GUIScrollList.Register(lua.L);
+            UIScrollList list = ScrollList();
+            list.segment = 2;
+            SetGlobal(lua, "list", list);
+
+            Assert.True(wLua.L.DoString(@"
+                local shown = {}
+                ScrollList_setUpdateFunc(list, function(go, i) shown[#shown + 1] = i end)
+                list.CellSize = 100
+                ScrollList_setCount(list, 20)
+                ScrollList_scrollToEnd(list)
+                shown = {}
+                ScrollList_setCount(list, 3)
+                result = table.concat(shown, ' ') .. ' from ' .. ScrollList_getFirstIndex(list)
+            "), lua.Log);
+
+            Assert.Equal("1 2 3 from 1", lua.Global("result"));
+            Assert.Null(list.getItem(3));
+            Assert.Equal(new Vector3(50f, 100f, 0f), list.getItem(1).localPosition);
+            Object.DestroyImmediate(list.gameObject);
+        }
+    }
 }
