@@ -706,17 +706,17 @@ namespace LuaGenerated
             return 1;
         }
         
-        public static void Initialize(System.IntPtr L, LuaInterface.LuaInitializeType initializeType)
+        public static void Initialize(System.IntPtr L, LuaInitializeType initializeType)
         {
             switch (initializeType) {
-                case LuaInterface.LuaInitializeType.LUA_REGISTER:
+                case LuaInitializeType.LUA_REGISTER:
                     Register(L);
                     break;
-                case LuaInterface.LuaInitializeType.LUA_SET_MTLINK:
+                case LuaInitializeType.LUA_SET_MTLINK:
                     SetMtLink(L);
                     break;
-                case LuaInterface.LuaInitializeType.LUA_ADD_TYPE_NAME:
-                    LuaInterface.LuaStringToTypeMapper.Instance.AddClassType(typeof(NGUIHTML));
+                case LuaInitializeType.LUA_ADD_TYPE_NAME:
+                    LuaStringToTypeMapper.Instance.AddClassType(typeof(NGUIHTML));
                     break;
             }
         }
@@ -852,7 +852,7 @@ namespace LuaGenerated
             LuaInterface.LuaDLL.lua_getfield(L, -1, "loaded");
             LuaInterface.LuaDLL.lua_pushvalue(L, -3);
             LuaInterface.LuaDLL.lua_setfield(L, -2, "NGUIHTML");
-            if(LuaInterface.LuaStringToTypeMapper.Instance.IsValidTypeShortName("NGUIHTML"))
+            if(LuaStringToTypeMapper.Instance.IsValidTypeShortName("NGUIHTML"))
             {
                 LuaInterface.LuaDLL.lua_pushvalue(L, -3);
                 LuaInterface.LuaDLL.lua_setglobal(L, "NGUIHTML");
