@@ -1,26 +1,55 @@
-// Stand-in for UnityEngine.AssetBundle: a bundle opens from a file that exists or from bytes; its
-// contents cannot be read here, so it names no assets and a loaded asset is a blank placeholder.
+// Stand-in for UnityEngine.AssetBundle: a bundle here is a UTF-8 text file of named assets.
+//
+//   AssetBundle                      the first line
+//   == <Type> <name>                 an asset: its engine class and its name (the rest of the line)
+//   <content lines>                  up to the next "== " line or the end
+//
+// A TextAsset's content is its text. Art is a blank placeholder of its class; where the game
+// computes with a size, the content gives it: an AudioClip's length in seconds, a Texture2D's
+// "width height". Any other class (GameObject, Material, Shader, ...) is blank.
+// LoadFromFile reads such a file from a byte offset (the game puts its own header before the
+// bundle); LoadFromMemory reads the same text from bytes. The assets are made once, on load.
+// An asynchronous request is done from the frame after the one it was made in.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Text;
 
 namespace UnityEngine
 {
+    public partial class AsyncOperation : YieldInstruction
+    {
+        internal int m_DoneFrame;
+
+        public bool isDone { get { return Time.frameCount >= m_DoneFrame; } }
+
+        public int priority { get; set; }
+    }
+
     public partial class AssetBundleCreateRequest : AsyncOperation
     {
         internal AssetBundle m_AssetBundle;
+
+        public AssetBundle assetBundle { get { return isDone ? m_AssetBundle : null; } }
     }
 
     public partial class AssetBundleRequest : AsyncOperation
     {
         internal Object[] m_Assets;
+
+        public Object asset { get { return isDone && m_Assets.Length > 0 ? m_Assets[0] : null; } }
+
+        public Object[] allAssets { get { return isDone ? m_Assets : null; } }
     }
 
     public partial class AssetBundle : Object
     {
-        readonly List<Object> m_Loaded = new List<Object>();
+        const string Signature = "AssetBundle";
+        const string AssetLine = "== ";
 
-        public Object mainAsset { get { return null; } }
+        readonly List<Object> m_Assets = new List<Object>();
+
+        public Object mainAsset { get { return m_Assets.Count > 0 ? m_Assets[0] : null; } }
 
         public bool isStreamedSceneAssetBundle { get { return false; } }
 
@@ -36,7 +65,12 @@ namespace UnityEngine
 
         public static AssetBundle LoadFromFile(string path, uint crc, ulong offset)
         {
-            return File.Exists(path) ? new AssetBundle { name = Path.GetFileName(path) } : null;
+            if (!File.Exists(path))
+                return null;
+            byte[] bytes = File.ReadAllBytes(path);
+            if ((ulong)bytes.Length < offset)
+                return null;
+            return Read(Encoding.UTF8.GetString(bytes, (int)offset, bytes.Length - (int)offset), Path.GetFileName(path));
         }
 
         public static AssetBundleCreateRequest LoadFromFileAsync(string path)
@@ -51,7 +85,7 @@ namespace UnityEngine
 
         public static AssetBundleCreateRequest LoadFromFileAsync(string path, uint crc, ulong offset)
         {
-            return new AssetBundleCreateRequest { m_AssetBundle = LoadFromFile(path, crc, offset) };
+            return new AssetBundleCreateRequest { m_AssetBundle = LoadFromFile(path, crc, offset), m_DoneFrame = Time.frameCount + 1 };
         }
 
         public static AssetBundle LoadFromMemory(byte[] binary)
@@ -61,7 +95,7 @@ namespace UnityEngine
 
         public static AssetBundle LoadFromMemory(byte[] binary, uint crc)
         {
-            return binary != null && binary.Length > 0 ? new AssetBundle() : null;
+            return binary == null ? null : Read(Encoding.UTF8.GetString(binary), string.Empty);
         }
 
         public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary)
@@ -71,27 +105,72 @@ namespace UnityEngine
 
         public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary, uint crc)
         {
-            return new AssetBundleCreateRequest { m_AssetBundle = LoadFromMemory(binary, crc) };
+            return new AssetBundleCreateRequest { m_AssetBundle = LoadFromMemory(binary, crc), m_DoneFrame = Time.frameCount + 1 };
+        }
+
+        // The bundle in text, or null when the text is not a bundle.
+        static AssetBundle Read(string text, string name)
+        {
+            string[] lines = text.Replace("\r\n", "\n").Split('\n');
+            if (lines[0] != Signature)
+                return null;
+            var bundle = new AssetBundle { name = name };
+            for (int i = 1; i < lines.Length; ++i)
+            {
+                if (!lines[i].StartsWith(AssetLine, StringComparison.Ordinal))
+                    continue;
+                string[] head = lines[i].Substring(AssetLine.Length).Split(new[] { ' ' }, 2);
+                var content = new StringBuilder();
+                for (; i + 1 < lines.Length && !lines[i + 1].StartsWith(AssetLine, StringComparison.Ordinal); ++i)
+                    content.Append(content.Length > 0 ? "\n" : string.Empty).Append(lines[i + 1]);
+                bundle.m_Assets.Add(MakeAsset(head[0], head.Length > 1 ? head[1] : string.Empty, content.ToString()));
+            }
+            return bundle;
+        }
+
+        static Object MakeAsset(string typeName, string name, string content)
+        {
+            string[] numbers = content.Split(new[] { ' ', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            switch (typeName)
+            {
+                case "TextAsset":
+                    return new TextAsset { name = name, text = content };
+                case "AudioClip":
+                    const int frequency = 44100;
+                    float seconds = numbers.Length > 0 ? float.Parse(numbers[0], System.Globalization.CultureInfo.InvariantCulture) : 0f;
+                    return new AudioClip { name = name, channels = 1, frequency = frequency, samples = (int)(seconds * frequency) };
+                case "Texture2D":
+                    int width = numbers.Length > 1 ? int.Parse(numbers[0]) : 0;
+                    int height = numbers.Length > 1 ? int.Parse(numbers[1]) : 0;
+                    return new Texture2D(width, height, TextureFormat.RGB24, false) { name = name };
+            }
+            Type type = typeof(Object).Assembly.GetType("UnityEngine." + typeName) ?? typeof(GameObject);
+            return Resources.Placeholder(name, type);
         }
 
         public bool Contains(string name)
         {
-            return false;
+            return Find(name, null) != null;
         }
 
         public string[] AllAssetNames()
         {
-            return new string[0];
+            return GetAllAssetNames();
         }
 
         public string[] GetAllAssetNames()
         {
-            return new string[0];
+            return m_Assets.ConvertAll(a => a.name).ToArray();
         }
 
         public string[] GetAllScenePaths()
         {
             return new string[0];
+        }
+
+        Object Find(string name, Type type)
+        {
+            return m_Assets.Find(a => string.Equals(a.name, name, StringComparison.OrdinalIgnoreCase) && (type == null || type.IsInstanceOfType(a)));
         }
 
         public Object LoadAsset(string name)
@@ -101,9 +180,7 @@ namespace UnityEngine
 
         public Object LoadAsset(string name, Type type)
         {
-            Object asset = Resources.Placeholder(Path.GetFileNameWithoutExtension(name), type);
-            m_Loaded.Add(asset);
-            return asset;
+            return Find(name, type);
         }
 
         public AssetBundleRequest LoadAssetAsync(string name)
@@ -113,7 +190,8 @@ namespace UnityEngine
 
         public AssetBundleRequest LoadAssetAsync(string name, Type type)
         {
-            return new AssetBundleRequest { m_Assets = new[] { LoadAsset(name, type) } };
+            Object asset = LoadAsset(name, type);
+            return Request(asset == null ? new Object[0] : new[] { asset });
         }
 
         public Object[] LoadAssetWithSubAssets(string name)
@@ -123,7 +201,8 @@ namespace UnityEngine
 
         public Object[] LoadAssetWithSubAssets(string name, Type type)
         {
-            return new[] { LoadAsset(name, type) };
+            Object asset = LoadAsset(name, type);
+            return asset == null ? new Object[0] : new[] { asset };
         }
 
         public AssetBundleRequest LoadAssetWithSubAssetsAsync(string name)
@@ -138,31 +217,52 @@ namespace UnityEngine
 
         public Object[] LoadAllAssets()
         {
-            return new Object[0];
+            return LoadAllAssets(null);
         }
 
         public Object[] LoadAllAssets(Type type)
         {
-            return new Object[0];
+            return m_Assets.FindAll(a => type == null || type.IsInstanceOfType(a)).ToArray();
         }
 
         public AssetBundleRequest LoadAllAssetsAsync()
         {
-            return new AssetBundleRequest { m_Assets = new Object[0] };
+            return Request(LoadAllAssets(null));
         }
 
         public AssetBundleRequest LoadAllAssetsAsync(Type type)
         {
-            return new AssetBundleRequest { m_Assets = new Object[0] };
+            return Request(LoadAllAssets(type));
+        }
+
+        static AssetBundleRequest Request(Object[] assets)
+        {
+            return new AssetBundleRequest { m_Assets = assets, m_DoneFrame = Time.frameCount + 1 };
         }
 
         // The bundle is gone; with unloadAllLoadedObjects the assets loaded from it go too.
         public void Unload(bool unloadAllLoadedObjects)
         {
             if (unloadAllLoadedObjects)
-                foreach (var asset in m_Loaded)
+                foreach (var asset in m_Assets)
                     DestroyImmediate(asset);
             DestroyImmediate(this);
         }
+    }
+
+    public static partial class Application
+    {
+        // The player's own writable folder (where the game keeps and caches its downloaded assets),
+        // beside the engine as a player's data is.
+        public static string persistentDataPath
+        {
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PersistentData"); }
+        }
+    }
+
+    public static partial class Debug
+    {
+        // The player is a release build, not a development one.
+        public static bool isDebugBuild { get { return false; } }
     }
 }

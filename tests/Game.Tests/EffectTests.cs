@@ -23,6 +23,7 @@ public class EffectTests
     [Fact]
     public void ScriptDrawsALineAndPlaysAnEffectFromTheCache()
     {
+        AssetTests.WriteBundle("fx/hit", "== GameObject hit");
         using (var lua = new LuaStart())
         {
             Assert.True(wLua.L.DoString("require 'EffectUse'"), lua.Log);

@@ -163,7 +163,7 @@ public class FxCacheMan : MonoBehaviour
         GameObject prefab;
         if (!m_prefabs.TryGetValue(path, out prefab))
         {
-            prefab = Resources.Load(path, typeof(GameObject)) as GameObject;
+            prefab = AssetUtility.ResourceManager.LoadResourceAndCleanUp(path) as GameObject;
             if (prefab == null)
             {
                 Debug.LogWarning("FxCacheMan: can not load fx " + path);
