@@ -10,6 +10,12 @@ namespace UnityEngine
             get { return RuntimePlatform.LinuxPlayer; }
         }
 
+        // The player's own folder
+        public static string dataPath
+        {
+            get { return System.AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/'); }
+        }
+
         public static void Quit()
         {
             s_Quit = true;

@@ -17,9 +17,9 @@ public sealed class LuaStart : IDisposable
     {
         Console.SetOut(m_Log);
         LuaStatic.BaseDir = LuaDir;
+        ANativeRuntime.exp_clear_luastate();
         wLua.L = new LuaState();
-        // the index glue the native setup of the state provides
-        Assert.True(wLua.L.DoString("require 'cs_index'"));
+        ANativeRuntime.exp_setup_luastate(wLua.L.L);
         LuaStatic.MakeObjectReferenceTable(wLua.L.L);
         wLua.L.RegisterCSFuncs();
         Assert.True(wLua.L.Preload());

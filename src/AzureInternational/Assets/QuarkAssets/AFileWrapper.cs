@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Runtime.InteropServices;
+using System.Text;
 
 // File access for the Lua loaders, over plain files: a file's bytes in a native buffer
 public static class AFileWrapper
@@ -27,5 +28,11 @@ public static class AFileWrapper
         {
             Marshal.FreeHGlobal(buffer);
         }
+    }
+
+    // A path as the native library takes it: the system's multi-byte text, ending in a zero byte
+    public static byte[] StringToAnsi(string str)
+    {
+        return Encoding.UTF8.GetBytes(str + "\0");
     }
 }
