@@ -3,5 +3,10 @@ namespace UnityEngine
 {
     public static partial class SystemInfo
     {
+        // The host's operating system, as it names itself.
+        public static string operatingSystem
+        {
+            get { return System.Environment.OSVersion.VersionString; }
+        }
     }
 }

@@ -104,7 +104,7 @@ namespace LuaGenerated.LuaGNET.LuaCommon {
                 SetMtLink(L);
                 break;
             case LuaInitializeType.LUA_ADD_TYPE_NAME:
-                LuaInterface.LuaStringToTypeMapper.Instance.AddClassType(typeof(GNET.Common.Octets));
+                LuaStringToTypeMapper.Instance.AddClassType(typeof(GNET.Common.Octets));
                 break;
             }
         }
