@@ -1,3 +1,10 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using GameServers;
 using LuaInterface;
 using Xunit;
 
@@ -16,6 +23,131 @@ public class NetworkTests
                 + " 0 63 -63 64 -64 8191 -8191 8192 -8192 268435455 -268435455 268435456 -2147483648"
                 + " 255 -2 true -1234 65535 -123456789 4000000000 1.5 -2.25 名字 name 宽 w true",
                 lua.Global("values"));
+        }
+    }
+
+    // GameUtil.GetProtoStream's part: a received protocol's payload as a stream.
+    static readonly lua_CFunction s_GetProtoStream = L =>
+    {
+        var data = (GNET.CommonData)Funcs.GetObj(L, 1);
+        LuaStatic.AddGameObject2Lua(L, data.GetData());
+        return 1;
+    };
+
+    static LuaStart SessionScript()
+    {
+        var lua = new LuaStart();
+        LuaDLL.lua_pushcfunction(lua.L, s_GetProtoStream);
+        LuaDLL.lua_setglobal(lua.L, "GetProtoStream");
+        Assert.True(wLua.L.DoString("require 'SessionUse'"), lua.Log);
+        return lua;
+    }
+
+    // Runs frames, Lua pumping the session each, until the Lua global is set.
+    static void RunUntil(LuaStart lua, string global)
+    {
+        var clock = Stopwatch.StartNew();
+        while (lua.Global(global) == null)
+        {
+            Assert.True(clock.Elapsed.TotalSeconds < 10, "no " + global + " in time: " + lua.Log);
+            Player.Frame(1f / 30f);
+            Assert.True(wLua.L.DoString("Pump(1/30)"), lua.Log);
+            Thread.Sleep(5);
+        }
+    }
+
+    static GameServer Server(out int port)
+    {
+        var server = new GameServer(new Dictionary<string, string> { { "hero", "secret" } }, 7, "1.2.3");
+        port = server.Start(0);
+        return server;
+    }
+
+    [Fact]
+    public void SessionSignsInEchoesGameDataAndReportsALostLink()
+    {
+        int port;
+        GameServer server = Server(out port);
+        using (var lua = SessionScript())
+        {
+            try
+            {
+                Assert.True(wLua.L.DoString(string.Format("Login('{0}', {1}, 'hero', 'secret')", server.Host, port)));
+                RunUntil(lua, "signed_in");
+                Assert.Equal("7 1.2.3", lua.Global("challenge"));
+
+                Assert.True(wLua.L.DoString("SendText('move 你好')"));
+                RunUntil(lua, "echoed");
+                Assert.Equal("move 你好", lua.Global("echoed"));
+
+                server.DropClients();
+                RunUntil(lua, "disconnected");
+                Assert.Equal("1", lua.Global("disconnected"));
+            }
+            finally
+            {
+                wLua.L.DoString("Close()");
+                server.Stop();
+            }
+        }
+    }
+
+    [Fact]
+    public void ServerRefusesAWrongPassword()
+    {
+        int port;
+        GameServer server = Server(out port);
+        using (var lua = SessionScript())
+        {
+            try
+            {
+                Assert.True(wLua.L.DoString(string.Format("Login('{0}', {1}, 'hero', 'guess')", server.Host, port)));
+                RunUntil(lua, "disconnected");
+                Assert.Equal("7 1.2.3", lua.Global("challenge"));
+                Assert.Null(lua.Global("signed_in"));
+            }
+            finally
+            {
+                wLua.L.DoString("Close()");
+                server.Stop();
+            }
+        }
+    }
+
+    [Fact]
+    public void DirClientReadsTheDirectoryServersLists()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        Directory.CreateDirectory(dir);
+        string serverList = Path.Combine(dir, "serverlist.xml");
+        string version = Path.Combine(dir, "version.xml");
+        File.WriteAllText(serverList, "<serverlist><server name=\"一区\" ip=\"127.0.0.1\" port=\"29000\"/></serverlist>");
+        File.WriteAllText(version, "<version program=\"1.0.2\" resource=\"15\"/>");
+        var server = new DirServer(serverList, version, null, null);
+        int port = server.Start(0);
+        try
+        {
+            // the directory server's address as the shipped config names it
+            string address = PlatformConfig.GetConfig("dir_server").Attributes["address"].ToString();
+            Type dirClient = typeof(ECGameSession).Assembly.GetType("GNET.DirClient");
+            Func<string, object[], object> call = (name, args) =>
+                dirClient.GetMethod(name).Invoke(name == "RequestInfo" ? null : dirClient.GetMethod("GetInstance").Invoke(null, null), args);
+
+            call("RequestInfo", new object[] { address, port });
+            var clock = Stopwatch.StartNew();
+            while (!(bool)call("HasGotInfo", null))
+            {
+                Assert.True(clock.Elapsed.TotalSeconds < 10, "no DirInfo in time");
+                Thread.Sleep(5);
+            }
+
+            Assert.Equal(File.ReadAllText(serverList), call("GetServerList", null));
+            Assert.Equal(File.ReadAllText(version), call("GetVersion", null));
+        }
+        finally
+        {
+            server.Stop();
+            Directory.Delete(dir, true);
         }
     }
 }
