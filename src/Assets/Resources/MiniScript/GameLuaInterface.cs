@@ -10,52 +10,6 @@ using System.Linq;
 
 public partial class GameLuaInterface
 {
-    internal static LuaInterface.LuaL_Reg[] Lua_funcs = new LuaInterface.LuaL_Reg[]
-    {
-		new LuaInterface.LuaL_Reg("Equals", Equals),
-		new LuaInterface.LuaL_Reg("PauseTrigger", PauseTrigger),
-		new LuaInterface.LuaL_Reg("SetDefaultSyncIO", SetDefaultSyncIO),
-        new LuaInterface.LuaL_Reg("SetDefaultCreateImmidiate", SetDefaultCreateImmidiate),
-		new LuaInterface.LuaL_Reg("SetLoadTimeLimit", SetLoadTimeLimit),
-		new LuaInterface.LuaL_Reg("SetCreateImmidiateThreshold", SetCreateImmidiateThreshold),
-		new LuaInterface.LuaL_Reg("EnableCreateImmidiateThreshold", EnableCreateImmidiateThreshold),
-        new LuaInterface.LuaL_Reg("SetResDelay", SetResDelay),
-        new LuaInterface.LuaL_Reg("GetResDelay", GetResDelay),
-
-	    new LuaInterface.LuaL_Reg("LuaAsyncLoadResource", LuaAsyncLoadResource),
-	    new LuaInterface.LuaL_Reg("LuaSyncLoadResource", LuaSyncLoadResource),
-	    new LuaInterface.LuaL_Reg("PrintResourceCache", PrintResourceCache),
-		new LuaInterface.LuaL_Reg("PrintAllAsset", PrintAllAsset),
-		new LuaInterface.LuaL_Reg("ClearResourceCache", ClearResourceCache),
-		new LuaInterface.LuaL_Reg("SetFileLoaderLowPriority", SetFileLoaderLowPriority),
-
-		
-	     #region //??
-        new LuaInterface.LuaL_Reg("AddBehavior", AddBehavior),
-        new LuaInterface.LuaL_Reg("RemoveBehavior", RemoveBehavior),
-        new LuaInterface.LuaL_Reg("AddTimer", AddTimer),
-	    new LuaInterface.LuaL_Reg("AddGlobalTimer", AddGlobalTimer),
-	    new LuaInterface.LuaL_Reg("AddGlobalLateTimer", AddGlobalLateTimer),
-        new LuaInterface.LuaL_Reg("RemoveTimer", RemoveTimer),
-        new LuaInterface.LuaL_Reg("RemoveGlobalTimer", RemoveGlobalTimer),
-        new LuaInterface.LuaL_Reg("ResetTimer", ResetTimer),
-        new LuaInterface.LuaL_Reg("ResetGlobalTimer", ResetGlobalTimer),
-        new LuaInterface.LuaL_Reg("GetAllTimerDebugInfo", GetAllTimerDebugInfo),
-        new LuaInterface.LuaL_Reg("AddRegion", AddRegion),
-		new LuaInterface.LuaL_Reg("SnapFullScreen", SnapFullScreen),
-        new LuaInterface.LuaL_Reg("ClearRegions", ClearRegions),
-        new LuaInterface.LuaL_Reg("NotifyObjectPos", NotifyObjectPos),
-        #endregion
-
-        
-		#region //??
-	    new LuaInterface.LuaL_Reg("AddECObjectComponent", AddECObjectComponent),
-        new LuaInterface.LuaL_Reg("AddECAnimEvtComponent", AddECAnimEvtComponent),
-
-		new LuaInterface.LuaL_Reg("SetLightmaps", SetLightmaps)
-        #endregion
-    };
-
     #region//??
     [LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.lua_CFunction))]
     static int Equals(IntPtr L)
