@@ -1,0 +1,10 @@
+//游戏：本次运行是否为体验服（preview）版本。游戏开始时按体验服开关定下，之后改开关要到下次启动才生效
+public partial class ECGame
+{
+    private bool m_previewState = ProgramUpdate.GetPreviewSwitch();
+
+    public bool PreviewState
+    {
+        get { return m_previewState; }
+    }
+}
