@@ -13,6 +13,8 @@ public static partial class ECUtility
 	private const float SupportRayLength = 1000f;
 	// 沿直线、弧线检测的步长
 	private const float SupportCheckStep = 0.5f;
+	// 弧线落点与所落的面之间允许的误差
+	private const float SupportLandTolerance = 0.01f;
 
 	// worldPos 处的支撑面高度；bFound 为 false 时没有支撑面，返回 worldPos.y
 	public static float GetHostSupportPlaneHeight(Vector3 worldPos, out bool bFound)
@@ -56,21 +58,24 @@ public static partial class ECUtility
 		return true;
 	}
 
-	// 从 pt_a 经 pt_b（弧线顶点控制点）落到 pt_c 的弧线：弧线上的点都不低于其下的支撑面，且 pt_c 有支撑面
+	// 从 pt_a 经 pt_b（弧线的控制点）落到 pt_c 的弧线：一路不撞上支撑面层的物体，且 pt_c 有支撑面
 	public static bool CheckArcPointAvailable(Vector3 pt_a, Vector3 pt_b, Vector3 pt_c)
 	{
 		float len = Vector3.Distance(pt_a, pt_b) + Vector3.Distance(pt_b, pt_c);
 		int steps = Mathf.Max(1, Mathf.CeilToInt(len / SupportCheckStep));
-		for (int i = 1; i < steps; i++)
+		Vector3 prev = pt_a;
+		for (int i = 1; i <= steps; i++)
 		{
 			float t = (float)i / steps;
 			Vector3 pt = (1 - t) * (1 - t) * pt_a + 2 * (1 - t) * t * pt_b + t * t * pt_c;
-			bool bFound;
-			float y = GetHostSupportPlaneHeight(pt, out bFound);
-			if (bFound && y > pt.y)
+			// 落到 pt_c 所在的面上不算撞上
+			float segLen = Vector3.Distance(prev, pt);
+			RaycastHit hit;
+			if (Physics.Raycast(prev, pt - prev, out hit, segLen, supportplaneraycastmask) && (i < steps || hit.distance < segLen - SupportLandTolerance))
 			{
 				return false;
 			}
+			prev = pt;
 		}
 		bool bLand;
 		GetHostSupportPlaneHeight(pt_c, out bLand);
