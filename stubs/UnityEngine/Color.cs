@@ -37,6 +37,27 @@ namespace UnityEngine
 
         public float grayscale { get { return 0.299f * r + 0.587f * g + 0.114f * b; } }
 
+        // Hue, saturation and value, each 0..1: the hue is the angle of the strongest channel's sector.
+        public static void RGBToHSV(Color rgbColor, out float H, out float S, out float V)
+        {
+            float max = Math.Max(rgbColor.r, Math.Max(rgbColor.g, rgbColor.b));
+            float min = Math.Min(rgbColor.r, Math.Min(rgbColor.g, rgbColor.b));
+            float delta = max - min;
+            V = max;
+            S = max > 0f ? delta / max : 0f;
+            if (delta <= 0f)
+                H = 0f;
+            else if (max == rgbColor.r)
+                H = (rgbColor.g - rgbColor.b) / delta;
+            else if (max == rgbColor.g)
+                H = 2f + (rgbColor.b - rgbColor.r) / delta;
+            else
+                H = 4f + (rgbColor.r - rgbColor.g) / delta;
+            H /= 6f;
+            if (H < 0f)
+                H += 1f;
+        }
+
         // sRGB and linear space, the alpha kept as it is.
         public Color linear { get { return new Color(ToLinear(r), ToLinear(g), ToLinear(b), a); } }
         public Color gamma { get { return new Color(ToGamma(r), ToGamma(g), ToGamma(b), a); } }

@@ -96,6 +96,14 @@ namespace UnityEngine
 
     public static partial class Physics
     {
+        // Every layer but "Ignore Raycast".
+        public const int DefaultRaycastLayers = ~(1 << 2);
+
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo)
+        {
+            return Raycast(ray.origin, ray.direction, out hitInfo, float.PositiveInfinity, DefaultRaycastLayers);
+        }
+
         // The nearest enabled box collider, on an active object of a layer in layerMask, whose
         // bounds the ray enters within maxDistance; a ray starting inside a box does not hit it.
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask)

@@ -3,5 +3,6 @@ namespace UnityEngine
 {
     public static partial class RenderSettings
     {
+        public static Color fogColor { get; set; }
     }
 }

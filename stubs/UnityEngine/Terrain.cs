@@ -18,5 +18,7 @@ namespace UnityEngine
         public int lightmapIndex { get; set; }
 
         public Vector4 lightmapScaleOffset { get; set; }
+
+        public float heightmapPixelError { get; set; }
     }
 }

@@ -8,6 +8,7 @@ namespace UnityEngine
     {
         Alpha8,
         RGB24,
+        RGBA32,
     }
 
     public enum TextureWrapMode
@@ -36,6 +37,10 @@ namespace UnityEngine
         public Texture2D(int width, int height, TextureFormat format, bool mipmap)
         {
             Resize(width, height, format, mipmap);
+        }
+
+        public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, true)
+        {
         }
 
         public TextureFormat format { get; private set; }
@@ -158,6 +163,11 @@ namespace UnityEngine
         }
 
         public byte[] EncodeToJPG()
+        {
+            return null;
+        }
+
+        public byte[] EncodeToJPG(int quality)
         {
             return null;
         }

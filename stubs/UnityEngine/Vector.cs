@@ -47,6 +47,10 @@ namespace UnityEngine
             this.z = z;
         }
 
+        public Vector3(float x, float y) : this(x, y, 0f)
+        {
+        }
+
         public static Vector3 zero { get { return new Vector3(0f, 0f, 0f); } }
 
         public float magnitude { get { return (float)System.Math.Sqrt(x * x + y * y + z * z); } }

@@ -37,7 +37,7 @@ public partial class GameLuaInterface  {
                         {
                             Debug.LogWarning("load failed");
                         }
-                    });
+                    }, 0);
 
                     while (!over)
                     {

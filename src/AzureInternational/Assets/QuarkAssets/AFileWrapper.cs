@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 
 // File access for the Lua loaders, over plain files: a file's bytes in a native buffer
-public static class AFileWrapper
+public static partial class AFileWrapper
 {
     public static bool af_ReadFileAllBytes(string path, out IntPtr buffer, out int length)
     {

@@ -6,7 +6,7 @@ using LuaInterface;
 /// lua采样的每帧记录：Update时记下lua的栈顶，LateUpdate时检查栈是否平衡并恢复；
 /// 记下每帧c#部分的耗时，采样结束时输出
 /// </summary>
-public class QProfilerRecord
+public partial class QProfilerRecord
 {
     private static QProfilerRecord instance = null;
 

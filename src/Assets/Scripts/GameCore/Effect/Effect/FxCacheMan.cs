@@ -70,6 +70,12 @@ public class FxCacheMan : MonoBehaviour
         set { m_maxFxCount = value; }
     }
 
+    // 缓存着待用的特效个数
+    public int unusedFxCount
+    {
+        get { return m_unusedOrder.Count; }
+    }
+
     public int maxUnusedFxCount
     {
         get { return m_maxUnusedFxCount; }
