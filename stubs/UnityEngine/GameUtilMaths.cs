@@ -1,5 +1,5 @@
-// Stand-in for the UnityEngine maths members the GameUtil library calls: an angle lerp, a
-// two-component Vector3 and the transform a ray hit.
+// Stand-in for the UnityEngine maths members the GameUtil library calls: an angle lerp and the
+// transform a ray hit.
 namespace UnityEngine
 {
     public static partial class Mathf
@@ -17,16 +17,6 @@ namespace UnityEngine
                 delta -= 360f;
             }
             return a + delta * Clamp01(t);
-        }
-    }
-
-    public partial struct Vector3
-    {
-        public Vector3(float x, float y)
-        {
-            this.x = x;
-            this.y = y;
-            this.z = 0f;
         }
     }
 
