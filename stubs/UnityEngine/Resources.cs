@@ -1,5 +1,6 @@
 // Stand-in for UnityEngine.Resources and TextAsset: a file under the player's Resources folder
-// loads as a text asset; a prefab or art that is not there loads as a blank placeholder.
+// loads as a text asset, a ".prefab" file as a prefab (Prefab.cs); a prefab or art that is not
+// there loads as a blank placeholder.
 using System;
 using System.IO;
 
@@ -31,11 +32,12 @@ namespace UnityEngine
             string dir = Path.GetDirectoryName(file);
             string[] found = Directory.Exists(dir) ? Directory.GetFiles(dir, Path.GetFileName(file) + ".*") : new string[0];
             bool text = systemTypeInstance == null || systemTypeInstance.IsAssignableFrom(typeof(TextAsset));
+            Array.Sort(found, StringComparer.Ordinal);
+            string prefab = Array.Find(found, f => f.EndsWith(PrefabExtension, StringComparison.Ordinal));
+            if (prefab != null && (systemTypeInstance == null || systemTypeInstance.IsAssignableFrom(typeof(GameObject))))
+                return LoadPrefab(prefab);
             if (found.Length > 0 && text)
-            {
-                Array.Sort(found, StringComparer.Ordinal);
                 return new TextAsset { name = Path.GetFileName(path), text = File.ReadAllText(found[0]) };
-            }
             if (systemTypeInstance == typeof(TextAsset))
                 return null;
             return Placeholder(Path.GetFileName(path), systemTypeInstance);
