@@ -1,13 +1,16 @@
-// Stand-in for UnityEngine.Application: the player runs on Linux; the host stops its loop once Quit is called.
+// Stand-in for UnityEngine.Application: the player runs on Linux unless the host says otherwise; the host stops its loop once Quit is called.
 namespace UnityEngine
 {
     public static partial class Application
     {
         internal static bool s_Quit;
 
+        // The device the player runs as: Linux unless the host says otherwise.
+        internal static RuntimePlatform s_Platform = RuntimePlatform.LinuxPlayer;
+
         public static RuntimePlatform platform
         {
-            get { return RuntimePlatform.LinuxPlayer; }
+            get { return s_Platform; }
         }
 
         // The player's own folder
