@@ -125,7 +125,7 @@ public static class ResourceUpdate
 			{
 				yield return item;
 			}
-			if (patcher.getErrorCode() == PatcherSpace.Patcher.ErrorCode.None && !bSkipResourceUpdate)
+			if (patcher.getErrorCode() == PatcherSpace.Patcher.ErrorCode.OK && !bSkipResourceUpdate)
 			{
 				Debug.Log("expansion dir: " + ExpansionPackManager.Instance.GetDownloadedDir());
 				foreach (object item in ResourceUpdate.RunPatcherStage(updatePanel, () =>
@@ -138,7 +138,7 @@ public static class ResourceUpdate
 				{
 					yield return item;
 				}
-				if (patcher.getErrorCode() != PatcherSpace.Patcher.ErrorCode.None)
+				if (patcher.getErrorCode() != PatcherSpace.Patcher.ErrorCode.OK)
 				{
 					continue;
 				}
@@ -192,7 +192,7 @@ public static class ResourceUpdate
 			yield return null;
 		}
 		PatcherSpace.Patcher.ErrorCode errorCode = patcher.getErrorCode();
-		if (errorCode == PatcherSpace.Patcher.ErrorCode.None || errorCode == PatcherSpace.Patcher.ErrorCode.Cancel || errorCode == PatcherSpace.Patcher.ErrorCode.Restart)
+		if (errorCode == PatcherSpace.Patcher.ErrorCode.OK || errorCode == PatcherSpace.Patcher.ErrorCode.Cancel || errorCode == PatcherSpace.Patcher.ErrorCode.Restart)
 		{
 			Debug.Log("Status: " + patcher.getStatusText());
 			result.value_0 = true;
