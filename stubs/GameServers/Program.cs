@@ -1,9 +1,11 @@
-// Stand-in for the game's servers, as a program: starts the directory server and/or the game
-// server on 127.0.0.1 and runs until its standard input closes.
+// Stand-in for the game's servers, as a program: starts the directory server, the game server
+// and/or the HTTP server on 127.0.0.1 and runs until its standard input closes.
 //
 //   mono GameServers.exe [--dir PORT --serverlist FILE --version FILE [--versionlist FILE] [--versionext FILE]]
 //                        [--game PORT --account NAME:PASSWORD ... [--client-version N] [--res-version TEXT]]
+//                        [--http PORT [--root DIR]]
 //
+// The HTTP server serves DIR, by default the www folder beside the program (HttpServer.Www).
 // A port of 0 takes a free one; each server prints the port it listens on.
 using System;
 using System.Collections.Generic;
@@ -42,9 +44,15 @@ namespace GameServers
                 Console.WriteLine("game server: 127.0.0.1:" + game.Start(int.Parse(options["--game"])));
                 servers.Add(game);
             }
+            if (options.ContainsKey("--http"))
+            {
+                var http = new HttpServer(Get(options, "--root") ?? HttpServer.Www);
+                Console.WriteLine("http server: 127.0.0.1:" + http.Start(int.Parse(options["--http"])));
+                servers.Add(http);
+            }
             if (servers.Count == 0)
             {
-                Console.Error.WriteLine("usage: GameServers.exe [--dir PORT --serverlist FILE --version FILE ...] [--game PORT --account NAME:PASSWORD ...]");
+                Console.Error.WriteLine("usage: GameServers.exe [--dir PORT --serverlist FILE --version FILE ...] [--game PORT --account NAME:PASSWORD ...] [--http PORT [--root DIR]]");
                 return 2;
             }
             Console.Out.Flush();

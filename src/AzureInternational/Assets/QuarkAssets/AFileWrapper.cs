@@ -6,6 +6,9 @@ using System.Text;
 // File access for the Lua loaders, over plain files: a file's bytes in a native buffer
 public static partial class AFileWrapper
 {
+    // Where the preview pack's files go (EntryPoint sets it under the assets folder)
+    public static string PreviewDir = string.Empty;
+
     public static bool af_ReadFileAllBytes(string path, out IntPtr buffer, out int length)
     {
         buffer = IntPtr.Zero;
