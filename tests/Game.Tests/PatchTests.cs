@@ -1,0 +1,105 @@
+using System;
+using System.Collections;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using GameServers;
+using PatcherSpace;
+using UnityEngine;
+using Xunit;
+
+// The resource update: ResourceUpdate drives the native patcher, which fetches the server's
+// version list and patch packs from the HTTP stand-in at the address the shipped platform
+// config names, through Patcher's download callbacks.
+public class PatchTests : IDisposable
+{
+    readonly string m_Assets = Path.Combine(Path.GetTempPath(), "patch-tests", Guid.NewGuid().ToString("N"));
+    readonly GameObject m_Entry;
+    readonly UIPanelUpdate m_Panel;
+
+    public PatchTests()
+    {
+        int port = new Uri(PlatformConfig.GetResourceUpdateConfig().Attributes["address"].ToString()).Port;
+        HttpServer.Shared(HttpServer.Www, port);
+        MainThreadTask.Init();
+        m_Entry = new GameObject("EntryPoint");
+        var entry = m_Entry.AddComponent<EntryPoint>();
+        entry.AssetsPath = m_Assets;
+        entry.BackupAssetsPath = Path.Combine(m_Assets, "res_base");
+        m_Panel = ECUpdateUIManagerInstance.Value.CreateDialog("ui/prefab/panel_update").AddComponent<UIPanelUpdate>();
+    }
+
+    public void Dispose()
+    {
+        PatcherSpace.Patcher.instance().Release();
+        ECUpdateUIManagerInstance.Value.Destroy();
+        UnityEngine.Object.DestroyImmediate(GUIRoot.GetUIRootObj());
+        UnityEngine.Object.Destroy(m_Entry);
+        Player.Frame(1f / 30f);
+        Directory.Delete(m_Assets, true);
+    }
+
+    string Resource(string path)
+    {
+        string file = Path.Combine(m_Assets, path);
+        return File.Exists(file) ? File.ReadAllText(file) : null;
+    }
+
+    // Runs the update's steps a frame each until it ends (true) or stop() holds (false).
+    static bool Run(IEnumerable update, Func<bool> stop)
+    {
+        var clock = Stopwatch.StartNew();
+        IEnumerator step = update.GetEnumerator();
+        while (step.MoveNext())
+        {
+            if (stop())
+                return false;
+            Assert.True(clock.Elapsed.TotalSeconds < 20, "the update did not end in time");
+            Player.Frame(1f / 30f);
+            Thread.Sleep(2);
+        }
+        return true;
+    }
+
+    [Fact]
+    public void ResourceUpdateInstallsThePatchPacksAndAdvancesTheResourceVersion()
+    {
+        var result = new ReturnTuple<bool>();
+        Assert.True(Run(ResourceUpdate.UpdateCoroutine(m_Panel, false, result), () => false));
+
+        Patcher patcher = Patcher.instance();
+        Assert.True(result.value_0);
+        Assert.Equal(Patcher.ErrorCode.OK, patcher.getErrorCode());
+        Assert.Equal(3, patcher.getServerVersion().ver);
+        Assert.Equal(3, patcher.loadLocalVersion().ver);
+        Assert.Equal(1, patcher.loadLocalBaseVersion().ver);
+        Assert.Equal("Resources of version 3.\n", Resource("data/readme.txt"));
+        Assert.Equal("Added in version 3.\n", Resource("data/added.txt"));
+        Assert.True(File.Exists(Path.Combine(m_Assets, "res_base/res_base_version.xml")));
+        Assert.Equal(1.0, patcher.getTotalProgress());
+        Assert.False(Directory.Exists(Path.Combine(m_Assets, "cache")));
+    }
+
+    [Fact]
+    public void APatchPackFailingItsMd5StopsTheUpdateWithItsMessage()
+    {
+        // a pack left half downloaded, whose bytes went bad: the download resumes after them
+        string cache = Path.Combine(m_Assets, "cache");
+        Directory.CreateDirectory(cache);
+        File.WriteAllBytes(Path.Combine(cache, "patch_1-2.7z"), new byte[100]);
+        File.WriteAllText(Path.Combine(cache, "patch_1-2.7z.downloading"), string.Empty);
+
+        var result = new ReturnTuple<bool>();
+        UIPanelUpdateMessageBox box = null;
+        Assert.False(Run(ResourceUpdate.UpdateCoroutine(m_Panel, false, result),
+            () => (box = (UIPanelUpdateMessageBox)UnityEngine.Object.FindObjectOfType(typeof(UIPanelUpdateMessageBox))) != null));
+
+        Patcher patcher = Patcher.instance();
+        Assert.False(patcher.isBusy());
+        Assert.Equal(Patcher.ErrorCode.Fail, patcher.getErrorCode());
+        Assert.Equal(GameUpdateManager.Instance.GetString("update failed"), box.Txt_Message.text);
+        Assert.Equal(1, patcher.loadLocalVersion().ver);
+        Assert.Null(Resource("data/readme.txt"));
+        Assert.False(File.Exists(Path.Combine(cache, "patch_1-2.7z")));
+    }
+}
