@@ -42,6 +42,21 @@ public class EntryPoint : MonoBehaviour
     {
         Application.Quit();
     }
+
+    public bool IsNoResourceUpdate()
+    {
+        return NoResourceUpdate || SepFile || (IsEvaluation() && !IsEvaluationUpdate());
+    }
+
+    public bool IsEvaluation()
+    {
+        return ForceEvaluation || ProgramUpdate.IsEvaluation();
+    }
+
+    public bool IsEvaluationUpdate()
+    {
+        return ProgramUpdate.IsEvaluationUpdate();
+    }
 }
 
 public static class EntryPointParam

@@ -1,0 +1,290 @@
+using System;
+using System.Collections;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using GameServers;
+using PatcherSpace;
+using UnityEngine;
+using Xunit;
+using Object = UnityEngine.Object;
+
+// The update routine as EntryPoint runs it, driven by the player loop against the loopback
+// directory and HTTP servers at the addresses the shipped config names.
+public class UpdateTests : IDisposable
+{
+    const float Frame = 1f / 30f;
+    const string Announcement = "http://127.0.0.1:29180/announcement.txt";
+
+    readonly string m_dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+    readonly EntryPoint m_entry;
+    DirServer m_dirServer;
+    bool m_done;
+
+    public UpdateTests()
+    {
+        Directory.CreateDirectory(m_dir);
+        // as EntryPoint sets the player up before its update routine
+        MainThreadTask.Init();
+        m_entry = (EntryPoint)Player.CreateObject("EntryPoint");
+        m_entry.AssetsPath = Path.Combine(m_dir, "assets");
+        m_entry.BackupAssetsPath = "assets://" + EntryPoint.GetResBaseRelativePath();
+        m_entry.NoResourceUpdate = true;
+        HttpServer.Shared(Www, 29180);
+    }
+
+    public void Dispose()
+    {
+        ECUpdateUIManagerInstance.Value.Destroy();
+        Object.DestroyImmediate(m_entry.gameObject);
+        if (m_dirServer != null)
+            m_dirServer.Stop();
+        Application.s_Platform = RuntimePlatform.LinuxPlayer;
+        EntryPointCache.IsWirelessNetwork = false;
+        // the consent is the process's: not yet asked, for the next test
+        typeof(GameUpdateManager).GetField("m_wirelessDownloadingConfirmed", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+            .SetValue(GameUpdateManager.Instance, null);
+        Player.Frame(Frame);
+        Directory.Delete(m_dir, true);
+    }
+
+    static string Www
+    {
+        get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "www"); }
+    }
+
+    // The directory server at the shipped config's address, sending this version file.
+    void ServeVersion(string version)
+    {
+        string file = Path.Combine(m_dir, "version.xml");
+        File.WriteAllText(file, version);
+        m_dirServer = new DirServer(null, file, null, null);
+        m_dirServer.Start(DirPort());
+    }
+
+    static int DirPort()
+    {
+        return Convert.ToInt32(PlatformConfig.GetConfig("dir_server").Attributes["port"].ToString());
+    }
+
+    static string Version(int value, int compatible, string update, string maintenance = "<maintenance status=\"false\" reason=\"\"/>")
+    {
+        return string.Format("<version value=\"{0}\" compatible_version=\"{1}\" minimum_resource_version=\"1\">{2}" +
+            "<description name=\"1.0.{3}\" content=\"What is new in 1.0.{3}.\"/><announcement url=\"{4}\"/>{5}</version>",
+            value, compatible, update, value - 100, Announcement, maintenance);
+    }
+
+    IEnumerator Run()
+    {
+        foreach (object step in GameUpdateManager.Instance.UpdateRoutine())
+            yield return step;
+        m_done = true;
+    }
+
+    void Start()
+    {
+        m_entry.StartCoroutine(Run());
+    }
+
+    // Player frames until done, at most the given seconds.
+    static void FramesUntil(Func<bool> done, double seconds = 5)
+    {
+        var clock = Stopwatch.StartNew();
+        while (!done() && clock.Elapsed.TotalSeconds < seconds)
+        {
+            Player.Frame(Frame);
+            Thread.Sleep(5);
+        }
+        Assert.True(done());
+    }
+
+    static void Frames(int count)
+    {
+        for (int i = 0; i < count; ++i)
+        {
+            Player.Frame(Frame);
+            Thread.Sleep(5);
+        }
+    }
+
+    static GameObject Dialog(string name)
+    {
+        return GameObject.Find("UpdateUI/" + name);
+    }
+
+    static string Text(GameObject dialog, string label)
+    {
+        return ECUnityHelper.FindChild(dialog, label).GetComponent<UILabel>().text;
+    }
+
+    static void Click(GameObject dialog, string button)
+    {
+        UICamera.SimulateNotify(ECUnityHelper.FindChild(dialog, button), "OnClick", null);
+    }
+
+    // The player chooses to update in the dialog that offers it.
+    static void ChooseUpdate(string newest)
+    {
+        FramesUntil(() => Dialog("panel_updatechoose") != null);
+        GameObject choose = Dialog("panel_updatechoose");
+        Assert.Equal(string.Format(GameUpdateManager.Instance.GetString("newest version is {0}"), newest),
+            Text(choose, "Txt_UpdateMessageTitle"));
+        Click(choose, "Btn_Yes");
+    }
+
+    static string MessageShown()
+    {
+        GameObject box = Dialog("panel_updatemessagebox");
+        return box == null ? null : Text(box, "Txt_Message");
+    }
+
+    [Fact]
+    public void WithNoNewerVersionTheRoutineReadsTheAnnouncementAndEnds()
+    {
+        ServeVersion(Version(100, 100, "<update method=\"install\" url=\"\" md5=\"\"/>"));
+        Start();
+        FramesUntil(() => m_done);
+
+        Assert.Equal("127.0.0.1", ProgramUpdate.Dirserver);
+        Assert.Equal(File.ReadAllText(Path.Combine(Www, "announcement.txt")), ProgramUpdate.announcementText);
+        Assert.Null(Dialog("panel_update"));
+    }
+
+    [Fact]
+    public void AResourceUpdateDownloadsThePatchesAndTheLocalResourceVersionAdvances()
+    {
+        m_entry.NoResourceUpdate = false;
+        ServeVersion(Version(100, 100, "<update method=\"install\" url=\"\" md5=\"\"/>"));
+        Start();
+        FramesUntil(() => m_done, 20);
+
+        Assert.Equal(3, Patcher.instance().getLocalVersion().ver);
+        Assert.Equal(3, Patcher.instance().getServerVersion().ver);
+        Assert.Contains(HttpServer.Shared(Www, 29180).Requests, request => request.Contains("/patch/zl/patch_2-3.7z"));
+    }
+
+    [Fact]
+    public void AMsgUpdateShowsTheServersMessageAndHalts()
+    {
+        ServeVersion(Version(101, 100, "<update method=\"msg\" url=\"Please get 1.0.1 from the store.\"/>"));
+        Start();
+        ChooseUpdate("1.0.1");
+        FramesUntil(() => MessageShown() == "Please get 1.0.1 from the store.");
+        Frames(30);
+        Assert.False(m_done);
+    }
+
+    [Fact]
+    public void AnInstallUpdateDownloadsTheInstallerChecksItsMd5AndWaitsForTheInstall()
+    {
+        Application.s_Platform = RuntimePlatform.Android;
+        string installer = Path.Combine(Www, "installer/installer_101");
+        ServeVersion(Version(101, 100, string.Format("<update method=\"install\" url=\"http://127.0.0.1:29180/installer/installer_101\" md5=\"{0}\"/>",
+            Md5(installer))));
+        Start();
+        ChooseUpdate("1.0.1");
+        FramesUntil(() => MessageShown() == GameUpdateManager.Instance.GetString("waiting for finish install"));
+
+        string downloaded = Path.Combine(m_entry.AssetsPath, "temp/launcher/installer_101.apk");
+        Assert.Equal(File.ReadAllBytes(installer), File.ReadAllBytes(downloaded));
+        Frames(30);
+        Assert.False(m_done);
+    }
+
+    [Fact]
+    public void AnInstallerWithAnotherMd5FailsTheUpdate()
+    {
+        Application.s_Platform = RuntimePlatform.Android;
+        ServeVersion(Version(101, 100, "<update method=\"install\" url=\"http://127.0.0.1:29180/installer/installer_101\" md5=\"00000000000000000000000000000000\"/>"));
+        Start();
+        ChooseUpdate("1.0.1");
+        FramesUntil(() => MessageShown() == GameUpdateManager.Instance.GetString("update failed"));
+        Frames(30);
+        Assert.False(m_done);
+    }
+
+    [Fact]
+    public void MaintenanceShowsItsReasonAndHalts()
+    {
+        ServeVersion(Version(100, 100, "<update method=\"install\" url=\"\" md5=\"\"/>",
+            "<maintenance status=\"true\" reason=\"Back at 10:00.\"/>"));
+        Start();
+        FramesUntil(() => Dialog("panel_maintenanceinfo") != null);
+
+        Assert.Equal("Back at 10:00.", Text(Dialog("panel_maintenanceinfo"), "Txt_Reason"));
+        Assert.False(ECUnityHelper.FindChild(GameObject.Find("UpdateUI"), "panel_update").activeSelf);
+        Frames(30);
+        Assert.False(m_done);
+    }
+
+    [Fact]
+    public void AYybUpdateWithNoStoreAnsweringEndsInItsMessageBox()
+    {
+        ServeVersion(Version(101, 100, "<update method=\"yyb\" url=\"\"/>"));
+        Start();
+        ChooseUpdate("1.0.1");
+        // the store's answer is awaited 10 s
+        FramesUntil(() => MessageShown() == GameUpdateManager.Instance.GetString("update failed"), 15);
+        Frames(30);
+        Assert.False(m_done);
+    }
+
+    [Fact]
+    public void DecliningAnUpdateBelowTheCompatibleVersionIsRefused()
+    {
+        ServeVersion(Version(102, 101, "<update method=\"msg\" url=\"Please get 1.0.2 from the store.\"/>"));
+        Start();
+        for (int refused = 0; refused < 2; ++refused)
+        {
+            FramesUntil(() => Dialog("panel_updatechoose") != null);
+            Click(Dialog("panel_updatechoose"), "Btn_No");
+            FramesUntil(() => MessageShown() == GameUpdateManager.Instance.GetString("must update"));
+            Click(Dialog("panel_updatemessagebox"), "Btn_Yes");
+        }
+        // asked again, and only updating goes on
+        ChooseUpdate("1.0.2");
+        FramesUntil(() => MessageShown() == "Please get 1.0.2 from the store.");
+        Assert.False(m_done);
+    }
+
+    [Fact]
+    public void StringTablesAndPlatformConfigLoadFromTheShippedFiles()
+    {
+        Assert.Equal("Checking for updates...", GameUpdateManager.Instance.GetString("checking for update"));
+        Assert.Equal("no such text", GameUpdateManager.Instance.GetString("no such text"));
+        Assert.Equal("android", PlatformConfig.GetPlatForm());
+        Assert.Equal(100, ProgramUpdate.GetProgramCurrentVersion());
+    }
+
+    [Fact]
+    public void WirelessDownloadingIsAskedForOnceAndTheAnswerKept()
+    {
+        EntryPointCache.IsWirelessNetwork = true;
+        var answer = new ReturnTuple<bool>();
+        bool asked = false;
+        m_entry.StartCoroutine(Confirm(answer, () => asked = true));
+        FramesUntil(() => MessageShown() == GameUpdateManager.Instance.GetString("confirm download via wireless network"));
+        Click(Dialog("panel_updatemessagebox"), "Btn_No");
+        FramesUntil(() => asked);
+        Assert.False(answer.value_0);
+
+        GameUpdateManager.Instance.SetConfirmWirelessDownloadingResult(answer.value_0);
+        bool canDownload;
+        Assert.False(GameUpdateManager.Instance.NeedConfirmWirelessDownloading(out canDownload));
+        Assert.False(canDownload);
+    }
+
+    static IEnumerator Confirm(ReturnTuple<bool> answer, Action done)
+    {
+        foreach (object step in GameUpdateManager.Instance.ConfirmWirelessDownloading(answer))
+            yield return step;
+        done();
+    }
+
+    static string Md5(string file)
+    {
+        using (var md5 = System.Security.Cryptography.MD5.Create())
+        using (var stream = File.OpenRead(file))
+            return BitConverter.ToString(md5.ComputeHash(stream)).Replace("-", "").ToLowerInvariant();
+    }
+}
