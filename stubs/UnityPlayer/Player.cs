@@ -50,17 +50,21 @@ public static class Player
                 words.Add(args[i]);
         }
 
+        // as a scene loads: each object's fields are set before its scripts awake
         Component last = null;
+        var created = new List<Component>();
         foreach (string word in words)
         {
             int eq = word.IndexOf('=');
             if (eq < 0)
-                last = CreateObject(word);
+                created.Add(last = CreateObject(word));
             else if (last == null)
                 throw new ArgumentException("no component for " + word);
             else
                 SetField(last, word.Substring(0, eq), word.Substring(eq + 1));
         }
+        foreach (var component in created)
+            component.gameObject.SetActive(true);
 
         var clock = Stopwatch.StartNew();
         for (int frame = 0; frame != frames && !Application.s_Quit; ++frame)
@@ -75,13 +79,16 @@ public static class Player
         return 0;
     }
 
-    // A GameObject holding the named component, of the game's assembly or the engine's.
+    // A GameObject holding the named component, of the game's assembly or the engine's; the
+    // object starts inactive, so its scripts awake once it is activated, after their fields are set.
     public static Component CreateObject(string componentName)
     {
         Type type = Type.GetType(componentName + ", Assembly-CSharp") ?? Type.GetType("UnityEngine." + componentName + ", UnityEngine");
         if (type == null)
             throw new ArgumentException("no component named " + componentName);
-        return new GameObject(componentName).AddComponent(type);
+        var go = new GameObject(componentName);
+        go.SetActive(false);
+        return go.AddComponent(type);
     }
 
     // An inspector field, set from its text as the editor stores it.

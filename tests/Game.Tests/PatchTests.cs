@@ -23,8 +23,12 @@ public class PatchTests : IDisposable
         HttpServer.Shared(HttpServer.Www, port);
         MainThreadTask.Init();
         m_Entry = new GameObject("EntryPoint");
+        m_Entry.SetActive(false);
         var entry = m_Entry.AddComponent<EntryPoint>();
         entry.AssetsPath = m_Assets;
+        m_Entry.SetActive(true);
+        // the program's start is made; the resource update is run by each test
+        entry.StopAllCoroutines();
         entry.BackupAssetsPath = Path.Combine(m_Assets, "res_base");
         m_Panel = ECUpdateUIManagerInstance.Value.CreateDialog("ui/prefab/panel_update").AddComponent<UIPanelUpdate>();
     }
@@ -36,6 +40,9 @@ public class PatchTests : IDisposable
         UnityEngine.Object.DestroyImmediate(GUIRoot.GetUIRootObj());
         UnityEngine.Object.Destroy(m_Entry);
         Player.Frame(1f / 30f);
+        wLua.L.ClearCSFuncs();
+        wLua.L.Close();
+        wLua.L = null;
         Directory.Delete(m_Assets, true);
     }
 

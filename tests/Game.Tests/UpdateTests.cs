@@ -28,7 +28,9 @@ public class UpdateTests : IDisposable
         MainThreadTask.Init();
         m_entry = (EntryPoint)Player.CreateObject("EntryPoint");
         m_entry.AssetsPath = Path.Combine(m_dir, "assets");
-        m_entry.BackupAssetsPath = "assets://" + EntryPoint.GetResBaseRelativePath();
+        m_entry.gameObject.SetActive(true);
+        // the program's start is made; its update routine is run by each test against its server
+        m_entry.StopAllCoroutines();
         m_entry.NoResourceUpdate = true;
         HttpServer.Shared(Www, 29180);
     }
@@ -37,9 +39,14 @@ public class UpdateTests : IDisposable
     {
         ECUpdateUIManagerInstance.Value.Destroy();
         Object.DestroyImmediate(m_entry.gameObject);
+        Object.DestroyImmediate(GUIRoot.GetUIRootObj());
+        wLua.L.ClearCSFuncs();
+        wLua.L.Close();
+        wLua.L = null;
         if (m_dirServer != null)
             m_dirServer.Stop();
         Application.s_Platform = RuntimePlatform.LinuxPlayer;
+        Application.s_Reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
         EntryPointCache.IsWirelessNetwork = false;
         // the consent is the process's: not yet asked, for the next test
         typeof(GameUpdateManager).GetField("m_wirelessDownloadingConfirmed", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
@@ -259,7 +266,9 @@ public class UpdateTests : IDisposable
     [Fact]
     public void WirelessDownloadingIsAskedForOnceAndTheAnswerKept()
     {
-        EntryPointCache.IsWirelessNetwork = true;
+        // on mobile data, as EntryPoint sees it in its next frame
+        Application.s_Reachability = NetworkReachability.ReachableViaCarrierDataNetwork;
+        Frames(1);
         var answer = new ReturnTuple<bool>();
         bool asked = false;
         m_entry.StartCoroutine(Confirm(answer, () => asked = true));

@@ -605,7 +605,7 @@ public class EntryPoint : MonoBehaviour
 
 		if (!m_bInited)
 		{
-			EntryPointCache.IsWirelessNetwork = Application.internetReachability == NetworkReachability.ReachableViaLocalAreaNetwork;
+			EntryPointCache.IsWirelessNetwork = Application.internetReachability == NetworkReachability.ReachableViaCarrierDataNetwork;
 		}
 	}
 

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public static class ECUnityHelper
+public static partial class ECUnityHelper
 {
     // 在 parent 的所有子孙里按名字找（先找直接子节点，再逐层往下），找不到返回 null
     public static GameObject FindChild(GameObject parent, string name)
