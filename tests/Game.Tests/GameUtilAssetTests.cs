@@ -1,0 +1,167 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Threading;
+using LuaInterface;
+using UnityEngine;
+using Xunit;
+
+// GameUtil's functions from the asset, profiler/HTTP and host slices, called from Lua after
+// GameLuaInterface.Register as EntryPoint does.
+public class GameUtilAssetTests
+{
+    // A loopback HTTP server answering each request with handle(method, body, content type).
+    sealed class LoopbackHttp : IDisposable
+    {
+        readonly HttpListener m_listener = new HttpListener();
+        public readonly string Url;
+
+        public LoopbackHttp(Func<HttpListenerRequest, byte[], byte[]> handle)
+        {
+            var probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            Url = "http://127.0.0.1:" + port + "/";
+            m_listener.Prefixes.Add(Url);
+            m_listener.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        HttpListenerContext context = m_listener.GetContext();
+                        var body = new MemoryStream();
+                        context.Request.InputStream.CopyTo(body);
+                        byte[] answer = handle(context.Request, body.ToArray());
+                        if (answer == null)
+                        {
+                            context.Response.StatusCode = 404;
+                            context.Response.StatusDescription = "Not Found";
+                            answer = new byte[0];
+                        }
+                        context.Response.OutputStream.Write(answer, 0, answer.Length);
+                        context.Response.Close();
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        public void Dispose()
+        {
+            m_listener.Close();
+        }
+    }
+
+    [Fact]
+    public void Md5IsTheUpperCaseHexDigestOfTheLuaString()
+    {
+        using (var lua = GameUtilRegistryTests.GameUtil())
+        {
+            Assert.True(wLua.L.DoString("digest = GameUtil.md5('abc'); none = GameUtil.md5(nil) == nil"), lua.Log);
+            Assert.Equal("900150983CD24FB0D6963F7D28E17F72", lua.Global("digest"));
+            Assert.Equal("true", LuaBool(lua, "none"));
+        }
+    }
+
+    [Fact]
+    public void DownLoadUrlSavesTheServedFileAndCallsLuaBack()
+    {
+        string file = Path.Combine(Path.GetTempPath(), "gameutil_download_" + Guid.NewGuid().ToString("N") + ".txt");
+        using (var server = new LoopbackHttp((request, body) => request.Url.AbsolutePath == "/notice.txt" ? Encoding.UTF8.GetBytes("server notice") : null))
+        {
+            EntryPoint entry = GameUtilRegistryTests.StartEntryPoint();
+            using (var lua = GameUtilRegistryTests.GameUtil())
+            {
+                Assert.True(wLua.L.DoString(
+                    "started = GameUtil.downLoadUrl('" + server.Url + "notice.txt', '" + file.Replace("\\", "/") + "', function(ok, url, name, data) result = tostring(ok) .. ' ' .. url end)\n" +
+                    "GameUtil.downLoadUrl('" + server.Url + "missing.txt', 'unused', function(ok, url, name, err) missing = tostring(ok) .. ' ' .. err end)"), lua.Log);
+                Assert.Equal("true", LuaBool(lua, "started"));
+                AssetTests.FramesUntil(() => lua.Global("result") != null && lua.Global("missing") != null);
+
+                Assert.Equal("true " + server.Url + "notice.txt", lua.Global("result"));
+                Assert.Equal("server notice", File.ReadAllText(file));
+                Assert.Equal("false 404 Not Found", lua.Global("missing"));
+                Assert.False(File.Exists("unused"));
+            }
+            GameUtilRegistryTests.StopEntryPoint(entry);
+            File.Delete(file);
+        }
+    }
+
+    [Fact]
+    public void HttpPostSendsTheLuaStringWithItsHeadersAndGivesTheAnswerBack()
+    {
+        string seen = null;
+        using (var server = new LoopbackHttp((request, body) =>
+        {
+            seen = request.HttpMethod + " " + request.ContentType + " " + Encoding.UTF8.GetString(body);
+            return Encoding.UTF8.GetBytes("ack:" + Encoding.UTF8.GetString(body));
+        }))
+        {
+            EntryPoint entry = GameUtilRegistryTests.StartEntryPoint();
+            using (var lua = GameUtilRegistryTests.GameUtil())
+            {
+                Assert.True(wLua.L.DoString(
+                    "GameUtil.httpPost('" + server.Url + "bi', 'login', 'role=7', function(ok, url, id, data) result = tostring(ok) .. ' ' .. id; answer = data end, { ['Content-Type'] = 'text/plain' })"), lua.Log);
+                AssetTests.FramesUntil(() => lua.Global("result") != null);
+
+                Assert.Equal("true login", lua.Global("result"));
+                Assert.Equal("POST text/plain role=7", seen);
+                LuaDLL.lua_getglobal(lua.L, "answer");
+                var answer = (ByteArray)Funcs.GetObj(lua.L, -1);
+                LuaDLL.lua_pop(lua.L, 1);
+                Assert.Equal("ack:role=7", Encoding.UTF8.GetString(answer.bytes));
+            }
+            GameUtilRegistryTests.StopEntryPoint(entry);
+        }
+    }
+
+    [Fact]
+    public void ServerDeltaAndLocalTimeComeFromTheClock()
+    {
+        using (var lua = GameUtilRegistryTests.GameUtil())
+        {
+            Assert.True(wLua.L.DoString(
+                "local now = GameUtil.GetMillisecondsFromEpoch()\n" +
+                "delta = GameUtil.GetServerDeltaTime(now + 60000)\n" +
+                "local y, mo, d, wd, h, mi, s = GameUtil.SystemLocalTime(1000000000)\n" +
+                "local_time = string.format('%d-%02d-%02d %d %02d:%02d:%02d', y, mo, d, wd, h, mi, s)"), lua.Log);
+
+            double delta = double.Parse(lua.Global("delta"));
+            Assert.InRange(delta, 59000, 60000);
+            Assert.Equal(ECTimeManager.ServerDeltaTime, delta, 3);
+            DateTime local = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(2001, 9, 9, 1, 46, 40, DateTimeKind.Utc));
+            Assert.Equal(local.ToString("yyyy-MM-dd ") + (int)local.DayOfWeek + local.ToString(" HH:mm:ss"), lua.Global("local_time"));
+            ECTimeManager.ServerDeltaTime = 0;
+        }
+    }
+
+    [Fact]
+    public void RgbToHsvGivesHueSaturationAndValue()
+    {
+        using (var lua = GameUtilRegistryTests.GameUtil())
+        {
+            Assert.True(wLua.L.DoString(
+                "local h, s, v = GameUtil.RGBToHSV(1, 0.5, 0); orange = string.format('%.4f %.2f %.2f', h, s, v)\n" +
+                "h, s, v = GameUtil.RGBToHSV(0.5, 0.25, 0.5); purple = string.format('%.4f %.2f %.2f', h, s, v)\n" +
+                "h, s, v = GameUtil.RGBToHSV(0.3, 0.3, 0.3); grey = string.format('%.4f %.2f %.2f', h, s, v)"), lua.Log);
+            Assert.Equal("0.0833 1.00 1.00", lua.Global("orange"));
+            Assert.Equal("0.8333 0.50 0.50", lua.Global("purple"));
+            Assert.Equal("0.0000 0.00 0.30", lua.Global("grey"));
+        }
+    }
+
+    static string LuaBool(LuaStart lua, string name)
+    {
+        LuaDLL.lua_getglobal(lua.L, name);
+        bool value = LuaDLL.lua_toboolean(lua.L, -1);
+        LuaDLL.lua_pop(lua.L, 1);
+        return value ? "true" : "false";
+    }
+}
