@@ -1,5 +1,4 @@
-// Stand-in for the vendor library's IO and Lua utility namespaces the GameUtil registry imports;
-// nothing of them is called.
+// Stand-in for the vendor library's IO and Lua utility namespaces the GameUtil registry imports: nothing of them is called.
 namespace ObveTec.IOOperation
 {
 }

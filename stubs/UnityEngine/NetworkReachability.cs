@@ -1,5 +1,4 @@
-// Stand-in for UnityEngine.Application.internetReachability: this machine is on a local network
-// unless the host says otherwise.
+// Stand-in for UnityEngine.Application.internetReachability: this machine is on a local network unless the host says otherwise.
 namespace UnityEngine
 {
     public static partial class Application
