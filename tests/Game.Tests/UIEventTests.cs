@@ -102,4 +102,43 @@ public class UIEventTests
             Object.DestroyImmediate(GameObject.Find("rig"));
         }
     }
+
+    [Fact]
+    public void TouchedObjectsMessagesReachTheLuaMessageTable()
+    {
+        using (var lua = new LuaStart())
+        {
+            UICamera.onNotifyHandler += GUIMsgHandler.OnNotify;
+            try
+            {
+                var panel = new GameObject("panel");
+                GameObject button = Widget("button");
+                Funcs.AddObj(lua.L, panel);
+                LuaDLL.lua_setglobal(lua.L, "panel");
+                Funcs.AddObj(lua.L, button);
+                LuaDLL.lua_setglobal(lua.L, "button");
+                Assert.True(wLua.L.DoString(@"
+                    heard = ''
+                    local events = { name = 'login' }
+                    local handlers = {
+                        OnClick = function(ev, go) heard = heard .. ev.name .. ' click ' .. go.name .. ' ' end,
+                    }
+                    handler = panel:AddComponent('GUIMsgHandler')
+                    handler:SetMsgTable(handlers, events)
+                    handler:Touch(button)
+                "), lua.Log);
+                Tap(button);
+                Assert.Equal("login click button ", lua.Global("heard"));
+
+                Assert.True(wLua.L.DoString("heard = '' handler:UnTouch(button)"), lua.Log);
+                Tap(button);
+                Assert.Equal("", lua.Global("heard"));
+            }
+            finally
+            {
+                UICamera.onNotifyHandler -= GUIMsgHandler.OnNotify;
+                Object.DestroyImmediate(GUIRoot.GetUIRootObj());
+            }
+        }
+    }
 }
