@@ -14,9 +14,13 @@
 //   <seconds> mouse down|up <button> [<x> <y>]                    0.5 mouse down 0 100 200
 //   <seconds> mouse move <x> <y>                                  0.5 mouse move 120 210
 //   <seconds> touch began|moved|ended|canceled <finger> <x> <y>   0.5 touch began 0 100 200
+//   <seconds> app pause|resume                                    9.5 app pause
 // A touch is Began in the frame it begins, Moved in a frame it moves, else Stationary, and
 // Ended (or Canceled) in the frame it ends. Positions are in pixels from the screen's bottom left;
-// a mouse button pressed or released at a position moves the mouse there first.
+// a mouse button pressed or released at a position moves the mouse there first. The application
+// pausing (sent to the background) or resuming sends the scripts OnApplicationPause.
+//
+// Without --scene the player loads Main.scene beside it, the game's first scene.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -36,6 +40,7 @@ public static class Player
     public static int Main(string[] args)
     {
         int frames = -1;
+        string scene = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Main.scene");
         var words = new List<string>();
         for (int i = 0; i < args.Length; ++i)
         {
@@ -45,10 +50,12 @@ public static class Player
                 using (var reader = File.OpenText(args[++i]))
                     ReadInput(reader);
             else if (args[i] == "--scene")
-                words.InsertRange(0, File.ReadAllLines(args[++i]).Select(l => l.Split('#')[0].Trim()).Where(l => l.Length > 0));
+                scene = args[++i];
             else
                 words.Add(args[i]);
         }
+        if (File.Exists(scene) || args.Contains("--scene"))
+            words.InsertRange(0, File.ReadAllLines(scene).Select(l => l.Split('#')[0].Trim()).Where(l => l.Length > 0));
 
         // as a scene loads: each object's fields are set before its scripts awake
         Component last = null;
@@ -138,6 +145,15 @@ public static class Player
                 else
                     feed = () => Input.SetMouseButton(button, down);
             }
+            else if (w[1] == "app")
+            {
+                bool pause = w[2] == "pause";
+                feed = () =>
+                {
+                    foreach (var script in Scripts())
+                        script.Message("OnApplicationPause", pause);
+                };
+            }
             else if (w[1] == "touch")
             {
                 var phase = (TouchPhase)Enum.Parse(typeof(TouchPhase), w[2], true);
@@ -166,7 +182,7 @@ public static class Player
     }
 
     // One turn of the player loop: the frame's input, Start, Update, Invoke, coroutines,
-    // LateUpdate, then the objects destroyed during the frame.
+    // LateUpdate, the GUI pass (OnGUI), then the objects destroyed during the frame.
     public static void Frame(float deltaTime)
     {
         Time.frameCount++;
@@ -203,6 +219,10 @@ public static class Player
         foreach (var script in scripts)
             if (Live(script) && script.enabled && script.m_Started)
                 script.Message("LateUpdate");
+        GUI.s_Labels.Clear();
+        foreach (var script in scripts)
+            if (Live(script) && script.enabled && script.m_Started)
+                script.Message("OnGUI");
 
         Object.DestroyDue();
         var destroyed = Object.s_DestroyAtFrameEnd.ToArray();
