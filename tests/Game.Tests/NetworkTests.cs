@@ -34,8 +34,17 @@ public class NetworkTests
         return 1;
     };
 
+    // The session is one object for the whole test run: its clock starts afresh, as in a new
+    // program, so the frames of tests run before do not count towards its time-outs.
+    internal static void FreshSessionClock()
+    {
+        typeof(ECGameSession).GetField("m_fLastRealtimeSinceStartup", BindingFlags.NonPublic | BindingFlags.Instance)
+            .SetValue(ECGameSession.Instance(), 0f);
+    }
+
     static LuaStart SessionScript()
     {
+        FreshSessionClock();
         var lua = new LuaStart();
         LuaDLL.lua_pushcfunction(lua.L, s_GetProtoStream);
         LuaDLL.lua_setglobal(lua.L, "GetProtoStream");

@@ -58,6 +58,7 @@ public class StartTests : IDisposable
         Player.SetField(m_entry, "ServerPort", m_gamePort.ToString());
         Player.SetField(m_entry, "UserName", "hero");
         Player.SetField(m_entry, "Password", "secret");
+        NetworkTests.FreshSessionClock();
         m_entry.gameObject.SetActive(true);
     }
 

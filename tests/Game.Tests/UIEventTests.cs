@@ -108,7 +108,9 @@ public class UIEventTests
     {
         using (var lua = new LuaStart())
         {
-            UICamera.onNotifyHandler += GUIMsgHandler.OnNotify;
+            // the hook EntryPoint sets at the start, alone (a start run before may have set it too)
+            UICamera.OnNotifyHandler hooks = UICamera.onNotifyHandler;
+            UICamera.onNotifyHandler = GUIMsgHandler.OnNotify;
             try
             {
                 var panel = new GameObject("panel");
@@ -136,7 +138,7 @@ public class UIEventTests
             }
             finally
             {
-                UICamera.onNotifyHandler -= GUIMsgHandler.OnNotify;
+                UICamera.onNotifyHandler = hooks;
                 Object.DestroyImmediate(GUIRoot.GetUIRootObj());
             }
         }
