@@ -1,8 +1,6 @@
 using System;
 using Object = UnityEngine.Object;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using LuaInterface;
@@ -35,30 +33,14 @@ public class ChatTests
     public void ExtraPatcherDownloadKeepsAFileOnlyWhenItsMd5MatchesAndTellsLua()
     {
         byte[] pack = Encoding.ASCII.GetBytes("extra pack contents");
-        var probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
-        var server = new HttpListener();
-        server.Prefixes.Add("http://127.0.0.1:" + port + "/");
-        server.Start();
-        var serving = new Thread(() =>
-        {
-            for (int i = 0; i < 2; ++i)
-            {
-                HttpListenerContext context = server.GetContext();
-                context.Response.OutputStream.Write(pack, 0, pack.Length);
-                context.Response.Close();
-            }
-        });
-        serving.Start();
-        string dir = Path.Combine(Path.GetTempPath(), "extra-" + port);
+        var server = new LoopbackHttp((request, body) => pack);
+        string dir = Path.Combine(Path.GetTempPath(), "extra-" + Guid.NewGuid().ToString("N"));
         try
         {
             using (var lua = new LuaStart())
             {
                 string md5 = ExtraPatcherDownload.CalcFileMd5(WriteTemp(dir, pack));
-                LuaDLL.lua_pushstring(lua.L, "http://127.0.0.1:" + port + "/pack.bin");
+                LuaDLL.lua_pushstring(lua.L, server.Url + "pack.bin");
                 LuaDLL.lua_setglobal(lua.L, "url");
                 LuaDLL.lua_pushstring(lua.L, dir);
                 LuaDLL.lua_setglobal(lua.L, "dir");
@@ -87,7 +69,7 @@ public class ChatTests
         }
         finally
         {
-            server.Stop();
+            server.Dispose();
             Directory.Delete(dir, true);
         }
     }
