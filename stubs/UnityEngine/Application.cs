@@ -1,4 +1,9 @@
-// Stand-in for UnityEngine.Application: the player runs on Linux unless the host says otherwise; the host stops its loop once Quit is called.
+// Stand-in for UnityEngine.Application: the player runs on Linux, on a local network, unless the
+// host says otherwise; its folders are beside the engine, as a player's data is; the device's
+// browser is not here, so an address opened is printed; the host stops its loop once Quit is called.
+using System;
+using System.IO;
+
 namespace UnityEngine
 {
     public static partial class Application
@@ -13,10 +18,33 @@ namespace UnityEngine
             get { return s_Platform; }
         }
 
+        internal static NetworkReachability s_Reachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+
+        public static NetworkReachability internetReachability
+        {
+            get { return s_Reachability; }
+        }
+
         // The player's own folder
         public static string dataPath
         {
-            get { return System.AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/'); }
+            get { return AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/'); }
+        }
+
+        public static string streamingAssetsPath
+        {
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "StreamingAssets"); }
+        }
+
+        // The player's own writable folder (where the game keeps and caches its downloaded assets).
+        public static string persistentDataPath
+        {
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PersistentData"); }
+        }
+
+        public static void OpenURL(string url)
+        {
+            Console.WriteLine("OpenURL: " + url);
         }
 
         public static void Quit()
@@ -35,5 +63,13 @@ namespace UnityEngine
         IPhonePlayer = 8,
         Android = 11,
         LinuxPlayer = 13,
+    }
+
+    // Values as the game's LuaEnum tables give them.
+    public enum NetworkReachability
+    {
+        NotReachable = 0,
+        ReachableViaCarrierDataNetwork = 1,
+        ReachableViaLocalAreaNetwork = 2,
     }
 }

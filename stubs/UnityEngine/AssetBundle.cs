@@ -249,20 +249,4 @@ namespace UnityEngine
             DestroyImmediate(this);
         }
     }
-
-    public static partial class Application
-    {
-        // The player's own writable folder (where the game keeps and caches its downloaded assets),
-        // beside the engine as a player's data is.
-        public static string persistentDataPath
-        {
-            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PersistentData"); }
-        }
-    }
-
-    public static partial class Debug
-    {
-        // The player is a release build, not a development one.
-        public static bool isDebugBuild { get { return false; } }
-    }
 }

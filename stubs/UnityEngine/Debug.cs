@@ -16,5 +16,8 @@ namespace UnityEngine
         public static void LogError(object message) { Write("Error: ", message); }
         public static void LogError(object message, Object context) { Write("Error: ", message); }
         public static void LogException(System.Exception exception) { Write("Exception: ", exception); }
+
+        // The player is a release build, not a development one.
+        public static bool isDebugBuild { get { return false; } }
     }
 }
