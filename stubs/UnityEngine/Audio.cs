@@ -30,6 +30,31 @@ namespace UnityEngine
 
         // A clip is here as soon as it is loaded.
         public bool isReadyToPlay { get { return true; } }
+
+        float[] m_Data;
+
+        public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
+        {
+            return new AudioClip { name = name, samples = lengthSamples, channels = channels, frequency = frequency, m_Data = new float[lengthSamples * channels] };
+        }
+
+        public bool GetData(float[] data, int offsetSamples)
+        {
+            if (m_Data == null)
+                return false;
+            int n = System.Math.Max(0, System.Math.Min(data.Length, m_Data.Length - offsetSamples * channels));
+            System.Array.Copy(m_Data, offsetSamples * channels, data, 0, n);
+            return true;
+        }
+
+        public bool SetData(float[] data, int offsetSamples)
+        {
+            if (m_Data == null)
+                return false;
+            int n = System.Math.Max(0, System.Math.Min(data.Length, m_Data.Length - offsetSamples * channels));
+            System.Array.Copy(data, 0, m_Data, offsetSamples * channels, n);
+            return true;
+        }
     }
 
     public sealed partial class AudioSource : Behaviour
@@ -128,6 +153,8 @@ namespace UnityEngine
         {
             System.Array.Clear(samples, 0, samples.Length);
         }
+
+        public AudioMixerGroup outputAudioMixerGroup { get; set; }
     }
 
     public sealed partial class AudioListener : Behaviour

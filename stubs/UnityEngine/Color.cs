@@ -220,5 +220,20 @@ namespace UnityEngine
         {
             return a + (b - a) * Clamp01(t);
         }
+
+        // From a to b by t (clamped to 0..1), going the short way round the circle, in degrees.
+        public static float LerpAngle(float a, float b, float t)
+        {
+            float delta = (b - a) % 360f;
+            if (delta < 0f)
+            {
+                delta += 360f;
+            }
+            if (delta > 180f)
+            {
+                delta -= 360f;
+            }
+            return a + delta * Clamp01(t);
+        }
     }
 }

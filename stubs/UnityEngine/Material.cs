@@ -29,6 +29,13 @@ namespace UnityEngine
         {
             m_Textures[name] = value;
         }
+
+        public Texture GetTexture(string name)
+        {
+            Texture texture;
+            m_Textures.TryGetValue(name, out texture);
+            return texture;
+        }
     }
 
     public partial class Shader : Object

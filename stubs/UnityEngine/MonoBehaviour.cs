@@ -201,5 +201,10 @@ namespace UnityEngine
         {
             return m_Invokes.Exists(i => i.Key == methodName);
         }
+
+        public bool IsInvoking()
+        {
+            return m_Invokes.Count > 0;
+        }
     }
 }

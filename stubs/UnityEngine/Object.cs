@@ -187,5 +187,40 @@ namespace UnityEngine
                 return Activator.CreateInstance(value.GetType(), value);
             return value;
         }
+
+        // The components on the scene's active objects (a destroyed one has left its object).
+        static IEnumerable<Component> SceneComponents()
+        {
+            foreach (var go in GameObject.s_Scene)
+                if (go.activeInHierarchy)
+                    foreach (var component in go.m_Components)
+                        yield return component;
+        }
+
+        // The first script or component of type on an active object in the scene, or null.
+        public static Object FindObjectOfType(Type type)
+        {
+            foreach (var component in SceneComponents())
+                if (type.IsInstanceOfType(component))
+                    return component;
+            return null;
+        }
+
+        public static T[] FindObjectsOfType<T>() where T : Object
+        {
+            var found = new List<T>();
+            foreach (var component in SceneComponents())
+            {
+                var t = component as T;
+                if (t != null)
+                    found.Add(t);
+            }
+            return found.ToArray();
+        }
+
+        public static T Instantiate<T>(T original) where T : Object
+        {
+            return (T)Instantiate((Object)original);
+        }
     }
 }

@@ -92,6 +92,11 @@ namespace UnityEngine
 
         // Meaningful for mesh colliders only; none are hit here.
         public Vector3 barycentricCoordinate { get; internal set; }
+
+        public Transform transform
+        {
+            get { return collider == null ? null : collider.transform; }
+        }
     }
 
     public static partial class Physics

@@ -3,12 +3,18 @@
 // there loads as a blank placeholder.
 using System;
 using System.IO;
+using System.Text;
 
 namespace UnityEngine
 {
     public partial class TextAsset : Object
     {
         public string text { get; internal set; }
+
+        public byte[] bytes
+        {
+            get { return text == null ? new byte[0] : Encoding.UTF8.GetBytes(text); }
+        }
     }
 
     public partial class AsyncOperation : YieldInstruction
