@@ -17,10 +17,6 @@ namespace UnityEngine
         }
     }
 
-    public partial class AsyncOperation : YieldInstruction
-    {
-    }
-
     public static partial class Resources
     {
         // The game's Resources folder, shipped beside the engine as a player's data is.
