@@ -25,6 +25,14 @@ public static partial class ECUtility
 		return bFound ? hit.point.y : worldPos.y;
 	}
 
+	// pos 处的支撑面高度；没有支撑面时为 defaultHeight
+	public static float GetSupportPlaneHeight(Vector3 pos, float defaultHeight)
+	{
+		bool bFound;
+		float height = GetHostSupportPlaneHeight(pos, out bFound);
+		return bFound ? height : defaultHeight;
+	}
+
 	// 从 pt1 沿水平方向走向 pt2，每步落在支撑面上，且途中没有高出可迈上高度的阻挡；
 	// 能走到 pt2 返回 true；ptAvail 为能走到的最远点
 	public static bool CheckLinePointAvailable(Vector3 pt1, Vector3 pt2, ref Vector3 ptAvail)
