@@ -15,33 +15,12 @@ namespace GameServers
         // The folder shipped beside the program: stubs/GameServers/www.
         public static readonly string Www = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "www");
 
-        static readonly Dictionary<int, HttpServer> s_Shared = new Dictionary<int, HttpServer>();
-
         readonly string m_Root;
         readonly List<string> m_Requests = new List<string>();
 
         public HttpServer(string root)
         {
             m_Root = Path.GetFullPath(root).TrimEnd('/');
-        }
-
-        // The server over root on port, started the first time this process asks for it: the
-        // served files name their port, so every user in a process shares the one server.
-        public static HttpServer Shared(string root, int port)
-        {
-            lock (s_Shared)
-            {
-                HttpServer server;
-                if (!s_Shared.TryGetValue(port, out server))
-                {
-                    server = new HttpServer(root);
-                    server.Start(port);
-                    s_Shared[port] = server;
-                }
-                else if (server.m_Root != Path.GetFullPath(root).TrimEnd('/'))
-                    throw new InvalidOperationException("port " + port + " serves " + server.m_Root);
-                return server;
-            }
         }
 
         public string[] Requests

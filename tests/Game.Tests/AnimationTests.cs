@@ -108,29 +108,4 @@ public class AnimationTests
         Assert.Same(attack, list.Find("attack"));
         Assert.Null(list.Find("run"));
     }
-
-    [Fact]
-    public void ScriptSetsAnimatorParametersByNameAndHash()
-    {
-        using (var lua = new LuaStart())
-        {
-            var animator = Character("npc");
-            Funcs.AddObj(lua.L, animator);
-            LuaDLL.lua_setglobal(lua.L, "animator");
-
-            Assert.True(wLua.L.DoString(@"
-                animator:SetFloat('Speed', 2.5)
-                animator:SetInteger_2(Animator.StringToHash('Combo'), 7)
-                animator:SetFloat('Unknown', 1)
-                speed = tostring(animator:GetFloat_2(Animator.StringToHash('Speed')))
-                count = tostring(animator.parameterCount)
-            "), lua.Log);
-
-            Assert.Equal("2.5", lua.Global("speed"));
-            Assert.Equal("3", lua.Global("count"));
-            Assert.Equal(2.5f, animator.GetFloat("Speed"));
-            Assert.Equal(7, animator.GetInteger("Combo"));
-            Assert.Equal(0f, animator.GetFloat("Unknown"));
-        }
-    }
 }

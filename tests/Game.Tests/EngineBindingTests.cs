@@ -5,35 +5,23 @@ using Xunit;
 
 public class EngineBindingTests
 {
-    static void SetGlobal(LuaStart lua, string name, object value)
-    {
-        Funcs.AddObj(lua.L, value);
-        LuaDLL.lua_setglobal(lua.L, name);
-    }
-
     [Fact]
-    public void ScriptParentsTurnsAndMovesTransforms()
+    public void ScriptBuildsAnObjectWithACameraThroughTheGameObjectBinding()
     {
         using (var lua = new LuaStart())
         {
-            var root = new GameObject("root");
-            var child = new GameObject("child");
-            SetGlobal(lua, "root", root.transform);
-            SetGlobal(lua, "child", child.transform);
-
             Assert.True(wLua.L.DoString(@"
-                child:SetParent(root, false)
-                root.position = Vector3.new(10, 0, 0)
-                root.rotation = Quaternion.Euler(Vector3.new(0, 90, 0))
-                child.localPosition = Vector3.new(0, 0, 2)
-                local p = child.position
-                found = tostring(root:Find('child') == child)
-                placed = string.format('%.1f %.1f %.1f %d', p.x, p.y, p.z, root.childCount)
+                local rig = GameObject.GameObject('rig')
+                local eye = GameObject.GameObject('eye')
+                eye.parent = rig
+                rig.position = Vector3.new(1, 2, 3)
+                eye.localPosition = Vector3.new(0, 1, 0)
+                eye:AddComponent('Camera').fieldOfView = 45
+                local p = eye.position
+                seen = string.format('%s %.0f %.0f %.0f %.0f', eye.parent.name, p.x, p.y, p.z, eye:GetComponent('Camera').fieldOfView)
             "), lua.Log);
-
-            Assert.Equal("12.0 0.0 0.0 1", lua.Global("placed"));
-            Assert.Equal("true", lua.Global("found"));
-            Assert.Same(root.transform, child.transform.parent);
+            Assert.Equal("rig 1 3 3 45", lua.Global("seen"));
+            Object.DestroyImmediate(GameObject.Find("rig"));
         }
     }
 

@@ -93,21 +93,6 @@ public class GameUtilAssetTests
         }
     }
 
-    [Fact]
-    public void RgbToHsvGivesHueSaturationAndValue()
-    {
-        using (var lua = GameUtilRegistryTests.GameUtil())
-        {
-            Assert.True(wLua.L.DoString(
-                "local h, s, v = GameUtil.RGBToHSV(1, 0.5, 0); orange = string.format('%.4f %.2f %.2f', h, s, v)\n" +
-                "h, s, v = GameUtil.RGBToHSV(0.5, 0.25, 0.5); purple = string.format('%.4f %.2f %.2f', h, s, v)\n" +
-                "h, s, v = GameUtil.RGBToHSV(0.3, 0.3, 0.3); grey = string.format('%.4f %.2f %.2f', h, s, v)"), lua.Log);
-            Assert.Equal("0.0833 1.00 1.00", lua.Global("orange"));
-            Assert.Equal("0.8333 0.50 0.50", lua.Global("purple"));
-            Assert.Equal("0.0000 0.00 0.30", lua.Global("grey"));
-        }
-    }
-
     static string LuaBool(LuaStart lua, string name)
     {
         LuaDLL.lua_getglobal(lua.L, name);

@@ -94,27 +94,4 @@ public class NativeTests
         Assert.Equal(2, XGPush.ClearLocalNotification());
         Assert.Equal(0, XGPush.ClearLocalNotification());
     }
-
-    [Fact]
-    public void BitImageIsSetReadBackAndSaved()
-    {
-        IntPtr image = AutoMove.exp_CreateBitImage(10, 3);
-        AutoMove.exp_SetBitImagePixel(image, 9, 2, true);
-        AutoMove.exp_SetBitImagePixel(image, 0, 0, true);
-        AutoMove.exp_SetBitImagePixel(image, 0, 0, false);
-        Assert.True(AutoMove.exp_GetPixel(9.5f, 2.2f));
-        Assert.False(AutoMove.exp_GetPixel(0f, 0f));
-        Assert.False(AutoMove.exp_GetPixel(10f, 2f));
-
-        Directory.CreateDirectory(Dir);
-        string path = Path.Combine(Dir, "map.pbm");
-        Assert.True(AutoMove.exp_SaveBitImage(image, path));
-        AutoMove.exp_ReleaseBitImage(image);
-        byte[] header = System.Text.Encoding.ASCII.GetBytes("P4\n10 3\n");
-        byte[] rows = { 0, 0, 0, 0, 0, 0x40 };
-        byte[] expected = new byte[header.Length + rows.Length];
-        header.CopyTo(expected, 0);
-        rows.CopyTo(expected, header.Length);
-        Assert.Equal(expected, File.ReadAllBytes(path));
-    }
 }

@@ -19,8 +19,7 @@ public class PatchTests : IDisposable
 
     public PatchTests()
     {
-        int port = new Uri(PlatformConfig.GetResourceUpdateConfig().Attributes["address"].ToString()).Port;
-        HttpServer.Shared(HttpServer.Www, port);
+        LoopbackServers.Start();
         MainThreadTask.Init();
         m_Entry = new GameObject("EntryPoint");
         m_Entry.SetActive(false);
@@ -66,25 +65,6 @@ public class PatchTests : IDisposable
             Thread.Sleep(2);
         }
         return true;
-    }
-
-    [Fact]
-    public void ResourceUpdateInstallsThePatchPacksAndAdvancesTheResourceVersion()
-    {
-        var result = new ReturnTuple<bool>();
-        Assert.True(Run(ResourceUpdate.UpdateCoroutine(m_Panel, false, result), () => false));
-
-        Patcher patcher = Patcher.instance();
-        Assert.True(result.value_0);
-        Assert.Equal(Patcher.ErrorCode.OK, patcher.getErrorCode());
-        Assert.Equal(3, patcher.getServerVersion().ver);
-        Assert.Equal(3, patcher.loadLocalVersion().ver);
-        Assert.Equal(1, patcher.loadLocalBaseVersion().ver);
-        Assert.Equal("Resources of version 3.\n", Resource("data/readme.txt"));
-        Assert.Equal("Added in version 3.\n", Resource("data/added.txt"));
-        Assert.True(File.Exists(Path.Combine(m_Assets, "res_base/res_base_version.xml")));
-        Assert.Equal(1.0, patcher.getTotalProgress());
-        Assert.False(Directory.Exists(Path.Combine(m_Assets, "cache")));
     }
 
     [Fact]

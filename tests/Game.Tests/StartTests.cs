@@ -24,10 +24,8 @@ public class StartTests : IDisposable
     {
         Directory.CreateDirectory(m_dir);
         Console.SetOut(m_log);
-        string www = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "www");
-        HttpServer.Shared(www, 29180);
-        m_dirServer = new DirServer(null, Path.Combine(www, "version", "server_version.xml"), null, null);
-        m_dirServer.Start(Convert.ToInt32(PlatformConfig.GetConfig("dir_server").Attributes["port"].ToString()));
+        m_dirServer = new DirServer(null, Path.Combine(LoopbackServers.Www, "version", "server_version.xml"), null, null);
+        LoopbackServers.StartDir(m_dirServer);
         m_gameServer = new GameServer(new Dictionary<string, string> { { "hero", "secret" } }, 0, string.Empty);
         m_gamePort = m_gameServer.Start(0);
     }

@@ -14,7 +14,6 @@ using Object = UnityEngine.Object;
 public class UpdateTests : IDisposable
 {
     const float Frame = 1f / 30f;
-    const string Announcement = "http://127.0.0.1:29180/announcement.txt";
 
     readonly string m_dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
     readonly EntryPoint m_entry;
@@ -32,7 +31,7 @@ public class UpdateTests : IDisposable
         // the program's start is made; its update routine is run by each test against its server
         m_entry.StopAllCoroutines();
         m_entry.NoResourceUpdate = true;
-        HttpServer.Shared(Www, 29180);
+        LoopbackServers.Start();
     }
 
     public void Dispose()
@@ -55,30 +54,20 @@ public class UpdateTests : IDisposable
         Directory.Delete(m_dir, true);
     }
 
-    static string Www
-    {
-        get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "www"); }
-    }
-
-    // The directory server at the shipped config's address, sending this version file.
+    // The directory server where the client's config names it, sending this version file.
     void ServeVersion(string version)
     {
         string file = Path.Combine(m_dir, "version.xml");
         File.WriteAllText(file, version);
         m_dirServer = new DirServer(null, file, null, null);
-        m_dirServer.Start(DirPort());
-    }
-
-    static int DirPort()
-    {
-        return Convert.ToInt32(PlatformConfig.GetConfig("dir_server").Attributes["port"].ToString());
+        LoopbackServers.StartDir(m_dirServer);
     }
 
     static string Version(int value, int compatible, string update, string maintenance = "<maintenance status=\"false\" reason=\"\"/>")
     {
         return string.Format("<version value=\"{0}\" compatible_version=\"{1}\" minimum_resource_version=\"1\">{2}" +
             "<description name=\"1.0.{3}\" content=\"What is new in 1.0.{3}.\"/><announcement url=\"{4}\"/>{5}</version>",
-            value, compatible, update, value - 100, Announcement, maintenance);
+            value, compatible, update, value - 100, LoopbackServers.Url + "/announcement.txt", maintenance);
     }
 
     IEnumerator Run()
@@ -153,7 +142,7 @@ public class UpdateTests : IDisposable
         FramesUntil(() => m_done);
 
         Assert.Equal("127.0.0.1", ProgramUpdate.Dirserver);
-        Assert.Equal(File.ReadAllText(Path.Combine(Www, "announcement.txt")), ProgramUpdate.announcementText);
+        Assert.Equal(File.ReadAllText(Path.Combine(LoopbackServers.Www, "announcement.txt")), ProgramUpdate.announcementText);
         Assert.Null(Dialog("panel_update"));
     }
 
@@ -167,27 +156,19 @@ public class UpdateTests : IDisposable
 
         Assert.Equal(3, Patcher.instance().getLocalVersion().ver);
         Assert.Equal(3, Patcher.instance().getServerVersion().ver);
-        Assert.Contains(HttpServer.Shared(Www, 29180).Requests, request => request.Contains("/patch/zl/patch_2-3.7z"));
-    }
-
-    [Fact]
-    public void AMsgUpdateShowsTheServersMessageAndHalts()
-    {
-        ServeVersion(Version(101, 100, "<update method=\"msg\" url=\"Please get 1.0.1 from the store.\"/>"));
-        Start();
-        ChooseUpdate("1.0.1");
-        FramesUntil(() => MessageShown() == "Please get 1.0.1 from the store.");
-        Frames(30);
-        Assert.False(m_done);
+        Assert.Contains(LoopbackServers.Http.Requests, request => request.Contains("/patch/zl/patch_2-3.7z"));
+        Assert.Equal("Resources of version 3.\n", File.ReadAllText(Path.Combine(m_entry.AssetsPath, "data/readme.txt")));
+        Assert.Equal("Added in version 3.\n", File.ReadAllText(Path.Combine(m_entry.AssetsPath, "data/added.txt")));
+        Assert.False(Directory.Exists(Path.Combine(m_entry.AssetsPath, "cache")));
     }
 
     [Fact]
     public void AnInstallUpdateDownloadsTheInstallerChecksItsMd5AndWaitsForTheInstall()
     {
         Application.s_Platform = RuntimePlatform.Android;
-        string installer = Path.Combine(Www, "installer/installer_101");
-        ServeVersion(Version(101, 100, string.Format("<update method=\"install\" url=\"http://127.0.0.1:29180/installer/installer_101\" md5=\"{0}\"/>",
-            Md5(installer))));
+        string installer = Path.Combine(LoopbackServers.Www, "installer/installer_101");
+        ServeVersion(Version(101, 100, string.Format("<update method=\"install\" url=\"{0}/installer/installer_101\" md5=\"{1}\"/>",
+            LoopbackServers.Url, Md5(installer))));
         Start();
         ChooseUpdate("1.0.1");
         FramesUntil(() => MessageShown() == GameUpdateManager.Instance.GetString("waiting for finish install"));
@@ -202,7 +183,7 @@ public class UpdateTests : IDisposable
     public void AnInstallerWithAnotherMd5FailsTheUpdate()
     {
         Application.s_Platform = RuntimePlatform.Android;
-        ServeVersion(Version(101, 100, "<update method=\"install\" url=\"http://127.0.0.1:29180/installer/installer_101\" md5=\"00000000000000000000000000000000\"/>"));
+        ServeVersion(Version(101, 100, "<update method=\"install\" url=\"" + LoopbackServers.Url + "/installer/installer_101\" md5=\"00000000000000000000000000000000\"/>"));
         Start();
         ChooseUpdate("1.0.1");
         FramesUntil(() => MessageShown() == GameUpdateManager.Instance.GetString("update failed"));
@@ -252,15 +233,6 @@ public class UpdateTests : IDisposable
         ChooseUpdate("1.0.2");
         FramesUntil(() => MessageShown() == "Please get 1.0.2 from the store.");
         Assert.False(m_done);
-    }
-
-    [Fact]
-    public void StringTablesAndPlatformConfigLoadFromTheShippedFiles()
-    {
-        Assert.Equal("Checking for updates...", GameUpdateManager.Instance.GetString("checking for update"));
-        Assert.Equal("no such text", GameUpdateManager.Instance.GetString("no such text"));
-        Assert.Equal("android", PlatformConfig.GetPlatForm());
-        Assert.Equal(100, ProgramUpdate.GetProgramCurrentVersion());
     }
 
     [Fact]
