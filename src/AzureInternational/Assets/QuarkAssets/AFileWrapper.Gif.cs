@@ -3,7 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 
-// A gif's frames as png files beside it: name.gif gives name_0.png, name_1.png ... each frame drawn
+// Stand-in for the native library's gif conversion: a gif's frames as png files beside it:
+// name.gif gives name_0.png, name_1.png ... each frame drawn
 // over the ones before it as the gif says.
 public static partial class AFileWrapper
 {

@@ -2,9 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 
-// Packages over plain files: a package is the folder pkgpath/pkgname, opened into a numbered layer.
-// A relative path is read from the debug folder first, then from the open packages (the higher
-// layer, and in a layer the later opened, first), then as it is given.
+// Stand-in for the native library's file packages, read as plain folders: a package is the folder
+// pkgpath/pkgname, opened into a numbered layer. A relative path is read from the debug folder
+// first, then from the open packages (the higher layer, and in a layer the later opened, first),
+// then as it is given.
 public static partial class AFileWrapper
 {
     // Loose files that take the place of the packages' own (the assets folder's "pck")

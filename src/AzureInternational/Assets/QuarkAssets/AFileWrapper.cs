@@ -3,7 +3,8 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
 
-// File access for the Lua loaders, over plain files: a file's bytes in a native buffer
+// Stand-in for the file functions of the native library "AzureMobile": file access for the Lua
+// loaders, over plain files: a file's bytes in a native buffer
 public static partial class AFileWrapper
 {
     // Where the preview pack's files go (EntryPoint sets it under the assets folder)
