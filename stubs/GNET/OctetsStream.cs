@@ -79,11 +79,6 @@ namespace GNET.Common
             return this;
         }
 
-        public OctetsStream marshal(Marshal m)
-        {
-            return m.marshal(this);
-        }
-
         public byte unmarshal_byte() { return (byte)pop(1); }
         public sbyte unmarshal_sbyte() { return (sbyte)pop(1); }
         public bool unmarshal_boolean() { return pop(1) != 0; }
@@ -104,11 +99,6 @@ namespace GNET.Common
             Octets o = new Octets(m_buffer, m_pos, length);
             m_pos += length;
             return o;
-        }
-
-        public OctetsStream unmarshal(Marshal m)
-        {
-            return m.unmarshal(this);
         }
 
         // 0xxxxxxx | 10xxxxxx x8 | 110xxxxx x24 | 11100000 x32

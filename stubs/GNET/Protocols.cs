@@ -40,11 +40,6 @@ namespace GNET
     {
         public readonly int type;
 
-        protected Command(int type)
-        {
-            this.type = type;
-        }
-
         public abstract OctetsStream marshal(OctetsStream os);
 
         public abstract OctetsStream unmarshal(OctetsStream os);

@@ -36,21 +36,6 @@ public partial class EventDelegate
         return added;
     }
 
-    public static void Set(List<EventDelegate> list, Callback callback)
-    {
-        if (list == null)
-            return;
-        list.Clear();
-        list.Add(new EventDelegate(callback));
-    }
-
-    public static bool Remove(List<EventDelegate> list, Callback callback)
-    {
-        if (list == null)
-            return false;
-        return list.RemoveAll(del => del != null && del.m_Callback == callback) > 0;
-    }
-
     // Runs each callback in order; a callback may change the list while it runs.
     public static void Execute(List<EventDelegate> list)
     {

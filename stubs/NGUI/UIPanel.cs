@@ -9,7 +9,6 @@ public partial class UIPanel : UIRect
     public UIDrawCall.Clipping clipping;
     public Vector4 baseClipRegion;
     public Vector2 clipOffset;
-    public Vector2 clipSoftness = new Vector2(4f, 4f);
 
     public int depth
     {

@@ -37,8 +37,6 @@ namespace UnityEngine
     {
         internal Object[] m_Assets;
 
-        public Object asset { get { return isDone && m_Assets.Length > 0 ? m_Assets[0] : null; } }
-
         public Object[] allAssets { get { return isDone ? m_Assets : null; } }
     }
 

@@ -24,10 +24,6 @@ namespace UnityEngine
         internal readonly List<Component> m_Components = new List<Component>();
         bool m_ActiveSelf = true;
 
-        public GameObject() : this("New Game Object")
-        {
-        }
-
         public GameObject(string name)
         {
             this.name = name;

@@ -163,19 +163,6 @@ namespace UnityEngine
             return coroutine;
         }
 
-        public void StopCoroutine(Coroutine routine)
-        {
-            if (routine != null)
-                routine.m_Done = true;
-        }
-
-        public void StopCoroutine(IEnumerator routine)
-        {
-            foreach (var c in m_Coroutines)
-                if (c.m_Routine == routine)
-                    c.m_Done = true;
-        }
-
         public void StopAllCoroutines()
         {
             foreach (var c in m_Coroutines)
@@ -187,19 +174,9 @@ namespace UnityEngine
             m_Invokes.Add(new KeyValuePair<string, float>(methodName, Time.time + time));
         }
 
-        public void CancelInvoke(string methodName)
-        {
-            m_Invokes.RemoveAll(i => i.Key == methodName);
-        }
-
         public void CancelInvoke()
         {
             m_Invokes.Clear();
-        }
-
-        public bool IsInvoking(string methodName)
-        {
-            return m_Invokes.Exists(i => i.Key == methodName);
         }
 
         public bool IsInvoking()
