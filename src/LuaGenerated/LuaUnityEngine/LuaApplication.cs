@@ -5,6 +5,63 @@ namespace LuaGenerated.LuaUnityEngine
 {
     public class LuaApplication
     {
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int get_dataPath(IntPtr L)
+        {
+            LuaDLL.lua_pushstring(L, UnityEngine.Application.dataPath);
+
+            return 1;
+        }
+
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int get_internetReachability(IntPtr L)
+        {
+            LuaDLL.lua_pushinteger(L, (int)UnityEngine.Application.internetReachability);
+
+            return 1;
+        }
+
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int get_persistentDataPath(IntPtr L)
+        {
+            LuaDLL.lua_pushstring(L, UnityEngine.Application.persistentDataPath);
+
+            return 1;
+        }
+
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int get_platform(IntPtr L)
+        {
+            LuaDLL.lua_pushinteger(L, (int)UnityEngine.Application.platform);
+
+            return 1;
+        }
+
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int get_streamingAssetsPath(IntPtr L)
+        {
+            LuaDLL.lua_pushstring(L, UnityEngine.Application.streamingAssetsPath);
+
+            return 1;
+        }
+
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int OpenURL(IntPtr L)
+        {
+            string url = LuaDLL.lua_tostring(L, 1);
+            UnityEngine.Application.OpenURL(url);
+
+            return 0;
+        }
+
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int Quit(IntPtr L)
+        {
+            UnityEngine.Application.Quit();
+
+            return 0;
+        }
+
         public static readonly System.Collections.Generic.Dictionary<long, object> objs = LuaStatic.objs;
 
         public static void Initialize(IntPtr L, LuaInitializeType initializeType)
@@ -26,6 +83,27 @@ namespace LuaGenerated.LuaUnityEngine
         public static void Register(IntPtr L)
         {
             LuaDLL.lua_newtable(L);
+            LuaDLL.lua_pushcfunction(L, get_dataPath);
+            LuaDLL.lua_setfield(L, -2, "get_dataPath");
+
+            LuaDLL.lua_pushcfunction(L, get_internetReachability);
+            LuaDLL.lua_setfield(L, -2, "get_internetReachability");
+
+            LuaDLL.lua_pushcfunction(L, get_persistentDataPath);
+            LuaDLL.lua_setfield(L, -2, "get_persistentDataPath");
+
+            LuaDLL.lua_pushcfunction(L, get_platform);
+            LuaDLL.lua_setfield(L, -2, "get_platform");
+
+            LuaDLL.lua_pushcfunction(L, get_streamingAssetsPath);
+            LuaDLL.lua_setfield(L, -2, "get_streamingAssetsPath");
+
+            LuaDLL.lua_pushcfunction(L, OpenURL);
+            LuaDLL.lua_setfield(L, -2, "OpenURL");
+
+            LuaDLL.lua_pushcfunction(L, Quit);
+            LuaDLL.lua_setfield(L, -2, "Quit");
+
             LuaDLL.lua_pushcfunction(L, LuaStatic.dummyFunction);
             LuaDLL.lua_setfield(L, -2, "unbind");
 

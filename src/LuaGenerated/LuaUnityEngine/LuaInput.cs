@@ -5,6 +5,92 @@ namespace LuaGenerated.LuaUnityEngine
 {
     public class LuaInput
     {
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int get_mousePosition(IntPtr L)
+        {
+            LuaStatic.WriteVector3ToLua(L, UnityEngine.Input.mousePosition);
+
+            return 1;
+        }
+
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int get_touchCount(IntPtr L)
+        {
+            LuaDLL.lua_pushinteger(L, UnityEngine.Input.touchCount);
+
+            return 1;
+        }
+
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int GetKey(IntPtr L)
+        {
+            UnityEngine.KeyCode key = (UnityEngine.KeyCode)LuaDLL.lua_tointeger(L, 1);
+            bool o = UnityEngine.Input.GetKey(key);
+            LuaDLL.lua_pushboolean(L, o);
+
+            return 1;
+        }
+
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int GetKeyDown(IntPtr L)
+        {
+            UnityEngine.KeyCode key = (UnityEngine.KeyCode)LuaDLL.lua_tointeger(L, 1);
+            bool o = UnityEngine.Input.GetKeyDown(key);
+            LuaDLL.lua_pushboolean(L, o);
+
+            return 1;
+        }
+
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int GetKeyUp(IntPtr L)
+        {
+            UnityEngine.KeyCode key = (UnityEngine.KeyCode)LuaDLL.lua_tointeger(L, 1);
+            bool o = UnityEngine.Input.GetKeyUp(key);
+            LuaDLL.lua_pushboolean(L, o);
+
+            return 1;
+        }
+
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int GetMouseButton(IntPtr L)
+        {
+            int button = LuaDLL.lua_tointeger(L, 1);
+            bool o = UnityEngine.Input.GetMouseButton(button);
+            LuaDLL.lua_pushboolean(L, o);
+
+            return 1;
+        }
+
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int GetMouseButtonDown(IntPtr L)
+        {
+            int button = LuaDLL.lua_tointeger(L, 1);
+            bool o = UnityEngine.Input.GetMouseButtonDown(button);
+            LuaDLL.lua_pushboolean(L, o);
+
+            return 1;
+        }
+
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int GetMouseButtonUp(IntPtr L)
+        {
+            int button = LuaDLL.lua_tointeger(L, 1);
+            bool o = UnityEngine.Input.GetMouseButtonUp(button);
+            LuaDLL.lua_pushboolean(L, o);
+
+            return 1;
+        }
+
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int GetTouch(IntPtr L)
+        {
+            int index = LuaDLL.lua_tointeger(L, 1);
+            UnityEngine.Touch o = UnityEngine.Input.GetTouch(index);
+            LuaStatic.AddGameObject2Lua(L, o);
+
+            return 1;
+        }
+
         public static readonly System.Collections.Generic.Dictionary<long, object> objs = LuaStatic.objs;
 
         public static void Initialize(IntPtr L, LuaInitializeType initializeType)
@@ -26,6 +112,33 @@ namespace LuaGenerated.LuaUnityEngine
         public static void Register(IntPtr L)
         {
             LuaDLL.lua_newtable(L);
+            LuaDLL.lua_pushcfunction(L, get_mousePosition);
+            LuaDLL.lua_setfield(L, -2, "get_mousePosition");
+
+            LuaDLL.lua_pushcfunction(L, get_touchCount);
+            LuaDLL.lua_setfield(L, -2, "get_touchCount");
+
+            LuaDLL.lua_pushcfunction(L, GetKey);
+            LuaDLL.lua_setfield(L, -2, "GetKey");
+
+            LuaDLL.lua_pushcfunction(L, GetKeyDown);
+            LuaDLL.lua_setfield(L, -2, "GetKeyDown");
+
+            LuaDLL.lua_pushcfunction(L, GetKeyUp);
+            LuaDLL.lua_setfield(L, -2, "GetKeyUp");
+
+            LuaDLL.lua_pushcfunction(L, GetMouseButton);
+            LuaDLL.lua_setfield(L, -2, "GetMouseButton");
+
+            LuaDLL.lua_pushcfunction(L, GetMouseButtonDown);
+            LuaDLL.lua_setfield(L, -2, "GetMouseButtonDown");
+
+            LuaDLL.lua_pushcfunction(L, GetMouseButtonUp);
+            LuaDLL.lua_setfield(L, -2, "GetMouseButtonUp");
+
+            LuaDLL.lua_pushcfunction(L, GetTouch);
+            LuaDLL.lua_setfield(L, -2, "GetTouch");
+
             LuaDLL.lua_pushcfunction(L, LuaStatic.dummyFunction);
             LuaDLL.lua_setfield(L, -2, "unbind");
 

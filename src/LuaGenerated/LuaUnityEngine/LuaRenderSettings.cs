@@ -5,6 +5,29 @@ namespace LuaGenerated.LuaUnityEngine
 {
     public class LuaRenderSettings
     {
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int get_fogColor(IntPtr L)
+        {
+            LuaStatic.AddGameObject2Lua(L, UnityEngine.RenderSettings.fogColor);
+
+            return 1;
+        }
+
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int set_fogColor(IntPtr L)
+        {
+            if (!LuaDLL.lua_isnil(L, 1))
+            {
+                UnityEngine.RenderSettings.fogColor = (UnityEngine.Color)Funcs.GetObj(L, 1);
+            }
+            else
+            {
+                UnityEngine.RenderSettings.fogColor = default(UnityEngine.Color);
+            }
+
+            return 0;
+        }
+
         public static readonly System.Collections.Generic.Dictionary<long, object> objs = LuaStatic.objs;
 
         public static void Initialize(IntPtr L, LuaInitializeType initializeType)
@@ -26,6 +49,12 @@ namespace LuaGenerated.LuaUnityEngine
         public static void Register(IntPtr L)
         {
             LuaDLL.lua_newtable(L);
+            LuaDLL.lua_pushcfunction(L, get_fogColor);
+            LuaDLL.lua_setfield(L, -2, "get_fogColor");
+
+            LuaDLL.lua_pushcfunction(L, set_fogColor);
+            LuaDLL.lua_setfield(L, -2, "set_fogColor");
+
             LuaDLL.lua_pushcfunction(L, LuaStatic.dummyFunction);
             LuaDLL.lua_setfield(L, -2, "unbind");
 

@@ -5,6 +5,38 @@ namespace LuaGenerated.LuaUnityEngine
 {
     public class LuaScreen
     {
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int get_height(IntPtr L)
+        {
+            LuaDLL.lua_pushinteger(L, UnityEngine.Screen.height);
+
+            return 1;
+        }
+
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int get_sleepTimeout(IntPtr L)
+        {
+            LuaDLL.lua_pushinteger(L, UnityEngine.Screen.sleepTimeout);
+
+            return 1;
+        }
+
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int set_sleepTimeout(IntPtr L)
+        {
+            UnityEngine.Screen.sleepTimeout = LuaDLL.lua_tointeger(L, 1);
+
+            return 0;
+        }
+
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int get_width(IntPtr L)
+        {
+            LuaDLL.lua_pushinteger(L, UnityEngine.Screen.width);
+
+            return 1;
+        }
+
         public static readonly System.Collections.Generic.Dictionary<long, object> objs = LuaStatic.objs;
 
         public static void Initialize(IntPtr L, LuaInitializeType initializeType)
@@ -26,6 +58,18 @@ namespace LuaGenerated.LuaUnityEngine
         public static void Register(IntPtr L)
         {
             LuaDLL.lua_newtable(L);
+            LuaDLL.lua_pushcfunction(L, get_height);
+            LuaDLL.lua_setfield(L, -2, "get_height");
+
+            LuaDLL.lua_pushcfunction(L, get_sleepTimeout);
+            LuaDLL.lua_setfield(L, -2, "get_sleepTimeout");
+
+            LuaDLL.lua_pushcfunction(L, set_sleepTimeout);
+            LuaDLL.lua_setfield(L, -2, "set_sleepTimeout");
+
+            LuaDLL.lua_pushcfunction(L, get_width);
+            LuaDLL.lua_setfield(L, -2, "get_width");
+
             LuaDLL.lua_pushcfunction(L, LuaStatic.dummyFunction);
             LuaDLL.lua_setfield(L, -2, "unbind");
 

@@ -5,6 +5,14 @@ namespace LuaGenerated.LuaUnityEngine
 {
     public class LuaSystemInfo
     {
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int get_operatingSystem(IntPtr L)
+        {
+            LuaDLL.lua_pushstring(L, UnityEngine.SystemInfo.operatingSystem);
+
+            return 1;
+        }
+
         public static readonly System.Collections.Generic.Dictionary<long, object> objs = LuaStatic.objs;
 
         public static void Initialize(IntPtr L, LuaInitializeType initializeType)
@@ -26,6 +34,9 @@ namespace LuaGenerated.LuaUnityEngine
         public static void Register(IntPtr L)
         {
             LuaDLL.lua_newtable(L);
+            LuaDLL.lua_pushcfunction(L, get_operatingSystem);
+            LuaDLL.lua_setfield(L, -2, "get_operatingSystem");
+
             LuaDLL.lua_pushcfunction(L, LuaStatic.dummyFunction);
             LuaDLL.lua_setfield(L, -2, "unbind");
 

@@ -6,6 +6,45 @@ namespace LuaGenerated.LuaUnityEngine
     public class LuaTextAsset
     {
         [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int get_bytes(IntPtr L)
+        {
+            UnityEngine.TextAsset lhs = Funcs.GetObj(L, 1) as UnityEngine.TextAsset;
+            if (lhs == null)
+            {
+                LuaStatic.traceback(L, "nullobj call");
+                LuaDLL.lua_error(L);
+                return 1;
+            }
+
+            if (lhs.bytes == null)
+            {
+                LuaStatic.AddGameObject2Lua(L, null);
+            }
+            else
+            {
+                LuaStatic.AddGameObject2Lua(L, new ByteArray(lhs.bytes));
+            }
+
+            return 1;
+        }
+
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int get_text(IntPtr L)
+        {
+            UnityEngine.TextAsset lhs = Funcs.GetObj(L, 1) as UnityEngine.TextAsset;
+            if (lhs == null)
+            {
+                LuaStatic.traceback(L, "nullobj call");
+                LuaDLL.lua_error(L);
+                return 1;
+            }
+
+            LuaDLL.lua_pushstring(L, lhs.text);
+
+            return 1;
+        }
+
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
         public static int get_isnil(IntPtr L)
         {
             IntPtr userdata = LuaDLL.lua_touserdata(L, 1);
@@ -45,6 +84,12 @@ namespace LuaGenerated.LuaUnityEngine
         public static void Register(IntPtr L)
         {
             LuaDLL.lua_newtable(L);
+            LuaDLL.lua_pushcfunction(L, get_bytes);
+            LuaDLL.lua_setfield(L, -2, "get_bytes");
+
+            LuaDLL.lua_pushcfunction(L, get_text);
+            LuaDLL.lua_setfield(L, -2, "get_text");
+
             LuaDLL.lua_pushcfunction(L, get_isnil);
             LuaDLL.lua_setfield(L, -2, "get_isnil");
 

@@ -6,6 +6,102 @@ namespace LuaGenerated.LuaUnityEngine
     public class LuaTexture
     {
         [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int get_height(IntPtr L)
+        {
+            UnityEngine.Texture lhs = Funcs.GetObj(L, 1) as UnityEngine.Texture;
+            if (lhs == null)
+            {
+                LuaStatic.traceback(L, "nullobj call");
+                LuaDLL.lua_error(L);
+                return 1;
+            }
+
+            LuaDLL.lua_pushinteger(L, lhs.height);
+
+            return 1;
+        }
+
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int set_height(IntPtr L)
+        {
+            UnityEngine.Texture lhs = Funcs.GetObj(L, 1) as UnityEngine.Texture;
+            if (lhs == null)
+            {
+                LuaStatic.traceback(L, "nullobj call");
+                LuaDLL.lua_error(L);
+                return 1;
+            }
+
+            lhs.height = LuaDLL.lua_tointeger(L, 2);
+
+            return 0;
+        }
+
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int get_width(IntPtr L)
+        {
+            UnityEngine.Texture lhs = Funcs.GetObj(L, 1) as UnityEngine.Texture;
+            if (lhs == null)
+            {
+                LuaStatic.traceback(L, "nullobj call");
+                LuaDLL.lua_error(L);
+                return 1;
+            }
+
+            LuaDLL.lua_pushinteger(L, lhs.width);
+
+            return 1;
+        }
+
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int set_width(IntPtr L)
+        {
+            UnityEngine.Texture lhs = Funcs.GetObj(L, 1) as UnityEngine.Texture;
+            if (lhs == null)
+            {
+                LuaStatic.traceback(L, "nullobj call");
+                LuaDLL.lua_error(L);
+                return 1;
+            }
+
+            lhs.width = LuaDLL.lua_tointeger(L, 2);
+
+            return 0;
+        }
+
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int get_wrapMode(IntPtr L)
+        {
+            UnityEngine.Texture lhs = Funcs.GetObj(L, 1) as UnityEngine.Texture;
+            if (lhs == null)
+            {
+                LuaStatic.traceback(L, "nullobj call");
+                LuaDLL.lua_error(L);
+                return 1;
+            }
+
+            LuaDLL.lua_pushinteger(L, (int)lhs.wrapMode);
+
+            return 1;
+        }
+
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int set_wrapMode(IntPtr L)
+        {
+            UnityEngine.Texture lhs = Funcs.GetObj(L, 1) as UnityEngine.Texture;
+            if (lhs == null)
+            {
+                LuaStatic.traceback(L, "nullobj call");
+                LuaDLL.lua_error(L);
+                return 1;
+            }
+
+            lhs.wrapMode = (UnityEngine.TextureWrapMode)LuaDLL.lua_tointeger(L, 2);
+
+            return 0;
+        }
+
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
         public static int get_isnil(IntPtr L)
         {
             IntPtr userdata = LuaDLL.lua_touserdata(L, 1);
@@ -45,6 +141,24 @@ namespace LuaGenerated.LuaUnityEngine
         public static void Register(IntPtr L)
         {
             LuaDLL.lua_newtable(L);
+            LuaDLL.lua_pushcfunction(L, get_height);
+            LuaDLL.lua_setfield(L, -2, "get_height");
+
+            LuaDLL.lua_pushcfunction(L, set_height);
+            LuaDLL.lua_setfield(L, -2, "set_height");
+
+            LuaDLL.lua_pushcfunction(L, get_width);
+            LuaDLL.lua_setfield(L, -2, "get_width");
+
+            LuaDLL.lua_pushcfunction(L, set_width);
+            LuaDLL.lua_setfield(L, -2, "set_width");
+
+            LuaDLL.lua_pushcfunction(L, get_wrapMode);
+            LuaDLL.lua_setfield(L, -2, "get_wrapMode");
+
+            LuaDLL.lua_pushcfunction(L, set_wrapMode);
+            LuaDLL.lua_setfield(L, -2, "set_wrapMode");
+
             LuaDLL.lua_pushcfunction(L, get_isnil);
             LuaDLL.lua_setfield(L, -2, "get_isnil");
 

@@ -5,6 +5,62 @@ namespace LuaGenerated.LuaUnityEngine
 {
     public class LuaTime
     {
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int get_deltaTime(IntPtr L)
+        {
+            LuaDLL.lua_pushnumber(L, UnityEngine.Time.deltaTime);
+
+            return 1;
+        }
+
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int get_frameCount(IntPtr L)
+        {
+            LuaDLL.lua_pushinteger(L, UnityEngine.Time.frameCount);
+
+            return 1;
+        }
+
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int get_realtimeSinceStartup(IntPtr L)
+        {
+            LuaDLL.lua_pushnumber(L, UnityEngine.Time.realtimeSinceStartup);
+
+            return 1;
+        }
+
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int get_time(IntPtr L)
+        {
+            LuaDLL.lua_pushnumber(L, UnityEngine.Time.time);
+
+            return 1;
+        }
+
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int get_timeScale(IntPtr L)
+        {
+            LuaDLL.lua_pushnumber(L, UnityEngine.Time.timeScale);
+
+            return 1;
+        }
+
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int set_timeScale(IntPtr L)
+        {
+            UnityEngine.Time.timeScale = (float)LuaDLL.lua_tonumber(L, 1);
+
+            return 0;
+        }
+
+        [MonoPInvokeCallback(typeof(lua_CFunction))]
+        public static int get_unscaledDeltaTime(IntPtr L)
+        {
+            LuaDLL.lua_pushnumber(L, UnityEngine.Time.unscaledDeltaTime);
+
+            return 1;
+        }
+
         public static readonly System.Collections.Generic.Dictionary<long, object> objs = LuaStatic.objs;
 
         public static void Initialize(IntPtr L, LuaInitializeType initializeType)
@@ -26,6 +82,27 @@ namespace LuaGenerated.LuaUnityEngine
         public static void Register(IntPtr L)
         {
             LuaDLL.lua_newtable(L);
+            LuaDLL.lua_pushcfunction(L, get_deltaTime);
+            LuaDLL.lua_setfield(L, -2, "get_deltaTime");
+
+            LuaDLL.lua_pushcfunction(L, get_frameCount);
+            LuaDLL.lua_setfield(L, -2, "get_frameCount");
+
+            LuaDLL.lua_pushcfunction(L, get_realtimeSinceStartup);
+            LuaDLL.lua_setfield(L, -2, "get_realtimeSinceStartup");
+
+            LuaDLL.lua_pushcfunction(L, get_time);
+            LuaDLL.lua_setfield(L, -2, "get_time");
+
+            LuaDLL.lua_pushcfunction(L, get_timeScale);
+            LuaDLL.lua_setfield(L, -2, "get_timeScale");
+
+            LuaDLL.lua_pushcfunction(L, set_timeScale);
+            LuaDLL.lua_setfield(L, -2, "set_timeScale");
+
+            LuaDLL.lua_pushcfunction(L, get_unscaledDeltaTime);
+            LuaDLL.lua_setfield(L, -2, "get_unscaledDeltaTime");
+
             LuaDLL.lua_pushcfunction(L, LuaStatic.dummyFunction);
             LuaDLL.lua_setfield(L, -2, "unbind");
 
