@@ -5,6 +5,119 @@ namespace LuaGenerated
 {
     public class LuaUIButton
     {
+        [LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.lua_CFunction))]
+        public static int get_isEnabled(IntPtr L)
+        {
+            UIButton objOnLua = LuaInterface.Funcs.GetObj(L, 1) as UIButton;
+            if ((UnityEngine.Object)objOnLua == (UnityEngine.Object)null)
+            {
+                LuaInterface.LuaStatic.traceback(L, "nullobj call");
+                LuaInterface.LuaDLL.lua_error(L);
+                return 1;
+            }
+            LuaInterface.LuaDLL.lua_pushboolean(L, objOnLua.isEnabled);
+            return 1;
+        }
+
+        [LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.lua_CFunction))]
+        public static int set_isEnabled(IntPtr L)
+        {
+            UIButton objOnLua = LuaInterface.Funcs.GetObj(L, 1) as UIButton;
+            if ((UnityEngine.Object)objOnLua == (UnityEngine.Object)null)
+            {
+                LuaInterface.LuaStatic.traceback(L, "nullobj call");
+                LuaInterface.LuaDLL.lua_error(L);
+                return 1;
+            }
+            objOnLua.isEnabled = LuaInterface.LuaDLL.lua_toboolean(L, 2);
+            return 0;
+        }
+
+        [LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.lua_CFunction))]
+        public static int get_current(IntPtr L)
+        {
+            if ((UnityEngine.Object)UIButton.current == (UnityEngine.Object)null)
+            {
+                LuaInterface.LuaStatic.AddGameObject2Lua(L, null);
+            }
+            else
+            {
+                LuaInterface.LuaStatic.AddGameObject2Lua(L, UIButton.current);
+            }
+            return 1;
+        }
+
+        [LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.lua_CFunction))]
+        public static int set_current(IntPtr L)
+        {
+            if (!LuaInterface.LuaDLL.lua_isnil(L, 1))
+            {
+                UIButton.current = (UIButton)LuaInterface.Funcs.GetObj(L, 1);
+            }
+            else
+            {
+                UIButton.current = null;
+            }
+            return 0;
+        }
+
+        [LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.lua_CFunction))]
+        public static int get_onClick(IntPtr L)
+        {
+            UIButton objOnLua = LuaInterface.Funcs.GetObj(L, 1) as UIButton;
+            if ((UnityEngine.Object)objOnLua == (UnityEngine.Object)null)
+            {
+                LuaInterface.LuaStatic.traceback(L, "nullobj call");
+                LuaInterface.LuaDLL.lua_error(L);
+                return 1;
+            }
+            int count = 0;
+            LuaInterface.LuaDLL.lua_newtable(L);
+            List<EventDelegate> o = objOnLua.onClick;
+            for (int i = 0; i < o.Count; i++)
+            {
+                if (o[i] == null)
+                {
+                    LuaInterface.LuaStatic.AddGameObject2Lua(L, null);
+                }
+                else
+                {
+                    LuaInterface.LuaStatic.AddGameObject2Lua(L, o[i]);
+                }
+                ++count;
+                LuaInterface.LuaDLL.lua_pushnumber(L, count);
+                LuaInterface.LuaDLL.lua_insert(L, -2);
+                LuaInterface.LuaDLL.lua_settable(L, -3);
+            }
+            return 1;
+        }
+
+        [LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.lua_CFunction))]
+        public static int set_onClick(IntPtr L)
+        {
+            UIButton objOnLua = LuaInterface.Funcs.GetObj(L, 1) as UIButton;
+            if ((UnityEngine.Object)objOnLua == (UnityEngine.Object)null)
+            {
+                LuaInterface.LuaStatic.traceback(L, "nullobj call");
+                LuaInterface.LuaDLL.lua_error(L);
+                return 1;
+            }
+            objOnLua.onClick = new List<EventDelegate>();
+            for (int i = 0, imax = LuaInterface.LuaDLL.lua_objlen(L, 2); i < imax; i++)
+            {
+                EventDelegate item = null;
+                LuaInterface.LuaDLL.lua_pushinteger(L, i + 1);
+                LuaInterface.LuaDLL.lua_gettable(L, 2);
+                if (!LuaInterface.LuaDLL.lua_isnil(L, -1))
+                {
+                    item = (EventDelegate)LuaInterface.Funcs.GetObj(L, -1);
+                }
+                LuaInterface.LuaDLL.lua_pop(L, 1);
+                objOnLua.onClick.Add(item);
+            }
+            return 0;
+        }
+
         public static readonly Dictionary<long, object> objs = LuaInterface.LuaStatic.objs;
 
         [LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.lua_CFunction))]
@@ -50,6 +163,18 @@ namespace LuaGenerated
         public static void Register(System.IntPtr L)
         {
             LuaInterface.LuaDLL.lua_newtable(L);
+            LuaInterface.LuaDLL.lua_pushcfunction(L, new LuaInterface.lua_CFunction(get_isEnabled));
+            LuaInterface.LuaDLL.lua_setfield(L, -2, "get_isEnabled");
+            LuaInterface.LuaDLL.lua_pushcfunction(L, new LuaInterface.lua_CFunction(set_isEnabled));
+            LuaInterface.LuaDLL.lua_setfield(L, -2, "set_isEnabled");
+            LuaInterface.LuaDLL.lua_pushcfunction(L, new LuaInterface.lua_CFunction(get_current));
+            LuaInterface.LuaDLL.lua_setfield(L, -2, "get_current");
+            LuaInterface.LuaDLL.lua_pushcfunction(L, new LuaInterface.lua_CFunction(set_current));
+            LuaInterface.LuaDLL.lua_setfield(L, -2, "set_current");
+            LuaInterface.LuaDLL.lua_pushcfunction(L, new LuaInterface.lua_CFunction(get_onClick));
+            LuaInterface.LuaDLL.lua_setfield(L, -2, "get_onClick");
+            LuaInterface.LuaDLL.lua_pushcfunction(L, new LuaInterface.lua_CFunction(set_onClick));
+            LuaInterface.LuaDLL.lua_setfield(L, -2, "set_onClick");
             LuaInterface.LuaDLL.lua_pushcfunction(L, new LuaInterface.lua_CFunction(get_isnil));
             LuaInterface.LuaDLL.lua_setfield(L, -2, "get_isnil");
             LuaInterface.LuaDLL.lua_pushcfunction(L, new LuaInterface.lua_CFunction(LuaInterface.LuaStatic.dummyFunction));
