@@ -10,10 +10,15 @@ namespace UnityEngine
 
         public Shader shader { get; set; }
 
-        // The main colour, the shader's "_Color" property.
+        // The main colour, the shader's "_Color" property (clear until it is set).
         public Color color
         {
-            get { return m_Colors["_Color"]; }
+            get
+            {
+                Color color;
+                m_Colors.TryGetValue("_Color", out color);
+                return color;
+            }
             set { m_Colors["_Color"] = value; }
         }
 

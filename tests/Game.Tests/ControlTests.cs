@@ -60,6 +60,53 @@ public class ControlTests
     }
 
     [Fact]
+    public void ScriptSetsAPanelAddsAChildAndGivesAButtonItsClickList()
+    {
+        using (var lua = new LuaStart())
+        {
+            GameObject root = GUIRoot.GetUIRootObj();
+            var panel = new GameObject("panel") { layer = root.layer }.AddComponent<UIPanel>();
+            panel.transform.parent = root.transform;
+            var template = new GameObject("template");
+            template.transform.localScale = new Vector3(3f, 3f, 3f);
+            var button = new GameObject("button").AddComponent<UIButton>();
+            var clicks = new List<string>();
+            var click = new EventDelegate(() => clicks.Add(UIButton.current.name));
+            SetGlobal(lua, "panel", panel);
+            SetGlobal(lua, "template", template);
+            SetGlobal(lua, "button", button);
+            SetGlobal(lua, "click", click);
+            SetGlobal(lua, "uiCamera", GUIRoot.GetCamera());
+            Player.Frame(Frame);
+
+            Assert.True(wLua.L.DoString(@"
+                panel.depth = 5
+                panel.alpha = 1.5
+                panel.clipping = 3
+                panel.baseClipRegion = Vector4.new(10, 0, 200, 100)
+                panel.clipOffset = Vector2.new(5, 5)
+                local r = panel.finalClipRegion
+                panelState = string.format('%d %g %d %s %g %g %g %g', panel.depth, panel.alpha, panel.clipping, tostring(panel.hasClipping), r.x, r.y, r.z, r.w)
+                camera = tostring(UICamera.currentCamera == uiCamera)
+                local child = NGUITools.AddChild(panel.gameObject, template)
+                local s = child.transform.localScale
+                added = string.format('%s %s %g %d', child.transform.parent.name, tostring(child.layer == panel.gameObject.layer), s.x, panel.transform.childCount)
+                NGUITools.SetActive(child, false)
+                active = tostring(child.activeSelf)
+                button.onClick = { click }
+                UICamera.SimulateNotify(button.gameObject, 'OnClick', nil)
+            "), lua.Log);
+
+            Assert.Equal("5 1 3 true 15 5 200 100", lua.Global("panelState"));
+            Assert.Equal("true", lua.Global("camera"));
+            Assert.Equal("panel true 1 1", lua.Global("added"));
+            Assert.Equal("false", lua.Global("active"));
+            Assert.Equal(new[] { "button" }, clicks);
+            Object.DestroyImmediate(root);
+        }
+    }
+
+    [Fact]
     public void ToggleExGroupKeepsOneOnUnlessItMayHaveNone()
     {
         var first = new GameObject("first").AddComponent<UIToggleEx>();

@@ -1,3 +1,4 @@
+using System.IO;
 using LuaInterface;
 using UnityAssist;
 using UnityEngine;
@@ -23,6 +24,46 @@ public class EngineBindingTests
             Assert.Equal("rig 1 3 3 45", lua.Global("seen"));
             Object.DestroyImmediate(GameObject.Find("rig"));
         }
+    }
+
+    [Fact]
+    public void ScriptReadsTheClockTheScreenTheInputAndALoadedTextAndMaterial()
+    {
+        AssetTests.WriteBundle("enginebindingtests/note", "== TextAsset note\nhello");
+        using (var lua = GameUtilRegistryTests.GameUtil())
+        {
+            var material = new Material { shader = new Shader { name = "Custom/Tint" }, mainTexture = new Texture { width = 64 } };
+            Funcs.AddObj(lua.L, material);
+            LuaDLL.lua_setglobal(lua.L, "material");
+            Player.ReadInput(new StringReader("0.02 key down K\n0.02 mouse down 0 100 200\n0.02 touch began 3 40 50\n"));
+            Assert.True(wLua.L.DoString("first = Time.frameCount start = Time.time"), lua.Log);
+            Player.Frame(1f / 30f);
+            Player.Frame(1f / 30f);
+
+            Assert.True(wLua.L.DoString(@"
+                local note = GameUtil.SyncLoad('enginebindingtests/note')
+                local mouse = Input.mousePosition
+                clock = string.format('%d %.3f %.3f', Time.frameCount - first, Time.time - start, Time.deltaTime)
+                screen = Screen.width .. 'x' .. Screen.height
+                input = string.format('%s %s %s %g,%g %d %s', tostring(Input.GetKey(KeyCode.K)), tostring(Input.GetKey(KeyCode.J)),
+                    tostring(Input.GetMouseButton(0)), mouse.x, mouse.y, Input.touchCount, tostring(Input.GetTouch(0) ~= nil))
+                app = tostring(Application.platform == RuntimePlatform.LinuxPlayer) .. ' ' .. Application.persistentDataPath
+                text = note.text .. ' ' .. note.bytes.string
+                material.color = Color.red
+                material:SetTexture('_Mask', material.mainTexture)
+                shaded = material.shader.name .. ' ' .. material.color.r .. ' ' .. material:GetTexture('_Mask').width
+            "), lua.Log);
+
+            Assert.Equal("2 0.067 0.033", lua.Global("clock"));
+            Assert.Equal(Screen.width + "x" + Screen.height, lua.Global("screen"));
+            Assert.Equal("true false true 100,200 1 true", lua.Global("input"));
+            Assert.Equal("true " + Application.persistentDataPath, lua.Global("app"));
+            Assert.Equal("hello hello", lua.Global("text"));
+            Assert.Equal("Custom/Tint 1 64", lua.Global("shaded"));
+        }
+        Player.ReadInput(new StringReader("0.02 key up K\n0.02 mouse up 0\n0.02 touch ended 3 40 50\n"));
+        Player.Frame(1f / 30f);
+        Player.Frame(1f / 30f);
     }
 
     [Fact]
