@@ -5,8 +5,18 @@
 //   <content lines>                  up to the next "== " line or the end
 //
 // A TextAsset's content is its text. Art is a blank placeholder of its class; where the game
-// computes with a size, the content gives it: an AudioClip's length in seconds, a Texture2D's
-// "width height". Any other class (GameObject, Material, Shader, ...) is blank.
+// computes with it, the content gives what the editor saved:
+//   AudioClip                  its length in seconds
+//   Texture2D                  "width height"
+//   GameObject                 a prefab, in the text Prefab.cs describes
+//   Material                   "shader = <name>", "color = r g b a", "mainTexture = $<texture>",
+//                              "<texture property> = $<texture>"
+//   Mesh                       "vertices = x y z, ...", "uv = u v, ...", "triangles = 0, 1, 2, ..."
+//   RuntimeAnimatorController  "parameter <Float|Int|Bool|Trigger> <name> [<default>]" lines, then
+//                              for each layer "layer <name> [<weight>]" and its "state <name>
+//                              [$<motion>]" lines, the first its default state
+// Any other class (Shader, AnimationClip, ...) is blank. "$<name>" is an asset of the same bundle
+// or of a bundle loaded before (one it depends on).
 // LoadFromFile reads such a file from a byte offset (the game puts its own header before the
 // bundle); LoadFromMemory reads the same text from bytes. The assets are made once, on load.
 // An asynchronous request is done from the frame after the one it was made in.
@@ -44,6 +54,9 @@ namespace UnityEngine
     {
         const string Signature = "AssetBundle";
         const string AssetLine = "== ";
+
+        // The bundles loaded and not unloaded, whose assets the assets of a bundle loaded later may name.
+        static readonly List<AssetBundle> s_Loaded = new List<AssetBundle>();
 
         readonly List<Object> m_Assets = new List<Object>();
 
@@ -113,21 +126,57 @@ namespace UnityEngine
             if (lines[0] != Signature)
                 return null;
             var bundle = new AssetBundle { name = name };
+            var heads = new List<string[]>();
+            var contents = new List<string[]>();
             for (int i = 1; i < lines.Length; ++i)
             {
                 if (!lines[i].StartsWith(AssetLine, StringComparison.Ordinal))
                     continue;
-                string[] head = lines[i].Substring(AssetLine.Length).Split(new[] { ' ' }, 2);
-                var content = new StringBuilder();
+                heads.Add(lines[i].Substring(AssetLine.Length).Split(new[] { ' ' }, 2));
+                int first = i + 1;
                 for (; i + 1 < lines.Length && !lines[i + 1].StartsWith(AssetLine, StringComparison.Ordinal); ++i)
-                    content.Append(content.Length > 0 ? "\n" : string.Empty).Append(lines[i + 1]);
-                bundle.m_Assets.Add(MakeAsset(head[0], head.Length > 1 ? head[1] : string.Empty, content.ToString()));
+                {
+                }
+                var content = new string[i + 1 - first];
+                Array.Copy(lines, first, content, 0, content.Length);
+                contents.Add(content);
             }
+            // an asset made when it is first named, so that assets may name each other in any order
+            var made = new Object[heads.Count];
+            Func<int, Object> make = null;
+            Serialized.Resolver resolve = (reference, type) =>
+            {
+                if (reference[0] != '$')
+                    return null;
+                string asset = reference.Substring(1);
+                for (int i = 0; i < heads.Count; ++i)
+                    if (heads[i].Length > 1 && heads[i][1] == asset)
+                        make(i);
+                Object found = bundle.Find(asset, type);
+                for (int i = s_Loaded.Count - 1; found == null && i >= 0; --i)
+                    found = s_Loaded[i].Find(asset, type);
+                return found;
+            };
+            make = index =>
+            {
+                if (made[index] == null)
+                {
+                    string[] head = heads[index];
+                    made[index] = MakeAsset(head[0], head.Length > 1 ? head[1] : string.Empty, contents[index], resolve);
+                    bundle.m_Assets.Add(made[index]);
+                }
+                return made[index];
+            };
+            for (int i = 0; i < heads.Count; ++i)
+                make(i);
+            bundle.m_Assets.Sort((a, b) => Array.IndexOf(made, a).CompareTo(Array.IndexOf(made, b)));
+            s_Loaded.Add(bundle);
             return bundle;
         }
 
-        static Object MakeAsset(string typeName, string name, string content)
+        static Object MakeAsset(string typeName, string name, string[] lines, Serialized.Resolver resolve)
         {
+            string content = string.Join("\n", lines);
             string[] numbers = content.Split(new[] { ' ', '\n' }, StringSplitOptions.RemoveEmptyEntries);
             switch (typeName)
             {
@@ -141,9 +190,75 @@ namespace UnityEngine
                     int width = numbers.Length > 1 ? int.Parse(numbers[0]) : 0;
                     int height = numbers.Length > 1 ? int.Parse(numbers[1]) : 0;
                     return new Texture2D(width, height, TextureFormat.RGB24, false) { name = name };
+                case "GameObject":
+                    return Resources.ReadPrefab(name, lines, resolve);
+                case "Material":
+                    var material = new Material { name = name };
+                    foreach (string[] pair in Settings(lines))
+                    {
+                        if (typeof(Material).GetProperty(pair[0]) != null)
+                            Serialized.Set(material, pair[0], pair[1], resolve);
+                        else
+                            material.SetTexture(pair[0], (Texture)Serialized.Read(pair[1], typeof(Texture), resolve));
+                    }
+                    return material;
+                case "Mesh":
+                    var mesh = new Mesh { name = name };
+                    foreach (string[] pair in Settings(lines))
+                        Serialized.Set(mesh, pair[0], pair[1], resolve);
+                    return mesh;
+                case "RuntimeAnimatorController":
+                    return Controller(name, lines, resolve);
             }
             Type type = typeof(Object).Assembly.GetType("UnityEngine." + typeName) ?? typeof(GameObject);
             return Resources.Placeholder(name, type);
+        }
+
+        // The "<key> = <value>" lines of an asset.
+        static IEnumerable<string[]> Settings(string[] lines)
+        {
+            foreach (string line in lines)
+                if (line.Contains(" = "))
+                    yield return line.Trim().Split(new[] { " = " }, 2, StringSplitOptions.None);
+        }
+
+        static RuntimeAnimatorController Controller(string name, string[] lines, Serialized.Resolver resolve)
+        {
+            var parameters = new List<AnimatorControllerParameter>();
+            var layers = new List<RuntimeAnimatorController.Layer>();
+            var states = new List<RuntimeAnimatorController.State>();
+            foreach (string line in lines)
+            {
+                string[] w = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+                if (w.Length < 2)
+                    continue;
+                if (w[0] == "parameter")
+                {
+                    var parameter = new AnimatorControllerParameter
+                    {
+                        type = (AnimatorControllerParameterType)Enum.Parse(typeof(AnimatorControllerParameterType), w[1]),
+                        name = w[2],
+                    };
+                    if (w.Length > 3 && parameter.type == AnimatorControllerParameterType.Float)
+                        parameter.defaultFloat = (float)Serialized.Read(w[3], typeof(float), resolve);
+                    else if (w.Length > 3 && parameter.type == AnimatorControllerParameterType.Int)
+                        parameter.defaultInt = (int)Serialized.Read(w[3], typeof(int), resolve);
+                    else if (w.Length > 3)
+                        parameter.defaultBool = (bool)Serialized.Read(w[3], typeof(bool), resolve);
+                    parameters.Add(parameter);
+                }
+                else if (w[0] == "layer")
+                {
+                    states = new List<RuntimeAnimatorController.State>();
+                    layers.Add(new RuntimeAnimatorController.Layer { name = w[1], defaultWeight = w.Length > 2 ? (float)Serialized.Read(w[2], typeof(float), resolve) : 1f, states = states.ToArray() });
+                }
+                else if (w[0] == "state")
+                {
+                    states.Add(new RuntimeAnimatorController.State { name = w[1], motion = w.Length > 2 ? (Motion)Serialized.Read(w[2], typeof(Motion), resolve) : null });
+                    layers[layers.Count - 1].states = states.ToArray();
+                }
+            }
+            return new RuntimeAnimatorController(parameters.ToArray(), layers.ToArray()) { name = name };
         }
 
         public bool Contains(string name)
@@ -244,6 +359,7 @@ namespace UnityEngine
             if (unloadAllLoadedObjects)
                 foreach (var asset in m_Assets)
                     DestroyImmediate(asset);
+            s_Loaded.Remove(this);
             DestroyImmediate(this);
         }
     }

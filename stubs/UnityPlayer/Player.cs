@@ -6,7 +6,10 @@
 //
 // A scene file holds the same words as the command line, one a line ('#' starts a comment).
 // A component's name creates a GameObject of that name holding it; Field=Value sets an
-// inspector field of the component named last. The command line comes after the scene file.
+// inspector field of the component named last, once every object is made: a member path and its
+// value as stubs/UnityEngine/Serialized.cs describes ("objects=&UISprite, &UILabel",
+// "m_hangPoints[0].offset=0 2 0"), "&Name" naming the scene's object of that name. The command
+// line comes after the scene file.
 //
 // An input file feeds Input: one event a line ('#' starts a comment), given to the first frame
 // whose Time.time reaches its seconds (counted from when the file is read):
@@ -57,18 +60,23 @@ public static class Player
         if (File.Exists(scene) || args.Contains("--scene"))
             words.InsertRange(0, File.ReadAllLines(scene).Select(l => l.Split('#')[0].Trim()).Where(l => l.Length > 0));
 
-        // as a scene loads: each object's fields are set before its scripts awake
+        // as a scene loads: each object's fields are set, once every object is there, before its scripts awake
         Component last = null;
         var created = new List<Component>();
+        var fields = new List<KeyValuePair<Component, string>>();
         foreach (string word in words)
         {
-            int eq = word.IndexOf('=');
-            if (eq < 0)
+            if (word.IndexOf('=') < 0)
                 created.Add(last = CreateObject(word));
             else if (last == null)
                 throw new ArgumentException("no component for " + word);
             else
-                SetField(last, word.Substring(0, eq), word.Substring(eq + 1));
+                fields.Add(new KeyValuePair<Component, string>(last, word));
+        }
+        foreach (var field in fields)
+        {
+            int eq = field.Value.IndexOf('=');
+            SetField(field.Key, field.Value.Substring(0, eq), field.Value.Substring(eq + 1));
         }
         foreach (var component in created)
             component.gameObject.SetActive(true);
@@ -98,14 +106,12 @@ public static class Player
         return go.AddComponent(type);
     }
 
-    // An inspector field, set from its text as the editor stores it.
+    // An inspector field, set from its text as the editor stores it (the member path and value as
+    // the engine's Serialized.cs reads them; "&Name" is the scene's object of that name).
     public static void SetField(Component component, string name, string value)
     {
-        var field = component.GetType().GetField(name);
-        if (field == null)
-            throw new ArgumentException(component.GetType().Name + " has no field " + name);
-        Type type = field.FieldType;
-        field.SetValue(component, type.IsEnum ? Enum.Parse(type, value) : Convert.ChangeType(value, type));
+        Serialized.Set(component, name, value, (reference, type) =>
+            reference[0] == '&' ? Serialized.Pick(GameObject.s_Scene.Find(go => go.name == reference.Substring(1)), type) : null);
     }
 
     // Input events, one a line as described at the top; each is given to Input in its frame.
