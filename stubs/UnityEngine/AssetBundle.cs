@@ -7,7 +7,7 @@
 // A TextAsset's content is its text. Art is a blank placeholder of its class; where the game
 // computes with it, the content gives what the editor saved:
 //   AudioClip                  its length in seconds
-//   Texture2D                  "width height"
+//   Texture2D                  "width height", and "r g b a" for a texture of that one colour
 //   GameObject                 a prefab, in the text Prefab.cs describes
 //   Material                   "shader = <name>", "color = r g b a", "mainTexture = $<texture>",
 //                              "<texture property> = $<texture>"
@@ -189,7 +189,16 @@ namespace UnityEngine
                 case "Texture2D":
                     int width = numbers.Length > 1 ? int.Parse(numbers[0]) : 0;
                     int height = numbers.Length > 1 ? int.Parse(numbers[1]) : 0;
-                    return new Texture2D(width, height, TextureFormat.RGB24, false) { name = name };
+                    var texture = new Texture2D(width, height, TextureFormat.RGB24, false) { name = name };
+                    if (numbers.Length > 2)
+                    {
+                        var pixels = new Color[width * height];
+                        Color color = (Color)Serialized.Read(string.Join(" ", numbers, 2, numbers.Length - 2), typeof(Color), resolve);
+                        for (int i = 0; i < pixels.Length; ++i)
+                            pixels[i] = color;
+                        texture.SetPixels(pixels);
+                    }
+                    return texture;
                 case "GameObject":
                     return Resources.ReadPrefab(name, lines, resolve);
                 case "Material":
@@ -250,7 +259,10 @@ namespace UnityEngine
                 else if (w[0] == "layer")
                 {
                     states = new List<RuntimeAnimatorController.State>();
-                    layers.Add(new RuntimeAnimatorController.Layer { name = w[1], defaultWeight = w.Length > 2 ? (float)Serialized.Read(w[2], typeof(float), resolve) : 1f, states = states.ToArray() });
+                    float weight;
+                    bool weighed = float.TryParse(w[w.Length - 1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out weight) && w.Length > 2;
+                    string layer = string.Join(" ", w, 1, w.Length - (weighed ? 2 : 1));
+                    layers.Add(new RuntimeAnimatorController.Layer { name = layer, defaultWeight = weighed ? weight : 1f, states = states.ToArray() });
                 }
                 else if (w[0] == "state")
                 {

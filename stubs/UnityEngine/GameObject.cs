@@ -160,21 +160,26 @@ namespace UnityEngine
             return component;
         }
 
-        // A script's public fields come out of serialization as the inspector shows them:
-        // arrays, lists and strings empty rather than null.
+        // A script's serialized fields (public or [SerializeField]) come out of serialization as the
+        // inspector shows them: arrays, lists and strings empty rather than null.
         static void Serialized(MonoBehaviour script)
         {
-            foreach (var field in script.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
+            const System.Reflection.BindingFlags Fields = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public
+                | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly;
+            for (Type t = script.GetType(); t != typeof(MonoBehaviour); t = t.BaseType)
             {
-                if (field.GetValue(script) != null || field.IsInitOnly)
-                    continue;
-                Type type = field.FieldType;
-                if (type.IsArray)
-                    field.SetValue(script, Array.CreateInstance(type.GetElementType(), 0));
-                else if (type == typeof(string))
-                    field.SetValue(script, string.Empty);
-                else if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
-                    field.SetValue(script, Activator.CreateInstance(type));
+                foreach (var field in t.GetFields(Fields))
+                {
+                    if (field.GetValue(script) != null || field.IsInitOnly || !field.IsPublic && !field.IsDefined(typeof(SerializeField), false))
+                        continue;
+                    Type type = field.FieldType;
+                    if (type.IsArray)
+                        field.SetValue(script, Array.CreateInstance(type.GetElementType(), 0));
+                    else if (type == typeof(string))
+                        field.SetValue(script, string.Empty);
+                    else if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
+                        field.SetValue(script, Activator.CreateInstance(type));
+                }
             }
         }
 

@@ -157,14 +157,23 @@ namespace UnityEngine
             }
         }
 
-        // A field's value in the copy: arrays and lists are copied, engine objects inside the
-        // copied hierarchy are mapped to their copies.
+        // A field's value in the copy: arrays, lists and the game's [Serializable] classes and structs
+        // are copied, engine objects inside the copied hierarchy are mapped to their copies.
         static object CopyValue(object value, Dictionary<Object, Object> copies)
         {
             var obj = value as Object;
             Object copy;
             if (!ReferenceEquals(obj, null))
                 return copies.TryGetValue(obj, out copy) ? copy : obj;
+            Type type = value == null ? null : value.GetType();
+            if (type != null && type.IsSerializable && !type.IsPrimitive && !type.IsEnum && !type.IsArray && !type.IsGenericType
+                && type.Assembly != typeof(object).Assembly && type.Assembly != typeof(Object).Assembly)
+            {
+                object serialized = type.IsValueType ? value : Serialized.New(type);
+                foreach (var field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+                    field.SetValue(serialized, CopyValue(field.GetValue(value), copies));
+                return serialized;
+            }
             var array = value as Array;
             if (array != null && array.Rank == 1)
             {

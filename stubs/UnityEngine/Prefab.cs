@@ -2,13 +2,15 @@
 // the Resources folder (a bundle's GameObject asset is the same text). Each object line is one
 // object under the prefab's root (the file itself), indented two spaces a level deeper than the
 // line of its parent: the object's name, then after " : " the class names of the components it
-// holds, separated by spaces. A line "<key> = <value>" sets what the editor saved of the object
-// that an object line at its indent would be the child of (at no indent: the root; one deeper
-// than an object line: that object): "layer" (a layer's name or number), the transform's local
-// "position", "rotation" (Euler angles) and "scale", or "<Component>.<member path>" of one of its
-// components, the member and its value written as Serialized.cs describes ("&path" names an
-// object of the prefab by its path from the root, "&" the root). '#' starts a comment.
+// holds, separated by spaces (a line ": <components>" at no indent gives the root's own). A line
+// "<key> = <value>" sets what the editor saved of the object that an object line at its indent
+// would be the child of (at no indent: the root; one deeper than an object line: that object):
+// "layer" (a layer's name or number), the transform's local "position", "rotation" (Euler
+// angles) and "scale", or "<Component>.<member path>" of one of its components, the member and
+// its value written as Serialized.cs describes ("&path" names an object of the prefab by its path
+// from the root, "&" the root). '#' starts a comment.
 //
+//   : UIPanel
 //   layer = UI
 //   Btn_Yes : UIButton BoxCollider
 //     position = -120 -80 0
@@ -50,14 +52,18 @@ namespace UnityEngine
                     settings.Add(new KeyValuePair<GameObject, string>(parents[depth].gameObject, line.Trim()));
                     continue;
                 }
-                string[] parts = line.Trim().Split(new[] { " : " }, 2, StringSplitOptions.None);
-                var go = new GameObject(parts[0].Trim());
-                GameObject.s_Scene.Remove(go);
-                go.transform.parent = parents[depth];
+                string[] parts = (" " + line.Trim()).Split(new[] { " : " }, 2, StringSplitOptions.None);
+                GameObject go = root;
+                if (parts[0].Trim().Length > 0)
+                {
+                    go = new GameObject(parts[0].Trim());
+                    GameObject.s_Scene.Remove(go);
+                    go.transform.parent = parents[depth];
+                    parents.Add(go.transform);
+                }
                 if (parts.Length > 1)
                     foreach (string type in parts[1].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
                         go.AddComponent(ComponentType(type));
-                parents.Add(go.transform);
             }
             Serialized.Resolver resolve = (reference, type) => reference[0] == '&'
                 ? Serialized.Pick(reference.Length == 1 ? root : FindPath(root.transform, reference.Substring(1)), type)

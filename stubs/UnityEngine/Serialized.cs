@@ -40,12 +40,21 @@ namespace UnityEngine
             return go.GetComponent(type);
         }
 
+        // A new [Serializable] class or struct, as the engine makes one: by its parameterless
+        // constructor, or with its fields cleared where it has none.
+        internal static object New(Type type)
+        {
+            if (type.IsValueType || type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null)
+                return Activator.CreateInstance(type, true);
+            return System.Runtime.Serialization.FormatterServices.GetUninitializedObject(type);
+        }
+
         static object SetPath(object target, Type type, string[] path, int at, string text, Resolver resolve)
         {
             if (at == path.Length)
                 return Read(text, type, resolve);
             if (target == null)
-                target = Activator.CreateInstance(type);
+                target = New(type);
             string name = path[at];
             int index = -1;
             int open = name.IndexOf('[');

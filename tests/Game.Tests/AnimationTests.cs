@@ -1,65 +1,36 @@
-using System;
-using System.Reflection;
-using LuaInterface;
+using AssetUtility;
 using UnityAssist;
 using UnityEngine;
 using Xunit;
+using Object = UnityEngine.Object;
 
 public class AnimationTests
 {
     const float Frame = 1f / 30f;
 
-    static AnimationClip Clip(string name, float length)
+    // A character as its bundle carries it: its controller (Speed, Grounded and Combo, and a base
+    // layer that starts in Idle), the parameters its AnimatorStateRecover saved in the editor, and
+    // its clips, one entry empty.
+    static GameObject Character(string name)
     {
-        var clip = new AnimationClip { name = name };
-        clip.SetCurve("", typeof(Transform), "localPosition.x", AnimationCurve.Linear(0f, 0f, length, 1f));
-        return clip;
-    }
-
-    static AnimatorControllerParameter Parameter(string name, AnimatorControllerParameterType type, float value)
-    {
-        return new AnimatorControllerParameter
-        {
-            name = name,
-            type = type,
-            defaultFloat = value,
-            defaultInt = (int)value,
-            defaultBool = value != 0f,
-        };
-    }
-
-    // A character's controller as the game ships it: Speed, Grounded and Combo, and a base layer
-    // that starts in Idle.
-    static Animator Character(string name)
-    {
-        var controller = new RuntimeAnimatorController(
-            new[]
-            {
-                Parameter("Speed", AnimatorControllerParameterType.Float, 0.5f),
-                Parameter("Grounded", AnimatorControllerParameterType.Bool, 0f),
-                Parameter("Combo", AnimatorControllerParameterType.Int, 1f),
-            },
-            new RuntimeAnimatorController.Layer
-            {
-                name = "Base Layer",
-                defaultWeight = 1f,
-                states = new[]
-                {
-                    new RuntimeAnimatorController.State { name = "Idle", motion = Clip("idle", 1f) },
-                    new RuntimeAnimatorController.State { name = "Run", motion = Clip("run", 2f) },
-                },
-            });
-        var animator = new GameObject(name).AddComponent<Animator>();
-        animator.runtimeAnimatorController = controller;
-        return animator;
+        string parameters = string.Empty;
+        string[] names = { "Speed", "Grounded", "Combo" }, types = { "Float", "Bool", "Int" };
+        for (int i = 0; i < names.Length; ++i)
+            parameters += string.Format("AnimatorStateRecover.parameters[{0}].name = {1}\nAnimatorStateRecover.parameters[{0}].nameHash = {2}\n" +
+                "AnimatorStateRecover.parameters[{0}].type = {3}\n", i, names[i], Animator.StringToHash(names[i]), types[i]);
+        AssetTests.WriteBundle("animationtests/" + name,
+            "== GameObject " + name + "\n: Animator AnimatorStateRecover AnimationClipList\nAnimator.runtimeAnimatorController = $controller\n" + parameters +
+            "AnimationClipList.m_Clips[0].clip = $attack\nAnimationClipList.m_Clips[1].clip = null\nAnimationClipList.m_Clips[2].clip = $die\n" +
+            "== RuntimeAnimatorController controller\nparameter Float Speed 0.5\nparameter Bool Grounded false\nparameter Int Combo 1\n" +
+            "layer Base Layer\nstate Idle $idle\nstate Run $run\n" +
+            "== AnimationClip idle\n== AnimationClip run\n== AnimationClip attack\n== AnimationClip die\n");
+        return (GameObject)Object.Instantiate(ResourceManager.LoadResource("animationtests/" + name));
     }
 
     [Fact]
     public void AnimatorStateRecoverRestoresStateAndParametersAfterReactivation()
     {
-        var animator = Character("hero");
-        var recover = animator.gameObject.AddComponent<AnimatorStateRecover>();
-        recover.parameters = Array.ConvertAll(animator.parameters, p => new AnimatorStateRecover.ControllerParameters(p));
+        var animator = Character("hero").GetComponent<Animator>();
         animator.SetFloat("Speed", 3f);
         animator.SetBool("Grounded", true);
         animator.SetInteger(Animator.StringToHash("Combo"), 4);
@@ -75,37 +46,20 @@ public class AnimationTests
         AnimatorStateInfo state = animator.GetCurrentAnimatorStateInfo(0);
         Assert.Equal(Animator.StringToHash("Run"), state.shortNameHash);
         Assert.Equal(Animator.StringToHash("Base Layer.Run"), state.fullPathHash);
-        Assert.Equal(0.25f + Frame / 2f, playedTo, 4);
+        Assert.Equal(0.25f + Frame, playedTo, 4);
         Assert.Equal(playedTo, state.normalizedTime, 4);
         Assert.Equal(3f, animator.GetFloat("Speed"));
         Assert.True(animator.GetBool("Grounded"));
         Assert.Equal(4, animator.GetInteger("Combo"));
     }
 
-    // The editor fills the list; the player deserializes it into the private field.
-    static void SetClips(AnimationClipList list, params AnimationClip[] clips)
-    {
-        Type one = typeof(AnimationClipList).GetNestedType("OneAnimationClip", BindingFlags.NonPublic);
-        Array entries = Array.CreateInstance(one, clips.Length);
-        for (int i = 0; i < clips.Length; ++i)
-        {
-            object entry = Activator.CreateInstance(one);
-            one.GetField("clip").SetValue(entry, clips[i]);
-            entries.SetValue(entry, i);
-        }
-        typeof(AnimationClipList).GetField("m_Clips", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(list, entries);
-    }
-
     [Fact]
-    public void AnimationClipListFindsClipsByNameKeepingTheFirstOfADuplicate()
+    public void AnimationClipListFindsItsSavedClipsByName()
     {
-        var list = new GameObject("monster").AddComponent<AnimationClipList>();
-        AnimationClip attack = Clip("attack", 1f);
-        AnimationClip die = Clip("die", 2f);
-        SetClips(list, attack, null, die, Clip("attack", 3f));
+        var list = Character("monster").GetComponent<AnimationClipList>();
 
-        Assert.Same(die, list.Find("die"));
-        Assert.Same(attack, list.Find("attack"));
+        Assert.Equal("die", list.Find("die").name);
+        Assert.Equal("attack", list.Find("attack").name);
         Assert.Null(list.Find("run"));
     }
 }

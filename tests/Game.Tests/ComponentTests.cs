@@ -63,9 +63,11 @@ public class ComponentTests
         var a = new GameObject("a");
         var b = new GameObject("b");
         var target = new GameObject("target");
-        var activator = new GameObject("activator").AddComponent<UIActivator>();
-        activator.objects = new[] { a, b };
-        activator.targets = new[] { target };
+        // as the host's scene gives it its objects
+        var activator = (UIActivator)Player.CreateObject("UIActivator");
+        Player.SetField(activator, "objects", "&a, &b");
+        Player.SetField(activator, "targets[0]", "&target");
+        activator.gameObject.SetActive(true);
 
         var states = new List<bool>();
         Player.Frame(Frame);
@@ -136,12 +138,11 @@ public class LightmapTests
         LightmapToCharacter.SetLightmapConfig(Config(red, green, blue, Color.black));
         LightmapToCharacter.Effective = 1f;
 
-        var character = new GameObject("character");
-        var body = new GameObject("body");
-        body.transform.parent = character.transform;
-        var material = new Material { color = Color.white };
-        body.AddComponent<MeshRenderer>().materials = new[] { material };
-        character.AddComponent<PbrColor>().Height01 = 0f;
+        // the character as its bundle carries it: a white body, tinted from the lightmap at its feet
+        AssetTests.WriteBundle("componenttests/character", "== GameObject character\n: PbrColor\nPbrColor.Height01 = 0\n" +
+            "body : MeshRenderer\n  MeshRenderer.sharedMaterials = $white\n== Material white\ncolor = 1 1 1 1\n");
+        var character = (GameObject)Object.Instantiate(AssetUtility.ResourceManager.LoadResource("componenttests/character"));
+        Material material = character.GetComponentInChildren<MeshRenderer>().sharedMaterial;
 
         character.transform.position = new Vector3(-15, 3, -25);
         Player.Frame(1f / 30f);

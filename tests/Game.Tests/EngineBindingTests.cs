@@ -69,20 +69,17 @@ public class EngineBindingTests
     [Fact]
     public void HangPointListAttachesAtItsOffset()
     {
-        var body = new GameObject("body");
-        var hand = new GameObject("hand");
-        hand.transform.parent = body.transform;
-        hand.transform.localPosition = new Vector3(1f, 0f, 0f);
-        var list = body.AddComponent<HangPointList>();
-        typeof(HangPointList).GetField("m_hangPoints", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-            .SetValue(list, new[] { new HangPointInfo { name = "hand", hangObj = hand, offset = new Vector3(0f, 2f, 0f) } });
+        AssetTests.WriteBundle("enginebindingtests/body", "== GameObject body\n: HangPointList\nHangPointList.m_hangPoints[0].name = hand\n" +
+            "HangPointList.m_hangPoints[0].hangObj = &hand\nHangPointList.m_hangPoints[0].offset = 0 2 0\nhand\n  position = 1 0 0\n");
+        var list = ((GameObject)Object.Instantiate(AssetUtility.ResourceManager.LoadResource("enginebindingtests/body"))).GetComponent<HangPointList>();
+        Transform hand = list.transform.Find("hand");
         var sword = new GameObject("sword");
         sword.transform.localScale = new Vector3(3f, 3f, 3f);
 
         list.AttachSubObj(sword, "hand");
         list.AttachSubObj(new GameObject("shield"), "back");
 
-        Assert.Same(hand.transform, sword.transform.parent);
+        Assert.Same(hand, sword.transform.parent);
         Assert.Equal(new Vector3(1f, 2f, 0f), sword.transform.position);
         Assert.Equal(Vector3.one, sword.transform.localScale);
     }

@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using LuaInterface;
 using UnityEngine;
 using Xunit;
@@ -11,55 +10,57 @@ public class RenderingTests
         return new Texture2D(1, 1, default(TextureFormat), false, false) { name = name };
     }
 
-    // A scene's saved lightmaps and renderer placements, as its serialized fields hold them.
-    static LightmapSavingData Saved(string name, Texture2D[] maps, params Renderer[] renderers)
+    // A scene's saved lightmaps and renderer placements, as the editor saved them for its day or
+    // night: the object holding them, then its lightmaps.
+    static string[] Saved(string name)
     {
-        var saved = new GameObject(name).AddComponent<LightmapSavingData>();
-        const BindingFlags Field = BindingFlags.NonPublic | BindingFlags.Instance;
-        typeof(LightmapSavingData).GetField("textureDatas", Field).SetValue(saved,
-            maps.Select(m => new LightmapSavingData.TextureData { lightmapFar = m }).ToArray());
-        typeof(LightmapSavingData).GetField("rendererDatas", Field).SetValue(saved,
-            renderers.Select((r, i) => new LightmapSavingData.RendererData
-            {
-                renderer = r,
-                lightmapIndex = i,
-                lightmapScaleOffset = new Vector4(i, i, 0, 0),
-            }).ToArray());
-        typeof(LightmapSavingData).GetField("terrainDatas", Field).SetValue(saved, new LightmapSavingData.TerrainData[0]);
-        return saved;
+        return new[]
+        {
+            string.Format("{0} : LightmapSavingData\n" +
+                "  LightmapSavingData.textureDatas[0].lightmapFar = ${0}0\n  LightmapSavingData.textureDatas[1].lightmapFar = ${0}1\n" +
+                "  LightmapSavingData.rendererDatas[0].renderer = &rock\n  LightmapSavingData.rendererDatas[1].renderer = &tree\n" +
+                "  LightmapSavingData.rendererDatas[1].lightmapIndex = 1\n  LightmapSavingData.rendererDatas[1].lightmapScaleOffset = 1 1 0 0\n", name),
+            string.Format("== Texture2D {0}0\n1 1\n== Texture2D {0}1\n1 1\n", name),
+        };
+    }
+
+    static string[] Lightmaps()
+    {
+        return LightmapSettings.lightmaps.Select(d => d.lightmapColor.name).ToArray();
     }
 
     [Fact]
     public void ScenesAppendAndReplaceLightmapsThroughTheBinding()
     {
-        using (var lua = new LuaStart())
+        string[] day = Saved("day"), night = Saved("night");
+        AssetTests.WriteBundle("renderingtests/scene", "== GameObject scene\nrock : MeshRenderer\ntree : MeshRenderer\n" + day[0] + night[0] + day[1] + night[1]);
+        using (var lua = GameUtilRegistryTests.GameUtil())
         {
-            Texture2D shared = Map("shared"), day0 = Map("day0"), day1 = Map("day1"), night0 = Map("night0"), night1 = Map("night1");
-            var rock = new GameObject("rock").AddComponent<MeshRenderer>();
-            var tree = new GameObject("tree").AddComponent<MeshRenderer>();
-            LightmapSettings.lightmaps = new[] { new LightmapData { lightmapColor = shared } };
-            var day = Saved("day", new[] { day0, day1 }, rock, tree);
-            var night = Saved("night", new[] { night0, night1 }, rock, tree);
-            Funcs.AddObj(lua.L, day);
-            LuaDLL.lua_setglobal(lua.L, "day");
-            Funcs.AddObj(lua.L, night);
-            LuaDLL.lua_setglobal(lua.L, "night");
+            LightmapSettings.lightmaps = new[] { new LightmapData { lightmapColor = new Texture2D(1, 1) { name = "shared" } } };
+            Assert.True(wLua.L.DoString(@"
+                scene = require('UnityEngine.Object').Instantiate(GameUtil.SyncLoad('renderingtests/scene'))
+                day = scene.transform:Find('day'):GetComponent('LightmapSavingData')
+                night = scene.transform:Find('night'):GetComponent('LightmapSavingData')"), lua.Log);
+            LuaDLL.lua_getglobal(lua.L, "scene");
+            var scene = (GameObject)Funcs.GetObj(lua.L, -1);
+            LuaDLL.lua_pop(lua.L, 1);
+            var rock = scene.transform.Find("rock").GetComponent<MeshRenderer>();
+            var tree = scene.transform.Find("tree").GetComponent<MeshRenderer>();
 
             Assert.True(wLua.L.DoString("day:LoadData()"), lua.Log);
-            Assert.Equal(new[] { shared, day0, day1 }, LightmapSettings.lightmaps.Select(d => d.lightmapColor));
+            Assert.Equal(new[] { "shared", "day0", "day1" }, Lightmaps());
             Assert.Equal(new[] { 1, 2 }, new[] { rock.lightmapIndex, tree.lightmapIndex });
             Assert.Equal(new Vector4(1, 1, 0, 0), tree.lightmapScaleOffset);
 
             Assert.True(wLua.L.DoString("night:ApplyLightMapSettings(1)"), lua.Log);
-            Assert.Equal(new[] { shared, night0, night1 }, LightmapSettings.lightmaps.Select(d => d.lightmapColor));
+            Assert.Equal(new[] { "shared", "night0", "night1" }, Lightmaps());
             Assert.Equal(new[] { 1, 2 }, new[] { rock.lightmapIndex, tree.lightmapIndex });
 
             Assert.True(wLua.L.DoString("day:ReplaceData(true)"), lua.Log);
-            Assert.Equal(new[] { day0, day1 }, LightmapSettings.lightmaps.Select(d => d.lightmapColor));
+            Assert.Equal(new[] { "day0", "day1" }, Lightmaps());
             Assert.Equal(new[] { 0, 1 }, new[] { rock.lightmapIndex, tree.lightmapIndex });
             LightmapSettings.lightmaps = null;
-            foreach (var go in new[] { rock.gameObject, tree.gameObject, day.gameObject, night.gameObject })
-                Object.DestroyImmediate(go);
+            Object.DestroyImmediate(scene);
         }
     }
 

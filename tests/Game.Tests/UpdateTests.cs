@@ -23,6 +23,7 @@ public class UpdateTests : IDisposable
     public UpdateTests()
     {
         Directory.CreateDirectory(m_dir);
+        LoopbackServers.Start();
         // as EntryPoint sets the player up before its update routine
         MainThreadTask.Init();
         m_entry = (EntryPoint)Player.CreateObject("EntryPoint");
@@ -31,7 +32,6 @@ public class UpdateTests : IDisposable
         // the program's start is made; its update routine is run by each test against its server
         m_entry.StopAllCoroutines();
         m_entry.NoResourceUpdate = true;
-        LoopbackServers.Start();
     }
 
     public void Dispose()
@@ -113,9 +113,13 @@ public class UpdateTests : IDisposable
         return ECUnityHelper.FindChild(dialog, label).GetComponent<UILabel>().text;
     }
 
+    // The player taps the button where the screen shows it, as the host's input file does.
     static void Click(GameObject dialog, string button)
     {
-        UICamera.SimulateNotify(ECUnityHelper.FindChild(dialog, button), "OnClick", null);
+        Vector3 at = GUIRoot.GetCamera().WorldToScreenPoint(ECUnityHelper.FindChild(dialog, button).transform.position);
+        Player.ReadInput(new StringReader(string.Format(System.Globalization.CultureInfo.InvariantCulture,
+            "0.02 touch began 0 {0} {1}\n0.05 touch ended 0 {0} {1}\n", at.x, at.y)));
+        Frames(3);
     }
 
     // The player chooses to update in the dialog that offers it.

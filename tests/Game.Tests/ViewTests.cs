@@ -150,23 +150,23 @@ public class ViewTests
     {
         var camera = NewCamera("card camera", true, 1f);
         camera.pixelRect = new Rect(0f, 0f, 200f, 200f);
-        var card = new GameObject("card");
-        card.transform.position = new Vector3(0f, 0f, 5f);
-        var mesh = new Mesh();
-        mesh.vertices = new[] { new Vector3(-1f, -1f, 0f), new Vector3(1f, -1f, 0f), new Vector3(-1f, 1f, 0f), new Vector3(1f, 1f, 0f) };
-        mesh.uv = new[] { new Vector2(0f, 0f), new Vector2(1f, 0f), new Vector2(0f, 1f), new Vector2(1f, 1f) };
-        mesh.triangles = new[] { 0, 2, 1, 2, 3, 1 };
-        card.AddComponent<MeshFilter>().sharedMesh = mesh;
-        card.AddComponent<MeshRenderer>().material = new Material { shader = new Shader { name = "Custom/GuaGuaLe/Mask_GuaGuaLe" } };
-        card.AddComponent<MeshCollider>();
-        var brush = new Texture2D(16, 16, TextureFormat.Alpha8, false);
-        var ink = new Color[16 * 16];
-        for (int i = 0; i < ink.Length; ++i)
-            ink[i] = Color.white;
-        brush.SetPixels(ink);
-        var scratch = card.AddComponent<GuaGuaLe>();
+        // the card model as its bundle carries it, loaded and placed from Lua
+        AssetTests.WriteBundle("viewtests/card",
+            "== GameObject card\n: MeshFilter MeshRenderer MeshCollider GuaGuaLe\nMeshFilter.sharedMesh = $quad\n" +
+            "MeshRenderer.sharedMaterial = $mask\nGuaGuaLe.brushTexture = $brush\n" +
+            "== Mesh quad\nvertices = -1 -1 0, 1 -1 0, -1 1 0, 1 1 0\nuv = 0 0, 1 0, 0 1, 1 1\ntriangles = 0, 2, 1, 2, 3, 1\n" +
+            "== Material mask\nshader = Custom/GuaGuaLe/Mask_GuaGuaLe\n== Texture2D brush\n16 16 1 1 1 1\n");
+        GameObject card;
+        using (var lua = GameUtilRegistryTests.GameUtil())
+        {
+            Assert.True(wLua.L.DoString(@"
+                card = require('UnityEngine.Object').Instantiate(GameUtil.SyncLoad('viewtests/card'))
+                card.transform.position = Vector3.new(0, 0, 5)"), lua.Log);
+            LuaDLL.lua_getglobal(lua.L, "card");
+            card = (GameObject)Funcs.GetObj(lua.L, -1);
+        }
+        var scratch = card.GetComponent<GuaGuaLe>();
         scratch.cam = camera;
-        scratch.brushTexture = brush;
         try
         {
         Player.Frame(Frame);

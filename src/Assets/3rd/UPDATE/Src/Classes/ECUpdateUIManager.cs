@@ -15,7 +15,7 @@ public class ECUpdateUIManager
             {
                 m_root = new GameObject("UpdateUI");
                 m_root.layer = GUIRoot.GetUIRootObj().layer;
-                m_root.transform.parent = GUIRoot.GetUIRootObj().transform;
+                m_root.transform.SetParent(GUIRoot.GetUIRootObj().transform, false);
             }
             return m_root;
         }
