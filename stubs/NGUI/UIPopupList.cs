@@ -52,7 +52,8 @@ public partial class UIPopupList : UIWidgetContainer
     public bool separatePanel = true;
     public int overlap;
 
-    string m_Selected;
+    // Empty, not null, when nothing is selected, as NGUI's serialized selection comes out.
+    string m_Selected = string.Empty;
 
     public static bool isOpen { get { return s_Open != null; } }
 
@@ -75,7 +76,7 @@ public partial class UIPopupList : UIWidgetContainer
     public int selectIndex
     {
         get { return m_Selected == null ? -1 : items.IndexOf(m_Selected); }
-        set { this.value = value >= 0 && value < items.Count ? items[value] : null; }
+        set { this.value = value >= 0 && value < items.Count ? items[value] : string.Empty; }
     }
 
     // A list without a collider is clicked through its widget.

@@ -3,8 +3,10 @@ namespace UnityEngine
 {
     public static class Microphone
     {
-        // Samples the host feeds the device; a recording starts with them.
+        // Samples the host feeds the device, at inputFrequency (0: the recording's own); a recording
+        // starts with them.
         internal static float[] input;
+        internal static int inputFrequency;
 
         static AudioClip s_Clip;
 
@@ -13,8 +15,10 @@ namespace UnityEngine
             s_Clip = AudioClip.Create("Microphone", lengthSec * frequency, 1, frequency, false);
             if (input != null)
             {
-                var recorded = new float[System.Math.Min(input.Length, s_Clip.samples)];
-                System.Array.Copy(input, recorded, recorded.Length);
+                double step = inputFrequency > 0 ? (double)inputFrequency / frequency : 1.0;
+                var recorded = new float[System.Math.Min((int)(input.Length / step), s_Clip.samples)];
+                for (int i = 0; i < recorded.Length; ++i)
+                    recorded[i] = input[(int)(i * step)];
                 s_Clip.SetData(recorded, 0);
             }
             return s_Clip;

@@ -2,7 +2,12 @@
 // the command line, then runs the player loop frame by frame until Application.Quit is called
 // or the given number of frames has run.
 //
-//   mono UnityPlayer.exe [--scene FILE] [--input FILE] [--frames N] [Component] [Field=Value] ...
+//   mono UnityPlayer.exe [--scene FILE] [--input FILE] [--frames N] [--platform P] [--network N]
+//                        [Component] [Field=Value] ...
+//
+// The device played: --platform names its RuntimePlatform (Android; by default LinuxPlayer) and
+// --network its connection: carrier (mobile data), lan (Wi-Fi or cable, the default) or none.
+// A scene file gives them as lines "--platform Android" and "--network carrier".
 //
 // A scene file holds the same words as the command line, one a line ('#' starts a comment).
 // A component's name creates a GameObject of that name holding it; Field=Value sets an
@@ -18,10 +23,13 @@
 //   <seconds> mouse move <x> <y>                                  0.5 mouse move 120 210
 //   <seconds> touch began|moved|ended|canceled <finger> <x> <y>   0.5 touch began 0 100 200
 //   <seconds> app pause|resume                                    9.5 app pause
+//   <seconds> mic <wav file>                                      2.0 mic hello.wav
 // A touch is Began in the frame it begins, Moved in a frame it moves, else Stationary, and
 // Ended (or Canceled) in the frame it ends. Positions are in pixels from the screen's bottom left;
 // a mouse button pressed or released at a position moves the mouse there first. The application
-// pausing (sent to the background) or resuming sends the scripts OnApplicationPause.
+// pausing (sent to the background) or resuming sends the scripts OnApplicationPause. From a mic
+// event on, a recording the game starts takes the samples of the 16-bit PCM wav file (its first
+// channel) as the microphone's sound.
 //
 // Without --scene the player loads Main.scene beside it, the game's first scene.
 using System;
@@ -54,6 +62,8 @@ public static class Player
                     ReadInput(reader);
             else if (args[i] == "--scene")
                 scene = args[++i];
+            else if (args[i] == "--platform" || args[i] == "--network")
+                words.Add(args[i] + " " + args[++i]);
             else
                 words.Add(args[i]);
         }
@@ -66,7 +76,9 @@ public static class Player
         var fields = new List<KeyValuePair<Component, string>>();
         foreach (string word in words)
         {
-            if (word.IndexOf('=') < 0)
+            if (word.StartsWith("--", StringComparison.Ordinal))
+                SetDevice(word.Split(' ')[0], word.Substring(word.IndexOf(' ') + 1).Trim());
+            else if (word.IndexOf('=') < 0)
                 created.Add(last = CreateObject(word));
             else if (last == null)
                 throw new ArgumentException("no component for " + word);
@@ -106,12 +118,64 @@ public static class Player
         return go.AddComponent(type);
     }
 
+    // The device's platform ("--platform") or network ("--network").
+    public static void SetDevice(string option, string value)
+    {
+        if (option == "--platform")
+            Application.s_Platform = (RuntimePlatform)Enum.Parse(typeof(RuntimePlatform), value);
+        else if (option == "--network")
+            Application.s_Reachability = value == "carrier" ? NetworkReachability.ReachableViaCarrierDataNetwork
+                : value == "none" ? NetworkReachability.NotReachable : NetworkReachability.ReachableViaLocalAreaNetwork;
+        else
+            throw new ArgumentException("no option " + option);
+    }
+
     // An inspector field, set from its text as the editor stores it (the member path and value as
     // the engine's Serialized.cs reads them; "&Name" is the scene's object of that name).
     public static void SetField(Component component, string name, string value)
     {
         Serialized.Set(component, name, value, (reference, type) =>
             reference[0] == '&' ? Serialized.Pick(GameObject.s_Scene.Find(go => go.name == reference.Substring(1)), type) : null);
+    }
+
+    // The first channel of a 16-bit PCM wav file, and its sample rate.
+    static float[] ReadWav(string file, out int frequency)
+    {
+        using (var reader = new BinaryReader(File.OpenRead(file)))
+        {
+            if (new string(reader.ReadChars(4)) != "RIFF" || reader.ReadInt32() < 0 || new string(reader.ReadChars(4)) != "WAVE")
+                throw new InvalidDataException(file + " is not a wav file");
+            int channels = 1;
+            frequency = 0;
+            while (true)
+            {
+                string chunk = new string(reader.ReadChars(4));
+                int size = reader.ReadInt32();
+                if (chunk == "fmt ")
+                {
+                    if (reader.ReadInt16() != 1)
+                        throw new InvalidDataException(file + " is not PCM");
+                    channels = reader.ReadInt16();
+                    frequency = reader.ReadInt32();
+                    reader.ReadBytes(6);
+                    if (reader.ReadInt16() != 16)
+                        throw new InvalidDataException(file + " is not 16-bit");
+                    reader.ReadBytes(size - 16);
+                }
+                else if (chunk == "data")
+                {
+                    var samples = new float[size / 2 / channels];
+                    for (int i = 0; i < samples.Length; ++i)
+                    {
+                        samples[i] = reader.ReadInt16() / 32768f;
+                        reader.ReadBytes(2 * (channels - 1));
+                    }
+                    return samples;
+                }
+                else
+                    reader.ReadBytes(size + (size & 1));
+            }
+        }
     }
 
     // Input events, one a line as described at the top; each is given to Input in its frame.
@@ -150,6 +214,16 @@ public static class Player
                 }
                 else
                     feed = () => Input.SetMouseButton(button, down);
+            }
+            else if (w[1] == "mic")
+            {
+                int frequency;
+                float[] samples = ReadWav(w[2], out frequency);
+                feed = () =>
+                {
+                    Microphone.input = samples;
+                    Microphone.inputFrequency = frequency;
+                };
             }
             else if (w[1] == "app")
             {

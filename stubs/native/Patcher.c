@@ -189,7 +189,7 @@ static bool attr(const char *tag, const char *name, char *out, size_t size)
 {
     const char *end = strchr(tag, '>');
     size_t n = strlen(name);
-    for (const char *p = tag; p && (!end || p < end); p = strstr(p + 1, name))
+    for (const char *p = strstr(tag, name); p && (!end || p < end); p = strstr(p + 1, name))
     {
         if ((p == tag || p[-1] == ' ' || p[-1] == '\t' || p[-1] == '\n') && strncmp(p + n, "=\"", 2) == 0)
         {
@@ -336,6 +336,7 @@ static bool unpack(const char *packPath, const char *dir, bool record)
             ok = false;
             break;
         }
+        char *relative = strdup(name);  /* name is the entry's own pathname, which the next line replaces */
         char *target = path_of(dir, name);
         archive_entry_set_pathname(entry, target);
         free(target);
@@ -352,7 +353,8 @@ static bool unpack(const char *packPath, const char *dir, bool record)
         }
         ok = ok && archive_write_finish_entry(out) == ARCHIVE_OK;
         if (ok && record && archive_entry_filetype(entry) == AE_IFREG)
-            record_file(name);
+            record_file(relative);
+        free(relative);
     }
     if (ok && r != ARCHIVE_EOF)
         ok = false;

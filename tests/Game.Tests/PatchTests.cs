@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Diagnostics;
 using System.IO;
+using System.Security;
 using System.Threading;
 using GameServers;
 using PatcherSpace;
@@ -65,6 +66,40 @@ public class PatchTests : IDisposable
             Thread.Sleep(2);
         }
         return true;
+    }
+
+    [Fact]
+    public void ARaisedMinimumVersionRemovesThePatchedFilesAndTheStatusReadsFromTheStringTable()
+    {
+        Assert.True(Run(ResourceUpdate.UpdateCoroutine(m_Panel, false, new ReturnTuple<bool>()), () => false));
+        Assert.Equal("Added in version 3.\n", Resource("data/added.txt"));
+
+        // the server no longer serves updates from version 3: the patched files go before the server
+        // is asked again (here, a server that is down)
+        GameUpdateManager.Instance.MinimumResourceVersion = Patcher.VersionInfo.FromString("4");
+        SecurityElement down = PlatformConfig.GetResourceUpdateConfig().Copy();
+        var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        probe.Start();
+        System.Collections.Hashtable attributes = down.Attributes;
+        attributes["address"] = "http://127.0.0.1:" + ((System.Net.IPEndPoint)probe.LocalEndpoint).Port + "/patch";
+        down.Attributes = attributes;
+        probe.Stop();
+        PlatformConfig.SetResourceUpdateConfig(down);
+        try
+        {
+            Run(ResourceUpdate.UpdateCoroutine(m_Panel, false, new ReturnTuple<bool>()),
+                () => UnityEngine.Object.FindObjectOfType(typeof(UIPanelUpdateMessageBox)) != null);
+        }
+        finally
+        {
+            GameUpdateManager.Instance.MinimumResourceVersion = Patcher.VersionInfo.MakeInvalid();
+            PlatformConfig.SetResourceUpdateConfig(null);
+        }
+        Assert.Equal("Checking for new game data...", m_Panel.sub_statusText.text);
+        Assert.Equal("Could not reach the update server.", Patcher.instance().getErrorText());
+        Assert.Null(Resource("data/added.txt"));
+        Assert.Null(Resource("data/readme.txt"));
+        Assert.Equal(1, Patcher.instance().loadLocalVersion().ver);
     }
 
     [Fact]

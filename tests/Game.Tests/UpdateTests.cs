@@ -169,7 +169,7 @@ public class UpdateTests : IDisposable
     [Fact]
     public void AnInstallUpdateDownloadsTheInstallerChecksItsMd5AndWaitsForTheInstall()
     {
-        Application.s_Platform = RuntimePlatform.Android;
+        Player.SetDevice("--platform", "Android");
         string installer = Path.Combine(LoopbackServers.Www, "installer/installer_101");
         ServeVersion(Version(101, 100, string.Format("<update method=\"install\" url=\"{0}/installer/installer_101\" md5=\"{1}\"/>",
             LoopbackServers.Url, Md5(installer))));
@@ -186,7 +186,7 @@ public class UpdateTests : IDisposable
     [Fact]
     public void AnInstallerWithAnotherMd5FailsTheUpdate()
     {
-        Application.s_Platform = RuntimePlatform.Android;
+        Player.SetDevice("--platform", "Android");
         ServeVersion(Version(101, 100, "<update method=\"install\" url=\"" + LoopbackServers.Url + "/installer/installer_101\" md5=\"00000000000000000000000000000000\"/>"));
         Start();
         ChooseUpdate("1.0.1");
@@ -239,31 +239,19 @@ public class UpdateTests : IDisposable
         Assert.False(m_done);
     }
 
-    [Fact]
-    public void WirelessDownloadingIsAskedForOnceAndTheAnswerKept()
+    [Theory]
+    [InlineData("Btn_No", 1)]
+    [InlineData("Btn_Yes", 3)]
+    public void OnMobileDataThePlayerIsAskedBeforeThePatchesDownload(string answer, int version)
     {
-        // on mobile data, as EntryPoint sees it in its next frame
-        Application.s_Reachability = NetworkReachability.ReachableViaCarrierDataNetwork;
-        Frames(1);
-        var answer = new ReturnTuple<bool>();
-        bool asked = false;
-        m_entry.StartCoroutine(Confirm(answer, () => asked = true));
-        FramesUntil(() => MessageShown() == GameUpdateManager.Instance.GetString("confirm download via wireless network"));
-        Click(Dialog("panel_updatemessagebox"), "Btn_No");
-        FramesUntil(() => asked);
-        Assert.False(answer.value_0);
-
-        GameUpdateManager.Instance.SetConfirmWirelessDownloadingResult(answer.value_0);
-        bool canDownload;
-        Assert.False(GameUpdateManager.Instance.NeedConfirmWirelessDownloading(out canDownload));
-        Assert.False(canDownload);
-    }
-
-    static IEnumerator Confirm(ReturnTuple<bool> answer, Action done)
-    {
-        foreach (object step in GameUpdateManager.Instance.ConfirmWirelessDownloading(answer))
-            yield return step;
-        done();
+        Player.SetDevice("--network", "carrier");
+        m_entry.NoResourceUpdate = false;
+        ServeVersion(Version(100, 100, "<update method=\"install\" url=\"\" md5=\"\"/>"));
+        Start();
+        FramesUntil(() => MessageShown() == GameUpdateManager.Instance.GetString("confirm download via wireless network"), 20);
+        Click(Dialog("panel_updatemessagebox"), answer);
+        FramesUntil(() => m_done, 20);
+        Assert.Equal(version, Patcher.instance().loadLocalVersion().ver);
     }
 
     static string Md5(string file)

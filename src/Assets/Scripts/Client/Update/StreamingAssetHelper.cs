@@ -25,12 +25,12 @@ public static class StreamingAssetHelper
 		return Path.Combine(Application.streamingAssetsPath, relativePath);
 	}
 
-	// 文件不存在时返回 null
+	// 文件不存在时返回空串
 	public static string ReadFileText(string relativePath) {
 		string path = MakePath(relativePath);
 		if (!File.Exists(path)) {
 			Debug.LogWarning("StreamingAssetHelper.ReadFileText: no file " + path);
-			return null;
+			return string.Empty;
 		}
 		return File.ReadAllText(path);
 	}
