@@ -107,6 +107,19 @@ public class ControlTests
     }
 
     [Fact]
+    public void AMissingStreamingAssetAndAnEmptyPopupListReadEmptyInLua()
+    {
+        using (var lua = new LuaStart())
+        {
+            SetGlobal(lua, "popup", new GameObject("popup").AddComponent<UIPopupList>());
+            Assert.True(wLua.L.DoString(@"
+                popup.selectIndex = 2
+                read = StreamingAssetHelper.ReadFileText('config/missing.xml') .. '|' .. popup.value"), lua.Log);
+            Assert.Equal("|", lua.Global("read"));
+        }
+    }
+
+    [Fact]
     public void ToggleExGroupKeepsOneOnUnlessItMayHaveNone()
     {
         var first = new GameObject("first").AddComponent<UIToggleEx>();
