@@ -92,23 +92,17 @@ public class ComponentTests
             Object.DestroyImmediate(go);
     }
 
-    class Move : ECBehavior
-    {
-        public Move(BehaviorType type) { m_Type = type; }
-        public override bool Tick(float dt) { return true; }
-    }
-
     [Fact]
     public void BehaviorCacheKeepsUpToItsLimitPerType()
     {
         var cache = ECBehaviorCache.Instance;
         cache.Clear();
-        var move = new Move(BehaviorType.Move) { IsValid = false };
-        var turns = new[] { new Move(BehaviorType.Turn), new Move(BehaviorType.Turn), new Move(BehaviorType.Turn) };
+        var move = new ECMoveBehavior { IsValid = false };
+        var turns = new[] { new ECTurnBehavior(), new ECTurnBehavior(), new ECTurnBehavior() };
         cache.CacheBehavior(move);
         foreach (var turn in turns)
             cache.CacheBehavior(turn);
-        cache.CacheBehavior(new Move(BehaviorType.Jump));
+        cache.CacheBehavior(new ECJumpBehavior());
 
         Assert.Same(move, cache.GetBehavior(BehaviorType.Move));
         Assert.True(move.IsValid);

@@ -35,6 +35,7 @@ public partial class GameLuaInterface
             new LuaInterface.LuaL_Reg("PrintAllAsset", PrintAllAsset),             
             new LuaInterface.LuaL_Reg("ClearResourceCache", ClearResourceCache),             
             new LuaInterface.LuaL_Reg("SetFileLoaderLowPriority", SetFileLoaderLowPriority),             
+            new LuaInterface.LuaL_Reg("AddBehavior", AddBehavior),             
             new LuaInterface.LuaL_Reg("RemoveBehavior", RemoveBehavior),             
             new LuaInterface.LuaL_Reg("AddECObjectComponent", AddECObjectComponent),             
             new LuaInterface.LuaL_Reg("AddECAnimEvtComponent", AddECAnimEvtComponent),             

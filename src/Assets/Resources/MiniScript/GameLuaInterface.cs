@@ -270,6 +270,53 @@ public partial class GameLuaInterface
 			}
 		};
 	}
+	// GameUtil.AddBehavior(gameObject, type, <该类行为的参数>, onFinish)：参数见各行为类的开头
+	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.lua_CFunction))]
+	public static int AddBehavior(IntPtr L)
+	{
+		if (!LuaInterface.LuaDLL.lua_isuserdata(L, 1))
+		{
+			LuaInterface.LuaDLL.lua_pushstring(L, "AddBehavior: param 1 must be gameobject");
+			LuaInterface.LuaDLL.lua_error(L);
+			return 1;
+		}
+		if (!LuaInterface.LuaDLL.lua_isnumber(L, 2))
+		{
+			LuaInterface.LuaDLL.lua_pushstring(L, "AddBehavior: param 2 must be number");
+			LuaInterface.LuaDLL.lua_error(L);
+			return 1;
+		}
+		IntPtr obj = LuaInterface.LuaDLL.lua_touserdata(L, 1);
+		object objObj = null;
+		ECObjectComponent ecObjectMgr = null;
+		if (LuaInterface.LuaStatic.GetObj(obj, out objObj) && objObj is GameObject)
+		{
+			ecObjectMgr = ((GameObject)objObj).GetComponent<ECObjectComponent>();
+		}
+		ECLuaBehavior beh = ECLuaBehavior.Create((BehaviorType)LuaInterface.LuaDLL.lua_tointeger(L, 2));
+		if (ecObjectMgr == null || beh == null)
+		{
+			LuaInterface.LuaStatic.traceback(L, "Lua traceback:");
+			LuaInterface.LuaDLL.lua_error(L);
+			return 1;
+		}
+		float[] param = new float[beh.ParamCount];
+		for (int i = 0; i < param.Length; ++i)
+		{
+			if (!LuaInterface.LuaDLL.lua_isnumber(L, 3 + i))
+			{
+				ECBehaviorCache.Instance.CacheBehavior(beh);
+				LuaInterface.LuaDLL.lua_pushstring(L, "AddBehavior: param " + (3 + i) + " must be number");
+				LuaInterface.LuaDLL.lua_error(L);
+				return 1;
+			}
+			param[i] = (float)LuaInterface.LuaDLL.lua_tonumber(L, 3 + i);
+		}
+		int nCallBackIndex = 3 + param.Length;
+		beh.Start(param, LuaInterface.LuaDLL.lua_isfunction(L, nCallBackIndex) ? SetBehaviorOnFinishCallback(L, nCallBackIndex) : null);
+		ecObjectMgr.AddBehavior(beh);
+		return 0;
+	}
 	[LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.lua_CFunction))]
 	public static int RemoveBehavior(IntPtr L)
 	{

@@ -59,6 +59,16 @@ public partial class ECObjectComponent
     }
 
     /// <summary>
+    /// 加上行为：已有的同类行为以Replace结束；之后每帧Tick，Tick完成时以Success结束
+    /// </summary>
+    public void AddBehavior(ECBehavior beh)
+    {
+        RemoveBehavior(beh.Type, BehaviorFinishState.Replace);
+        beh.ECObj = this;
+        m_Behaviors[(int)beh.Type] = beh;
+    }
+
+    /// <summary>
     /// 移除该类型的行为，以finishState通知其结束回调，行为回到缓存
     /// </summary>
     public void RemoveBehavior(BehaviorType type, BehaviorFinishState finishState)
@@ -96,6 +106,12 @@ public partial class ECObjectComponent
     {
         if (m_TimerList != null)
             m_TimerList.Tick();
+        for (int i = 0; i < m_Behaviors.Length; ++i)
+        {
+            ECBehavior beh = m_Behaviors[i];
+            if (beh != null && beh.Tick(Time.deltaTime) && m_Behaviors[i] == beh)
+                RemoveBehavior(beh.Type, BehaviorFinishState.Success);
+        }
     }
 
     void OnDestroy()
