@@ -39,23 +39,8 @@ public class NativeTests
         // the host feeds the microphone a recording of the voice, as an input file's mic event does
         Directory.CreateDirectory(Dir);
         string fed = Path.Combine(Dir, "fed.wav");
-        using (var writer = new BinaryWriter(File.Create(fed)))
-        {
-            writer.Write(System.Text.Encoding.ASCII.GetBytes("RIFF"));
-            writer.Write(36 + voice.Length * 2);
-            writer.Write(System.Text.Encoding.ASCII.GetBytes("WAVEfmt "));
-            writer.Write(16);
-            writer.Write((short)1);
-            writer.Write((short)1);
-            writer.Write(freq);
-            writer.Write(freq * 2);
-            writer.Write((short)2);
-            writer.Write((short)16);
-            writer.Write(System.Text.Encoding.ASCII.GetBytes("data"));
-            writer.Write(voice.Length * 2);
-            foreach (float sample in voice)
-                writer.Write((short)(sample * 32767));
-        }
+        File.WriteAllBytes(fed, (byte[])typeof(SpeechChat).GetMethod("ToWav", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+            .Invoke(null, new object[] { voice, freq }));
         Player.ReadInput(new StringReader("0.02 mic " + fed + "\n"));
         Player.Frame(1f / 30f);
         string wav = Path.Combine(Dir, "voice.wav");
