@@ -170,7 +170,7 @@ namespace UnityEngine
             {
                 foreach (var field in t.GetFields(Fields))
                 {
-                    if (field.GetValue(script) != null || field.IsInitOnly || !field.IsPublic && !field.IsDefined(typeof(SerializeField), false))
+                    if (field.GetValue(script) != null || !UnityEngine.Serialized.IsSerialized(field))
                         continue;
                     Type type = field.FieldType;
                     if (type.IsArray)

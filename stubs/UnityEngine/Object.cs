@@ -148,9 +148,7 @@ namespace UnityEngine
                 bool engine = t.Assembly == typeof(Object).Assembly;
                 foreach (var field in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (field.IsNotSerialized || field.IsInitOnly && !engine)
-                        continue;
-                    if (!engine && (!field.IsPublic && !field.IsDefined(typeof(SerializeField), false) || typeof(Delegate).IsAssignableFrom(field.FieldType)))
+                    if (engine ? field.IsNotSerialized : !Serialized.IsSerialized(field))
                         continue;
                     field.SetValue(to, CopyValue(field.GetValue(from), copies));
                 }

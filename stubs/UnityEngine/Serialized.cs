@@ -40,6 +40,14 @@ namespace UnityEngine
             return go.GetComponent(type);
         }
 
+        // Whether the engine serializes a script's field: public or [SerializeField], and not
+        // [NonSerialized], readonly or a delegate.
+        internal static bool IsSerialized(FieldInfo field)
+        {
+            return !field.IsNotSerialized && !field.IsInitOnly && !typeof(Delegate).IsAssignableFrom(field.FieldType)
+                && (field.IsPublic || field.IsDefined(typeof(SerializeField), false));
+        }
+
         // A new [Serializable] class or struct, as the engine makes one: by its parameterless
         // constructor, or with its fields cleared where it has none.
         internal static object New(Type type)
@@ -102,8 +110,7 @@ namespace UnityEngine
             {
                 bool engine = t.Assembly == typeof(Object).Assembly;
                 FieldInfo field = t.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (field != null && !engine && !field.IsNotSerialized && !field.IsInitOnly && !typeof(Delegate).IsAssignableFrom(field.FieldType)
-                    && (field.IsPublic || field.IsDefined(typeof(SerializeField), false)))
+                if (field != null && !engine && IsSerialized(field))
                 {
                     memberType = field.FieldType;
                     return field;

@@ -18,7 +18,8 @@ public class UIEventTests
         return widget;
     }
 
-    static void Tap(GameObject widget)
+    // A host tap on the widget where the UI camera shows it.
+    internal static void Tap(GameObject widget)
     {
         Vector3 at = GUIRoot.GetCamera().WorldToScreenPoint(widget.transform.position);
         Player.ReadInput(new StringReader(string.Format(CultureInfo.InvariantCulture,

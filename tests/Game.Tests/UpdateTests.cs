@@ -116,10 +116,7 @@ public class UpdateTests : IDisposable
     // The player taps the button where the screen shows it, as the host's input file does.
     static void Click(GameObject dialog, string button)
     {
-        Vector3 at = GUIRoot.GetCamera().WorldToScreenPoint(ECUnityHelper.FindChild(dialog, button).transform.position);
-        Player.ReadInput(new StringReader(string.Format(System.Globalization.CultureInfo.InvariantCulture,
-            "0.02 touch began 0 {0} {1}\n0.05 touch ended 0 {0} {1}\n", at.x, at.y)));
-        Frames(3);
+        UIEventTests.Tap(ECUnityHelper.FindChild(dialog, button));
     }
 
     // The player chooses to update in the dialog that offers it.
