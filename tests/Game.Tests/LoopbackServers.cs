@@ -54,7 +54,7 @@ static class LoopbackServers
             }
             AppDomain.CurrentDomain.ProcessExit += (sender, e) => Directory.Delete(www, true);
             foreach (string tag in new[] { "program_get_version", "bi_log", "resource_update" })
-                Point(tag, Shipped, address);
+                Point(tag, (name, value) => value.Replace(Shipped, address));
             s_Www = www;
             s_Url = "http://" + address;
             s_Http = http;
@@ -65,19 +65,17 @@ static class LoopbackServers
     public static int StartDir(DirServer server)
     {
         int port = server.Start(0);
-        SecurityElement config = PlatformConfig.GetConfig("dir_server");
-        Hashtable attributes = config.Attributes;
-        attributes["port"] = port.ToString();
-        config.Attributes = attributes;
+        Point("dir_server", (name, value) => name == "port" ? port.ToString() : value);
         return port;
     }
 
-    static void Point(string tag, string shipped, string address)
+    // The config's element of tag, each attribute given the value point makes of its name and value.
+    static void Point(string tag, Func<string, string, string> point)
     {
         SecurityElement config = PlatformConfig.GetConfig(tag);
         Hashtable attributes = config.Attributes;
         foreach (string name in new ArrayList(attributes.Keys))
-            attributes[name] = attributes[name].ToString().Replace(shipped, address);
+            attributes[name] = point(name, attributes[name].ToString());
         config.Attributes = attributes;
     }
 }
