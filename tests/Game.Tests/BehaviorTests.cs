@@ -38,6 +38,7 @@ public class BehaviorTests
             Assert.Equal(2.5f, halfway.magnitude, 3);
             Assert.Equal(new Vector3(3f, 0f, 4f), GameObject.Find("hero").transform.position);
             Assert.Equal("move 1 ", lua.Global("finished"));
+            Assert.True(wLua.L.DoString("assert(not pcall(GameUtil.AddBehavior, hero, 42, 1, 2, 3, 4) and not pcall(GameUtil.AddBehavior, hero, -1, 1, 2, 3, 4))"), lua.Log);
             Object.DestroyImmediate(GameObject.Find("hero"));
         }
     }

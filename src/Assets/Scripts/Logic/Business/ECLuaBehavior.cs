@@ -19,10 +19,12 @@ public abstract class ECLuaBehavior : ECBehavior
     }
 
     /// <summary>
-    /// 先从缓存取，没有时新建
+    /// 先从缓存取，没有时新建；类型无效时返回null
     /// </summary>
     public static ECLuaBehavior Create(BehaviorType type)
     {
+        if (type <= BehaviorType.Invalid || type >= BehaviorType.NumType)
+            return null;
         ECLuaBehavior beh = ECBehaviorCache.Instance.GetBehavior(type) as ECLuaBehavior;
         if (beh != null)
             return beh;
