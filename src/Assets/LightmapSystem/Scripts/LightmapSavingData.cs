@@ -161,7 +161,15 @@ public class LightmapSavingData : MonoBehaviour
             lightMapData.lightmapColor = texData.lightmapFar;
             lightMapData.lightmapDir = texData.lightmapNear;
 
-            data[oldCount + i++] = lightMapData;
+            if (oldCount + i < data.Count)
+            {
+                data[oldCount + i] = lightMapData;
+            }
+            else
+            {
+                data.Add(lightMapData);
+            }
+            i++;
         }
 
         LightmapSettings.lightmaps = data.ToArray();
