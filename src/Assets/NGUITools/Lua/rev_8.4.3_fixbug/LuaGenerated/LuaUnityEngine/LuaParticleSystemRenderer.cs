@@ -374,6 +374,12 @@ namespace LuaGenerated.LuaUnityEngine {
             }
             Get_Out_meshes = lua_Get_Out_meshes_list.ToArray();
             int ret = Get_UnityEngine_ParticleSystemRenderer.GetMeshes(Get_Out_meshes);
+            for(int i=0; i < ret && i < Get_Out_meshes.Length; i++)
+            {
+                LuaDLL.lua_pushinteger(L, i + 1);
+                LuaStatic.AddGameObject2Lua(L, Get_Out_meshes[i]);
+                LuaDLL.lua_settable(L, 2);
+            }
             LuaDLL.lua_pushinteger(L, ret);
             return 1;
         }
@@ -471,7 +477,14 @@ namespace LuaGenerated.LuaUnityEngine {
             Lua_this_streams.Add(in_item);
             }
             Get_UnityEngine_ParticleSystemRenderer.GetActiveVertexStreams(Lua_this_streams);
-            return 0;
+            LuaDLL.lua_newtable(L);
+            for(int i=0; i < Lua_this_streams.Count; i++)
+            {
+            LuaDLL.lua_pushinteger(L, i + 1);
+            LuaDLL.lua_pushinteger(L, (Int32)Lua_this_streams[i]);
+            LuaDLL.lua_settable(L, -3);
+            }
+            return 1;
         }
         
         [LuaInterface.MonoPInvokeCallback(typeof(LuaInterface.lua_CFunction))]
