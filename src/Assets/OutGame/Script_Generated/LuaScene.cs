@@ -91,6 +91,16 @@ namespace LuaGenerated.LuaUnityEngine.LuaSceneManagement {
 				arg0.Add(grt_i);
 			}
 			o.GetRootGameObjects(arg0);
+			for (int j = 0; j < arg0.Count || j < len; j++) {
+				LuaDLL.lua_pushinteger(L, j + 1);
+				if (j < arg0.Count) {
+					LuaInterface.LuaStatic.AddGameObject2Lua(L, arg0[j]);
+				}
+				else {
+					LuaDLL.lua_pushnil(L);
+				}
+				LuaDLL.lua_settable(L, 2);
+			}
 			LuaInterface.Funcs.ModifyValue(L, 1, o);
 			return 0;
 		}
