@@ -7,7 +7,7 @@ public static class XGPush
 
 
 	[DllImport (LibName, CallingConvention = CallingConvention.Cdecl, EntryPoint = "xg_localNotification")]
-	private static extern int xg_localNotification([MarshalAs (UnmanagedType.LPArray)]string info);
+	private static extern int xg_localNotification([MarshalAs (UnmanagedType.LPStr)]string info);
 
 	[DllImport (LibName, CallingConvention = CallingConvention.Cdecl, EntryPoint = "xg_clearLocalNotification")]
 	private static extern int xg_clearLocalNotification();
