@@ -673,6 +673,11 @@ namespace AssetUtility
             if (bundle == null)
             {
                 Debug.LogWarningFormat("AsyncLoadAsset: asset bundle is nil path:{0}", path);
+                if (onFinish != null)
+                {
+                    ProtectedOnLoadFinish(path, onFinish, null);
+                }
+                yield break;
             }
             if (bundle.isStreamedSceneAssetBundle)
             {
@@ -692,6 +697,10 @@ namespace AssetUtility
                 {
                     Debug.LogWarningFormat("AsyncLoadAsset Catch Exception path:{0}", path);
                     Debug.LogException(ex);
+                    if (onFinish != null)
+                    {
+                        ProtectedOnLoadFinish(path, onFinish, null);
+                    }
                     yield break;
                 }
                 if (request == null)
