@@ -628,6 +628,12 @@ namespace LuaGenerated.LuaUnityEngine
             int channel;
             channel = (int)LuaDLL.lua_tointeger(L, 3);
             o.GetOutputData(data, channel);
+            for (int i = 0; i < data.Length; ++i)
+            {
+                LuaDLL.lua_pushinteger(L, i + 1);
+                LuaDLL.lua_pushnumber(L, data[i]);
+                LuaDLL.lua_settable(L, 2);
+            }
             return 0;
         }
 
@@ -660,6 +666,12 @@ namespace LuaGenerated.LuaUnityEngine
             window = UnityEngine.FFTWindow.Rectangular;
             window = (UnityEngine.FFTWindow)LuaDLL.lua_tointeger(L, 4);
             o.GetSpectrumData(samples, channel, window);
+            for (int i = 0; i < samples.Length; ++i)
+            {
+                LuaDLL.lua_pushinteger(L, i + 1);
+                LuaDLL.lua_pushnumber(L, samples[i]);
+                LuaDLL.lua_settable(L, 2);
+            }
             return 0;
         }
 
