@@ -69,7 +69,7 @@ public class GUIScrollList : MonoBehaviour {
             if (index <= 0) { return 0; }
             Transform item = selfObj.getItem(index - 1);
             if (item) {
-                LuaStatic.AddGameObject2Lua(wLua.L.L, item.gameObject);
+                LuaStatic.AddGameObject2Lua(L, item.gameObject);
                 return 1;
             }
             return 0;
@@ -78,8 +78,8 @@ public class GUIScrollList : MonoBehaviour {
             if (self != null) {
                 UIScrollListItem item = NGUITools.FindInParents<UIScrollListItem>(self);
                 if (item) {
-                    LuaStatic.AddGameObject2Lua(wLua.L.L, item.gameObject);
-                    LuaDLL.lua_pushinteger(wLua.L.L, item.mItemIndex + 1);
+                    LuaStatic.AddGameObject2Lua(L, item.gameObject);
+                    LuaDLL.lua_pushinteger(L, item.mItemIndex + 1);
                     return 2;
                 }
             }
@@ -92,7 +92,7 @@ public class GUIScrollList : MonoBehaviour {
         UIScrollList selfObj = Funcs.GetObj(L, 1) as UIScrollList;
         if (selfObj == null) { LuaStatic.traceback(L, "nullobj call"); LuaDLL.lua_error(L); return 1; }
         int index = selfObj.getFirstIndex();
-        LuaDLL.lua_pushinteger(wLua.L.L, index + 1);
+        LuaDLL.lua_pushinteger(L, index + 1);
         return 1;
     }
 
