@@ -94,7 +94,7 @@ public class GuaGuaLe : MonoBehaviour {
             Touch touch = Input.GetTouch(0);
             if (touch.phase == TouchPhase.Began || touch.phase == TouchPhase.Moved && touch.phase != TouchPhase.Canceled) {
                 PaintAt(touch.position, touch.deltaPosition, touch.phase == TouchPhase.Began);
-            } else {
+            } else if (touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled) {
                 TouchEnd();
             }
         }
