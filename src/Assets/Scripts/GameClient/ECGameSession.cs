@@ -158,6 +158,7 @@ public class ECGameSession
             NetMan.Disconnect(false);
         }
 
+        IsExitConnect = false;
         m_connectThread = new Thread(new ThreadStart(ConnectThread));
 		m_connectThread.IsBackground = true;
 		m_connectThread.Priority = System.Threading.ThreadPriority.BelowNormal;
@@ -302,7 +303,6 @@ public class ECGameSession
         ECGameSession gamesession = ECGameSession.gamesession;
         gamesession.NetMan.Connect(IP, Port);
         // 需要格外标记是否同一个连接线程，否则可能下个新的连接线程已经开始了这个线程才退出修改数据
-        gamesession.IsExitConnect = false;
         e_OT ot = e_OT.OT_Invalid;
         float ttl = 0, lifetime = 0;
         if (!gamesession.GetOvertimeCnt(ref ot, ref ttl, ref lifetime))
