@@ -171,12 +171,13 @@ public partial class GameLuaInterface
 			{
 				return;
 			}
-			LuaDLL.lua_rawgeti(L, -10000, callbackRef);
-			LuaDLL.luaL_unref(L, -10000, callbackRef);
+			System.IntPtr mainL = wLua.L.L;
+			LuaDLL.lua_rawgeti(mainL, -10000, callbackRef);
+			LuaDLL.luaL_unref(mainL, -10000, callbackRef);
 			callbackRef = -2;
-			if (LuaDLL.lua_isnil(L, -1) || !LuaDLL.lua_isfunction(L, -1))
+			if (LuaDLL.lua_isnil(mainL, -1) || !LuaDLL.lua_isfunction(mainL, -1))
 			{
-				LuaDLL.lua_pop(L, 1);
+				LuaDLL.lua_pop(mainL, 1);
 			}
 			else
 			{
@@ -533,6 +534,9 @@ public partial class GameLuaInterface
 		try
 		{
 			System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
+		}
+		catch (ArgumentException)
+		{
 		}
 		catch (System.IO.IOException)
 		{
