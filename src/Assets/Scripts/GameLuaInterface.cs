@@ -172,8 +172,8 @@ public partial class GameLuaInterface
         start.y = 0.0f;
         dest.y = 0.0f;
 
-        Vector3 vRet = Vector3.Slerp(start, dest, fCur * fTotal);
-        Vector3 temp = Vector3.Lerp(new Vector3(0.0f, y1), new Vector3(0.0f, y2), fCur * fTotal); ;
+        Vector3 vRet = Vector3.Slerp(start, dest, fCur / fTotal);
+        Vector3 temp = Vector3.Lerp(new Vector3(0.0f, y1), new Vector3(0.0f, y2), fCur / fTotal); ;
 
         vRet.y = temp.y;
 
