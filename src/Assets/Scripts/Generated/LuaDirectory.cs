@@ -30,7 +30,22 @@ namespace LuaGenerated.LuaSystem.LuaIO
 			param2 = LuaDLL.lua_tostring(L, 2);
 			System.IO.SearchOption param3 = 0;
 			param3 = (System.IO.SearchOption)LuaDLL.lua_tointeger(L, 3);
-			String[] result = System.IO.Directory.GetFiles(param1, param2, param3);
+			String[] result = null;
+			String error = null;
+			try
+			{
+				result = System.IO.Directory.GetFiles(param1, param2, param3);
+			}
+			catch (Exception e)
+			{
+				error = e.Message;
+			}
+			if (error != null)
+			{
+				LuaStatic.traceback(L, error);
+				LuaDLL.lua_error(L);
+				return 1;
+			}
 			int i = 0;
 			LuaDLL.lua_newtable(L);
 			foreach (string iter in result)
