@@ -414,6 +414,7 @@ namespace PatcherSpace
                         }
                         catch (Exception ex)
                         {
+                            m_errCode = ErrorCode.Fail;
                             if (exceptionHandler != null)
                             {
                                 exceptionHandler(ex);
