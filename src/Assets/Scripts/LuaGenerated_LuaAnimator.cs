@@ -1452,8 +1452,17 @@ namespace LuaGenerated.LuaUnityEngine
                 
             }
             o.GetCurrentAnimatorClipInfo(layerIndex, _returnValue);
-            
-            return 0;
+            int n = 0;
+            LuaDLL.lua_newtable(L);
+
+            foreach (var v in _returnValue){ 
+                LuaStatic.AddGameObject2Lua(L, v);
+                n++;
+                LuaDLL.lua_pushnumber(L, n);
+                LuaDLL.lua_insert(L, -2);
+                LuaDLL.lua_settable(L, -3);
+            }
+            return 1;
         } 
 
         [MonoPInvokeCallback(typeof(lua_CFunction))]
@@ -1514,8 +1523,17 @@ namespace LuaGenerated.LuaUnityEngine
                 
             }
             o.GetNextAnimatorClipInfo(layerIndex, _returnValue);
-            
-            return 0;
+            int n = 0;
+            LuaDLL.lua_newtable(L);
+
+            foreach (var v in _returnValue){ 
+                LuaStatic.AddGameObject2Lua(L, v);
+                n++;
+                LuaDLL.lua_pushnumber(L, n);
+                LuaDLL.lua_insert(L, -2);
+                LuaDLL.lua_settable(L, -3);
+            }
+            return 1;
         } 
 
         [MonoPInvokeCallback(typeof(lua_CFunction))]
