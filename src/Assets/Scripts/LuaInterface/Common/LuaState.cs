@@ -185,7 +185,10 @@ require 'Types.Rect'
                     return false;
 				}
 
-                LuaDLL.lua_settop(L, oldTop);
+                if (popResult)
+                {
+                    LuaDLL.lua_settop(L, oldTop);
+                }
                 return true; ;
 			}
 			else
@@ -303,6 +306,7 @@ require 'Types.Rect'
             }
 
             string errorInfo = LuaDLL.lua_tostring(L, -1);
+            LuaDLL.lua_pop(L, 1);
             errorInfo = string.Format("{0}\ncallback: {1}", errorInfo, funcInfo);
             LuaDLL.lua_pushstring(L, errorInfo);
             return false;
