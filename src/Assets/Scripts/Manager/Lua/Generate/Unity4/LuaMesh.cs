@@ -688,6 +688,9 @@ namespace LuaGenerated.LuaUnityEngine
             System.Collections.Generic.List<UnityEngine.Vector3> argList4 = new System.Collections.Generic.List<UnityEngine.Vector3>();
             int lenObj_970 = LuaDLL.lua_objlen(L, 6); for(int i = 0; i < lenObj_970; i++){ UnityEngine.Vector3 ele_970; ele_970 = new UnityEngine.Vector3(); LuaDLL.lua_pushinteger(L, (i + 1)); LuaDLL.lua_gettable(L, 6); UnityEngine.Vector3 ret_970; ret_970 = LuaStatic.ReadVector3FromLua(L, -1); ele_970 = ret_970;  LuaDLL.lua_pop(L,1); argList4.Add(ele_970);}; arg4 = argList4.ToArray();
             self.GetBlendShapeFrameVertices(arg0,arg1,arg2,arg3,arg4);
+            for(int i = 0; i < arg2.Length; i++){ LuaDLL.lua_pushinteger(L, (i + 1)); LuaStatic.WriteVector3ToLua(L, arg2[i]); LuaDLL.lua_settable(L, 4);}
+            for(int i = 0; i < arg3.Length; i++){ LuaDLL.lua_pushinteger(L, (i + 1)); LuaStatic.WriteVector3ToLua(L, arg3[i]); LuaDLL.lua_settable(L, 5);}
+            for(int i = 0; i < arg4.Length; i++){ LuaDLL.lua_pushinteger(L, (i + 1)); LuaStatic.WriteVector3ToLua(L, arg4[i]); LuaDLL.lua_settable(L, 6);}
             return 0;
         }
 
@@ -957,7 +960,9 @@ namespace LuaGenerated.LuaUnityEngine
                 arg0 = new System.Collections.Generic.List<UnityEngine.Vector3>(); int lenObj_1514 = LuaDLL.lua_objlen(L, 2); for(int i = 0; i < lenObj_1514; i++){ UnityEngine.Vector3 ele_1514; ele_1514 = new UnityEngine.Vector3(); LuaDLL.lua_pushinteger(L, (i + 1)); LuaDLL.lua_gettable(L, 2); UnityEngine.Vector3 ret_1514; ret_1514 = LuaStatic.ReadVector3FromLua(L, -1); ele_1514 = ret_1514;  LuaDLL.lua_pop(L,1); arg0.Add(ele_1514);} 
             }
             self.GetVertices(arg0);
-            return 0;
+            int idx = 0; LuaDLL.lua_newtable(L);
+            foreach(var ele in arg0) {LuaStatic.WriteVector3ToLua(L, ele); idx++; LuaDLL.lua_pushnumber(L, idx); LuaDLL.lua_insert(L, -2); LuaDLL.lua_settable(L, -3);}
+            return 1;
         }
 
         [MonoPInvokeCallback(typeof(lua_CFunction))]
@@ -991,7 +996,9 @@ namespace LuaGenerated.LuaUnityEngine
                 arg0 = new System.Collections.Generic.List<UnityEngine.Vector3>(); int lenObj_1636 = LuaDLL.lua_objlen(L, 2); for(int i = 0; i < lenObj_1636; i++){ UnityEngine.Vector3 ele_1636; ele_1636 = new UnityEngine.Vector3(); LuaDLL.lua_pushinteger(L, (i + 1)); LuaDLL.lua_gettable(L, 2); UnityEngine.Vector3 ret_1636; ret_1636 = LuaStatic.ReadVector3FromLua(L, -1); ele_1636 = ret_1636;  LuaDLL.lua_pop(L,1); arg0.Add(ele_1636);} 
             }
             self.GetNormals(arg0);
-            return 0;
+            int idx = 0; LuaDLL.lua_newtable(L);
+            foreach(var ele in arg0) {LuaStatic.WriteVector3ToLua(L, ele); idx++; LuaDLL.lua_pushnumber(L, idx); LuaDLL.lua_insert(L, -2); LuaDLL.lua_settable(L, -3);}
+            return 1;
         }
 
         [MonoPInvokeCallback(typeof(lua_CFunction))]
@@ -1025,7 +1032,9 @@ namespace LuaGenerated.LuaUnityEngine
                 arg0 = new System.Collections.Generic.List<UnityEngine.Vector4>(); int lenObj_1730 = LuaDLL.lua_objlen(L, 2); for(int i = 0; i < lenObj_1730; i++){ UnityEngine.Vector4 ele_1730; ele_1730 = new UnityEngine.Vector4(); LuaDLL.lua_pushinteger(L, (i + 1)); LuaDLL.lua_gettable(L, 2); UnityEngine.Vector4 ret_1730; ret_1730 = LuaStatic.ReadVector4FromLua(L, -1); ele_1730 = ret_1730;  LuaDLL.lua_pop(L,1); arg0.Add(ele_1730);} 
             }
             self.GetTangents(arg0);
-            return 0;
+            int idx = 0; LuaDLL.lua_newtable(L);
+            foreach(var ele in arg0) {LuaStatic.WriteVector4ToLua(L, ele); idx++; LuaDLL.lua_pushnumber(L, idx); LuaDLL.lua_insert(L, -2); LuaDLL.lua_settable(L, -3);}
+            return 1;
         }
 
         [MonoPInvokeCallback(typeof(lua_CFunction))]
@@ -1059,7 +1068,9 @@ namespace LuaGenerated.LuaUnityEngine
                 arg0 = new System.Collections.Generic.List<UnityEngine.Color>(); int lenObj_1794 = LuaDLL.lua_objlen(L, 2); for(int i = 0; i < lenObj_1794; i++){ UnityEngine.Color ele_1794; ele_1794 =  new UnityEngine.Color(); LuaDLL.lua_pushinteger(L, (i + 1)); LuaDLL.lua_gettable(L, 2); if(!LuaDLL.lua_isnil(L, -1)) {ele_1794 = (UnityEngine.Color)Funcs.GetObj(L, -1); } else {ele_1794 =  new UnityEngine.Color(); } LuaDLL.lua_pop(L,1); arg0.Add(ele_1794);} 
             }
             self.GetColors(arg0);
-            return 0;
+            int idx = 0; LuaDLL.lua_newtable(L);
+            foreach(var ele in arg0) {LuaStatic.AddGameObject2Lua(L, ele); idx++; LuaDLL.lua_pushnumber(L, idx); LuaDLL.lua_insert(L, -2); LuaDLL.lua_settable(L, -3);}
+            return 1;
         }
 
         [MonoPInvokeCallback(typeof(lua_CFunction))]
@@ -1093,7 +1104,9 @@ namespace LuaGenerated.LuaUnityEngine
                 arg0 = new System.Collections.Generic.List<UnityEngine.Color32>(); int lenObj_1858 = LuaDLL.lua_objlen(L, 2); for(int i = 0; i < lenObj_1858; i++){ UnityEngine.Color32 ele_1858; ele_1858 =  new UnityEngine.Color32(); LuaDLL.lua_pushinteger(L, (i + 1)); LuaDLL.lua_gettable(L, 2); if(!LuaDLL.lua_isnil(L, -1)) {ele_1858 = (UnityEngine.Color32)Funcs.GetObj(L, -1); } else {ele_1858 =  new UnityEngine.Color32(); } LuaDLL.lua_pop(L,1); arg0.Add(ele_1858);} 
             }
             self.GetColors(arg0);
-            return 0;
+            int idx = 0; LuaDLL.lua_newtable(L);
+            foreach(var ele in arg0) {LuaStatic.AddGameObject2Lua(L, ele); idx++; LuaDLL.lua_pushnumber(L, idx); LuaDLL.lua_insert(L, -2); LuaDLL.lua_settable(L, -3);}
+            return 1;
         }
 
         [MonoPInvokeCallback(typeof(lua_CFunction))]
@@ -1182,7 +1195,9 @@ namespace LuaGenerated.LuaUnityEngine
                 arg1 = new System.Collections.Generic.List<UnityEngine.Vector2>(); int lenObj_2018 = LuaDLL.lua_objlen(L, 3); for(int i = 0; i < lenObj_2018; i++){ UnityEngine.Vector2 ele_2018; ele_2018 = new UnityEngine.Vector2(); LuaDLL.lua_pushinteger(L, (i + 1)); LuaDLL.lua_gettable(L, 3); UnityEngine.Vector2 ret_2018; ret_2018 = (UnityEngine.Vector2)LuaStatic.ReadVector2FromLua(L, -1); ele_2018 = ret_2018;  LuaDLL.lua_pop(L,1); arg1.Add(ele_2018);} 
             }
             self.GetUVs(arg0,arg1);
-            return 0;
+            int idx = 0; LuaDLL.lua_newtable(L);
+            foreach(var ele in arg1) {LuaStatic.WriteVector2ToLua(L, ele); idx++; LuaDLL.lua_pushnumber(L, idx); LuaDLL.lua_insert(L, -2); LuaDLL.lua_settable(L, -3);}
+            return 1;
         }
 
         [MonoPInvokeCallback(typeof(lua_CFunction))]
@@ -1200,7 +1215,9 @@ namespace LuaGenerated.LuaUnityEngine
                 arg1 = new System.Collections.Generic.List<UnityEngine.Vector3>(); int lenObj_2050 = LuaDLL.lua_objlen(L, 3); for(int i = 0; i < lenObj_2050; i++){ UnityEngine.Vector3 ele_2050; ele_2050 = new UnityEngine.Vector3(); LuaDLL.lua_pushinteger(L, (i + 1)); LuaDLL.lua_gettable(L, 3); UnityEngine.Vector3 ret_2050; ret_2050 = LuaStatic.ReadVector3FromLua(L, -1); ele_2050 = ret_2050;  LuaDLL.lua_pop(L,1); arg1.Add(ele_2050);} 
             }
             self.GetUVs(arg0,arg1);
-            return 0;
+            int idx = 0; LuaDLL.lua_newtable(L);
+            foreach(var ele in arg1) {LuaStatic.WriteVector3ToLua(L, ele); idx++; LuaDLL.lua_pushnumber(L, idx); LuaDLL.lua_insert(L, -2); LuaDLL.lua_settable(L, -3);}
+            return 1;
         }
 
         [MonoPInvokeCallback(typeof(lua_CFunction))]
@@ -1218,7 +1235,9 @@ namespace LuaGenerated.LuaUnityEngine
                 arg1 = new System.Collections.Generic.List<UnityEngine.Vector4>(); int lenObj_2082 = LuaDLL.lua_objlen(L, 3); for(int i = 0; i < lenObj_2082; i++){ UnityEngine.Vector4 ele_2082; ele_2082 = new UnityEngine.Vector4(); LuaDLL.lua_pushinteger(L, (i + 1)); LuaDLL.lua_gettable(L, 3); UnityEngine.Vector4 ret_2082; ret_2082 = LuaStatic.ReadVector4FromLua(L, -1); ele_2082 = ret_2082;  LuaDLL.lua_pop(L,1); arg1.Add(ele_2082);} 
             }
             self.GetUVs(arg0,arg1);
-            return 0;
+            int idx = 0; LuaDLL.lua_newtable(L);
+            foreach(var ele in arg1) {LuaStatic.WriteVector4ToLua(L, ele); idx++; LuaDLL.lua_pushnumber(L, idx); LuaDLL.lua_insert(L, -2); LuaDLL.lua_settable(L, -3);}
+            return 1;
         }
 
         [MonoPInvokeCallback(typeof(lua_CFunction))]
@@ -1252,7 +1271,9 @@ namespace LuaGenerated.LuaUnityEngine
             }
             System.Int32 arg1 = (System.Int32)LuaDLL.lua_tointeger(L, 3);
             self.GetTriangles(arg0,arg1);
-            return 0;
+            int idx = 0; LuaDLL.lua_newtable(L);
+            foreach(var ele in arg0) {LuaDLL.lua_pushinteger(L, ele); idx++; LuaDLL.lua_pushnumber(L, idx); LuaDLL.lua_insert(L, -2); LuaDLL.lua_settable(L, -3);}
+            return 1;
         }
 
         [MonoPInvokeCallback(typeof(lua_CFunction))]
@@ -1286,7 +1307,9 @@ namespace LuaGenerated.LuaUnityEngine
             }
             System.Int32 arg1 = (System.Int32)LuaDLL.lua_tointeger(L, 3);
             self.GetIndices(arg0,arg1);
-            return 0;
+            int idx = 0; LuaDLL.lua_newtable(L);
+            foreach(var ele in arg0) {LuaDLL.lua_pushinteger(L, ele); idx++; LuaDLL.lua_pushnumber(L, idx); LuaDLL.lua_insert(L, -2); LuaDLL.lua_settable(L, -3);}
+            return 1;
         }
 
         [MonoPInvokeCallback(typeof(lua_CFunction))]
@@ -1303,7 +1326,9 @@ namespace LuaGenerated.LuaUnityEngine
                 arg0 = new System.Collections.Generic.List<UnityEngine.Matrix4x4>(); int lenObj_2268 = LuaDLL.lua_objlen(L, 2); for(int i = 0; i < lenObj_2268; i++){ UnityEngine.Matrix4x4 ele_2268; ele_2268 =  new UnityEngine.Matrix4x4(); LuaDLL.lua_pushinteger(L, (i + 1)); LuaDLL.lua_gettable(L, 2); if(!LuaDLL.lua_isnil(L, -1)) {ele_2268 = (UnityEngine.Matrix4x4)Funcs.GetObj(L, -1); } else {ele_2268 =  new UnityEngine.Matrix4x4(); } LuaDLL.lua_pop(L,1); arg0.Add(ele_2268);} 
             }
             self.GetBindposes(arg0);
-            return 0;
+            int idx = 0; LuaDLL.lua_newtable(L);
+            foreach(var ele in arg0) {LuaStatic.AddGameObject2Lua(L, ele); idx++; LuaDLL.lua_pushnumber(L, idx); LuaDLL.lua_insert(L, -2); LuaDLL.lua_settable(L, -3);}
+            return 1;
         }
 
         [MonoPInvokeCallback(typeof(lua_CFunction))]
@@ -1320,7 +1345,9 @@ namespace LuaGenerated.LuaUnityEngine
                 arg0 = new System.Collections.Generic.List<UnityEngine.BoneWeight>(); int lenObj_2300 = LuaDLL.lua_objlen(L, 2); for(int i = 0; i < lenObj_2300; i++){ UnityEngine.BoneWeight ele_2300; ele_2300 =  new UnityEngine.BoneWeight(); LuaDLL.lua_pushinteger(L, (i + 1)); LuaDLL.lua_gettable(L, 2); if(!LuaDLL.lua_isnil(L, -1)) {ele_2300 = (UnityEngine.BoneWeight)Funcs.GetObj(L, -1); } else {ele_2300 =  new UnityEngine.BoneWeight(); } LuaDLL.lua_pop(L,1); arg0.Add(ele_2300);} 
             }
             self.GetBoneWeights(arg0);
-            return 0;
+            int idx = 0; LuaDLL.lua_newtable(L);
+            foreach(var ele in arg0) {LuaStatic.AddGameObject2Lua(L, ele); idx++; LuaDLL.lua_pushnumber(L, idx); LuaDLL.lua_insert(L, -2); LuaDLL.lua_settable(L, -3);}
+            return 1;
         }
 
 
