@@ -40,7 +40,7 @@ public partial class GameLuaInterface
     {
         double dServerDeltaTime = LuaDLL.lua_tonumber(L, 1);
 
-        UInt16 sendtime = (UInt16)(ECTimeManager.GetMillisecondsFromEpoch() + dServerDeltaTime);
+        UInt16 sendtime = (UInt16)((long)(ECTimeManager.GetMillisecondsFromEpoch() + dServerDeltaTime) & 0xFFFF);
         UInt16 usertime = (UInt16)((long)ECTimeManager.GetMillisecondsFromStart() & 0xFFFF);
 
         LuaDLL.lua_pushnumber(L, sendtime);
