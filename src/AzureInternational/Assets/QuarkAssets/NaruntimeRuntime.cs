@@ -133,8 +133,10 @@ public static class ANativeRuntime
     private static void InitEncodingConvertor()
     {
 
-        exp_init_UnityLog(UnityLog);
-        exp_init_UnityException(UnityException);
+        s_unityLogHandler = UnityLog;
+        s_unityExceptionHandler = UnityException;
+        exp_init_UnityLog(s_unityLogHandler);
+        exp_init_UnityException(s_unityExceptionHandler);
     }
 
     [MonoPInvokeCallback(typeof(Delegate_UnityLog))]
