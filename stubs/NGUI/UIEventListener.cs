@@ -27,6 +27,7 @@ public partial class UIEventListener : MonoBehaviour
     public VoidDelegate onDragEnd;
     public ObjectDelegate onDrop;
     public KeyCodeDelegate onKey;
+    public BoolDelegate onTooltip;
     public BoolDelegate onLongPress;
 
     // The object's listener, added the first time it is asked for.
@@ -51,6 +52,7 @@ public partial class UIEventListener : MonoBehaviour
     void OnDragEnd() { if (onDragEnd != null) onDragEnd(gameObject); }
     void OnDrop(GameObject dropped) { if (onDrop != null) onDrop(gameObject, dropped); }
     void OnKey(KeyCode key) { if (onKey != null) onKey(gameObject, key); }
+    void OnTooltip(bool show) { if (onTooltip != null) onTooltip(gameObject, show); }
     void OnLongPress(bool state) { if (onLongPress != null) onLongPress(gameObject, state); }
 
     void OnPress(bool isPressed)

@@ -184,6 +184,9 @@ internal class GUIObjEventHandler : MonoBehaviour
             case "onLongPress":
                 Listener.onLongPress        += onLongPressHandler;
                 break;
+            case "onTooltip":
+                Listener.onTooltip          += onTooltipHandler;
+                break;
             case "onInputSubmit":
                 Deliver.OnSubmitHandle      += onInputSubmitHandler;
                 break;
@@ -216,6 +219,7 @@ internal class GUIObjEventHandler : MonoBehaviour
     {
         IntPtr L = wLua.L.L;
 
+        bool isNew = getCallbackList(eventName) == null;
         var callbackList = requireCallbackList(eventName);
         if (callbackList == null)
         {
@@ -223,7 +227,7 @@ internal class GUIObjEventHandler : MonoBehaviour
             Debug.LogWarning(string.Format("invalid event type: {0}", eventName));
             return;
         }
-        if (callbackList.Count == 0)
+        if (isNew)
         {
             AttachEventHandlers(eventName);
         }
@@ -262,6 +266,7 @@ internal class GUIObjEventHandler : MonoBehaviour
 
                 if(LuaInterface.LuaDLL.lua_rawequal (L, -1, -2))
                 {
+					LuaInterface.LuaDLL.luaL_unref(L, LUA_REGISTRYINDEX, callbackList[i]);
 					callbackList[i] = LUA_NOREF;
                     has = true;
 
@@ -284,6 +289,8 @@ internal class GUIObjEventHandler : MonoBehaviour
 
 		if(uiEventListener)
 		{
+			uiEventListener.onSubmit         -= onSubmitHandler;
+			uiEventListener.onTooltip        -= onTooltipHandler;
 			uiEventListener.onClick          -= onClickHandler;
 			uiEventListener.onDoubleClick    -= onDoubleClickHandler;
 			uiEventListener.onHover          -= onHoverHandler;
@@ -378,6 +385,7 @@ internal class GUIObjEventHandler : MonoBehaviour
         {
             CallCallbackList(callbackList, paramCount);
         }
+        LuaInterface.LuaDLL.lua_pop(wLua.L.L, paramCount);
     }
 
     void CallCallbackList(List<int> callbackList, int paramCount)
