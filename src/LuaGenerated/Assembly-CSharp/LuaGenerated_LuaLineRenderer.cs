@@ -581,6 +581,12 @@ namespace LuaGenerated.LuaUnityEngine
 
             positions = _positions.ToArray();
             System.Int32 o = self.GetPositions(positions);
+            for (int _i2 = 0; _i2 < o; ++_i2)
+            {
+                LuaDLL.lua_pushinteger(L, _i2 + 1);
+                LuaInterface.LuaStatic.WriteVector3ToLua(L, positions[_i2]);
+                LuaDLL.lua_settable(L, 2);
+            }
             LuaDLL.lua_pushinteger(L, o);
             return 1;
         }
