@@ -68,12 +68,16 @@ namespace PegNet
 
         public static Pattern RepeatInRange(Pattern innerPattern, int minCount, int maxCount)
         {
+            if (minCount == 0 && maxCount == 0)
+            {
+                return Empty();
+            }
             return Implement.MakePattern_RepeatInRange(innerPattern, minCount, maxCount);
         }
 
         public static Pattern RepeatAtMost(Pattern innerPattern, int mostCount)
         {
-            return Implement.MakePattern_RepeatInRange(innerPattern, 0, mostCount);
+            return RepeatInRange(innerPattern, 0, mostCount);
         }
 
         public static Pattern Sequence(Pattern firstPattern, Pattern secondPattern)
@@ -678,9 +682,9 @@ namespace PegNet
                     if (previousMatchResult)
                     {
                         int newChild = previousChild + 1;
-                        if (newChild > m_maxCount)
+                        if (newChild >= m_maxCount)
                         {
-                            isMatch = false;
+                            isMatch = true;
                             return -1;
                         }
                         else
