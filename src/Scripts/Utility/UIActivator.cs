@@ -34,7 +34,7 @@ public class UIActivator : MonoBehaviour
 
 	private void InitIfNeed()
 	{
-		if (!this.mInited)
+		if (!this.mInited || this.objectActivators.Length != this.objects.Length)
 		{
 			this.mInited = true;
 			this.objectActivators = new UIActivator[this.objects.Length];
@@ -52,6 +52,11 @@ public class UIActivator : MonoBehaviour
 	private void OnEnable()
 	{
 		this.mUpdateFrame = -1;
+	}
+
+	private void OnValidate()
+	{
+		this.mInited = false;
 	}
 
 	private void Update()
