@@ -99,6 +99,7 @@ public class SoundCacheMan : MonoBehaviour
         if (soundOne != null)
         {
             soundOne.volume = volume;
+            soundOne.GetComponent<AudioSource>().pitch = pitch;
             soundOne.Play(0, false, null);
         }
     }
@@ -171,6 +172,7 @@ public class SoundCacheMan : MonoBehaviour
 
         back.mute = type.m_mute;
         back.GetComponent<AudioSource>().priority = priority;
+        back.GetComponent<AudioSource>().pitch = 1f;
         back.m_type = soundType;
         back.transform.parent = type.transform;
 
