@@ -119,6 +119,7 @@ public class SoundClip : MonoBehaviour
     void OnSoundLifeEnd(SoundOne soundone, bool isDestroy)
     {
         --m_usedCount;
+        m_deferGetSounds.Remove(soundone);
         lastReleaseTime = Time.time;
         var auSource = soundone.GetComponent<AudioSource>();
         auSource.clip = null;
