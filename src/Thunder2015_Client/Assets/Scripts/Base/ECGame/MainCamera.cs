@@ -391,7 +391,7 @@ public class MainCamera
             }
             else if (Math.Abs(_distance - _targetOffset.magnitude) > 0.5)
             {
-                dp = pos - dir * _distance;
+                dp = pos + dir.normalized * _distance;
             }
             camt.position = dp;
 
@@ -679,7 +679,7 @@ public class MainCamera
             }
             else if (Math.Abs(_distance - _targetOffset.magnitude) > 0.5)
             {
-                distance = org - dir * _distance;
+                distance = org + dir.normalized * _distance;
             }
             camt.position = distance;
             if (bFirstJudgeHit)
