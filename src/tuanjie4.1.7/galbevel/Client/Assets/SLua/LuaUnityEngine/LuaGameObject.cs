@@ -899,7 +899,7 @@ namespace LuaGenerated.LuaUnityEngine
                     {
                         return -1;
                     }
-                    return 1; });
+                    return p1.depth > p2.depth ? 1 : 0; });
 
                 foreach(var p in panelList)
                 {
