@@ -146,11 +146,12 @@ public partial class GameLuaInterface
         {
             if (wLua.L == null || callbackRef == -2)
                 return;
-            LuaDLL.lua_rawgeti(L, -10000, callbackRef);
-            LuaDLL.luaL_unref(L, -10000, callbackRef);
+            System.IntPtr mainL = wLua.L.L;
+            LuaDLL.lua_rawgeti(mainL, -10000, callbackRef);
+            LuaDLL.luaL_unref(mainL, -10000, callbackRef);
             callbackRef = -2;
 
-            LuaStatic.WriteVector3ToLua(L, pos);
+            LuaStatic.WriteVector3ToLua(mainL, pos);
             wLua.L.Call(1);
         };
     }

@@ -121,34 +121,35 @@ public partial class GameLuaInterface
 		Action<UnityEngine.Object> callback = delegate(UnityEngine.Object asset)
 		{
 			if (wLua.L == null || callbackRef == -2)return;
-			LuaDLL.lua_rawgeti(L, LuaIndexes.LUA_REGISTRYINDEX, callbackRef);
-			LuaDLL.luaL_unref(L, LuaIndexes.LUA_REGISTRYINDEX, callbackRef);
+			System.IntPtr mainL = wLua.L.L;
+			LuaDLL.lua_rawgeti(mainL, LuaIndexes.LUA_REGISTRYINDEX, callbackRef);
+			LuaDLL.luaL_unref(mainL, LuaIndexes.LUA_REGISTRYINDEX, callbackRef);
 			callbackRef = -2;
-			if (LuaDLL.lua_isnil(L, -1))
+			if (LuaDLL.lua_isnil(mainL, -1))
 			{
-				LuaDLL.lua_pop(L, 1);
+				LuaDLL.lua_pop(mainL, 1);
 				return;
 			}
-			LuaDLL.lua_pushvalue(L, -1);
+			LuaDLL.lua_pushvalue(mainL, -1);
 			if (asset != null)
 			{
-				LuaInterface.LuaStatic.AddGameObject2Lua(L, asset);
+				LuaInterface.LuaStatic.AddGameObject2Lua(mainL, asset);
 			}
 			else
 			{
-				LuaDLL.lua_pushvalue(L, -1);
+				LuaDLL.lua_pushvalue(mainL, -1);
 				string info = wLua.L.GetFunctionInfo();
 				Debug.LogWarning("LuaAsyncLoadResource failed to load: " + resname + ", cb: " + info);
-				LuaDLL.lua_pushnil(L);
+				LuaDLL.lua_pushnil(mainL);
 			}
 			bool bCallOk = wLua.L.PCallWithFunctionInfo(1, 0);
 			if (bCallOk)
 			{
-				LuaDLL.lua_pop(L, 1);
+				LuaDLL.lua_pop(mainL, 1);
 			}
 			else
 			{
-				LuaDLL.lua_pop(L, 2);
+				LuaDLL.lua_pop(mainL, 2);
 			}
 			return;
 		};
@@ -255,16 +256,17 @@ public partial class GameLuaInterface
 		return delegate(BehaviorFinishState FinishState)
 		{
 			if (wLua.L == null || callbackRef == -2)return;
+			System.IntPtr mainL = wLua.L.L;
 			if (FinishState == BehaviorFinishState.Clear)
 			{
-				LuaInterface.LuaDLL.luaL_unref(L, LuaInterface.LuaIndexes.LUA_REGISTRYINDEX, callbackRef);
+				LuaInterface.LuaDLL.luaL_unref(mainL, LuaInterface.LuaIndexes.LUA_REGISTRYINDEX, callbackRef);
 				callbackRef = -2;
 			}
 			else
 			{
-				LuaInterface.LuaDLL.lua_rawgeti(L, LuaInterface.LuaIndexes.LUA_REGISTRYINDEX, callbackRef);
-				LuaInterface.LuaDLL.luaL_unref(L, LuaInterface.LuaIndexes.LUA_REGISTRYINDEX, callbackRef);
-				LuaInterface.LuaDLL.lua_pushinteger(L, (int)FinishState);
+				LuaInterface.LuaDLL.lua_rawgeti(mainL, LuaInterface.LuaIndexes.LUA_REGISTRYINDEX, callbackRef);
+				LuaInterface.LuaDLL.luaL_unref(mainL, LuaInterface.LuaIndexes.LUA_REGISTRYINDEX, callbackRef);
+				LuaInterface.LuaDLL.lua_pushinteger(mainL, (int)FinishState);
 				wLua.L.Call(1);
 				callbackRef = -2;
 			}
