@@ -30,7 +30,8 @@ public class BehaviorTests
     {
         using (var lua = Hero())
         {
-            Assert.True(wLua.L.DoString("GameUtil.AddBehavior(hero, 0, 3, 0, 4, 15, Finished('move'))"), lua.Log);
+            // from a coroutine: the finish is called on the main state
+            Assert.True(wLua.L.DoString("coroutine.wrap(function() GameUtil.AddBehavior(hero, 0, 3, 0, 4, 15, Finished('move')) end)()"), lua.Log);
             Frames(5);
             Vector3 halfway = GameObject.Find("hero").transform.position;
             Frames(6);

@@ -23,6 +23,12 @@ public class EngineBindingTests
             "), lua.Log);
             Assert.Equal("rig 1 3 3 45", lua.Global("seen"));
             Object.DestroyImmediate(GameObject.Find("rig"));
+
+            // a getter that fills a list gives the script what the engine filled in
+            Funcs.AddObj(lua.L, new Mesh { vertices = new[] { Vector3.zero, new Vector3(0f, 2f, 0f) } });
+            LuaDLL.lua_setglobal(lua.L, "mesh");
+            Assert.True(wLua.L.DoString("local v = mesh:GetVertices({}) vertices = #v .. ' ' .. v[2].y"), lua.Log);
+            Assert.Equal("2 2", lua.Global("vertices"));
         }
     }
 

@@ -57,12 +57,15 @@ public class GameUtilRegistryTests
                 before = tostring(GameUtil.FileExists(path))
                 content = GameUtil.ReadFileAllContent(path)
                 deleted = tostring(GameUtil.DeleteFile(path))
-                after = tostring(GameUtil.FileExists(path)) .. ' ' .. tostring(GameUtil.ReadFileAllContent(path))", file)), lua.Log);
+                after = tostring(GameUtil.FileExists(path)) .. ' ' .. tostring(GameUtil.ReadFileAllContent(path))
+                GameUtil.CreateDirectoryForFile('note.txt')
+                listed = tostring(pcall(require('System.IO.Directory').GetFiles, path, '*', 0))", file)), lua.Log);
 
             Assert.Equal("true", lua.Global("before"));
             Assert.Equal("第一行\nline 2", lua.Global("content"));
             Assert.Equal("true", lua.Global("deleted"));
             Assert.Equal("false nil", lua.Global("after"));
+            Assert.Equal("false", lua.Global("listed"));
             Assert.False(File.Exists(file));
         }
     }
@@ -114,7 +117,7 @@ public class GameUtilRegistryTests
         {
             Assert.True(wLua.L.DoString(@"
                 sync = GameUtil.SyncLoad('gameutiltests/note').name
-                GameUtil.AsyncLoad('gameutiltests/letter', function(asset) async = asset.name end)"), lua.Log);
+                coroutine.wrap(function() GameUtil.AsyncLoad('gameutiltests/letter', function(asset) async = asset.name end) end)()"), lua.Log);
 
             Assert.Equal("note", lua.Global("sync"));
             AssetTests.FramesUntil(() => lua.Global("async") != null);

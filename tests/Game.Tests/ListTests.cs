@@ -42,12 +42,14 @@ public class ListTests
                 shown = {}
                 ScrollList_scrollToEnd(list)
                 last = table.concat(shown, ' ') .. ' from ' .. ScrollList_getFirstIndex(list) .. ' ' .. ScrollList_getItem(list, 10).name
+                coroutine.wrap(function() fromco = ScrollList_getFirstIndex(list) .. ' ' .. ScrollList_getItem(list, 10).name end)()
                 local none = ScrollList_getItem(list, 1)
                 gone = tostring(none == nil)
             "), lua.Log);
 
             Assert.Equal("1 2 3 4 from 1", lua.Global("first"));
             Assert.Equal("7 8 9 10 from 8 item10", lua.Global("last"));
+            Assert.Equal("8 item10", lua.Global("fromco"));
             Assert.Equal("true", lua.Global("gone"));
             Transform last = list.getItem(9);
             Assert.True(last.gameObject.activeInHierarchy);

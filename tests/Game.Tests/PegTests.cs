@@ -21,6 +21,10 @@ public class PegTests
         Assert.Equal("42", captures[1].ToString());
 
         Assert.Null(pair.Match("=42"));
+
+        // at most two: a third repetition is left for what follows
+        Assert.Equal(2, (P("a") * -2).Match("aaa").EndPosition);
+        Assert.Equal(0, P("a").RepeatInRange(0, 0).Match("a").EndPosition);
     }
 
     [Fact]

@@ -55,6 +55,10 @@ public class RenderingTests
             Assert.True(wLua.L.DoString("night:ApplyLightMapSettings(1)"), lua.Log);
             Assert.Equal(new[] { "shared", "night0", "night1" }, Lightmaps());
             Assert.Equal(new[] { 1, 2 }, new[] { rock.lightmapIndex, tree.lightmapIndex });
+            // from the last slot on: the second map goes past the end
+            Assert.True(wLua.L.DoString("night:ApplyLightMapSettings(2)"), lua.Log);
+            Assert.Equal(new[] { "shared", "night0", "night0", "night1" }, Lightmaps());
+            Assert.Equal(new[] { 2, 3 }, new[] { rock.lightmapIndex, tree.lightmapIndex });
 
             Assert.True(wLua.L.DoString("day:ReplaceData(true)"), lua.Log);
             Assert.Equal(new[] { "day0", "day1" }, Lightmaps());

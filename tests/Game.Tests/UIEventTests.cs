@@ -46,8 +46,20 @@ public class UIEventTests
             Tap(button);
             Assert.Equal("press true press false click button ", lua.Global("heard"));
             Assert.True(wLua.L.DoString("heard = '' button:RemoveUIEventHandler('onClick', onClick)"), lua.Log);
+            int top = LuaDLL.lua_gettop(lua.L);
             Tap(button);
             Assert.Equal("press true press false ", lua.Global("heard"));
+
+            // added again after the removed one is gone: heard once, the handlers' arguments popped
+            Assert.True(wLua.L.DoString("heard = '' button:AddUIEventHandler('onClick', onClick)"), lua.Log);
+            Tap(button);
+            Assert.Equal("press true press false click button ", lua.Global("heard"));
+            Assert.Equal(top, LuaDLL.lua_gettop(lua.L));
+
+            Assert.True(wLua.L.DoString(@"heard = ''
+                button:AddUIEventHandler('onTooltip', function(go, show) heard = 'tooltip ' .. tostring(show) end)"), lua.Log);
+            UICamera.Notify(button, "OnTooltip", true);
+            Assert.Equal("tooltip true", lua.Global("heard"));
             Object.DestroyImmediate(GUIRoot.GetUIRootObj());
         }
     }

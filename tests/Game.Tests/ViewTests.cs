@@ -178,6 +178,18 @@ public class ViewTests
         Assert.Equal(0.13f, scratch.removedRate);
         scratch.ShowAll();
         Assert.Equal(1f, scratch.removedRate);
+        // a finger resting a frame mid-stroke scratches as much as one that does not
+        var rates = new float[2];
+        string[] strokes = { "0.12 touch moved 0 190 190\n0.15 touch ended 0 190 190\n", "0.08 touch moved 0 190 190\n0.11 touch ended 0 190 190\n" };
+        for (int i = 0; i < 2; ++i)
+        {
+            scratch.MaskAll();
+            Player.ReadInput(new StringReader("0.02 touch began 0 10 100\n0.05 touch moved 0 100 100\n" + strokes[i]));
+            for (int frame = 0; frame < 6; ++frame)
+                Player.Frame(Frame);
+            rates[i] = scratch.removedRate;
+        }
+        Assert.Equal(rates[1], rates[0]);
         }
         finally
         {
