@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System.IO;
-using ObveTec.Crypto;
+using System.Security.Cryptography;
 using System;
 using LuaInterface;
 using System.Collections;

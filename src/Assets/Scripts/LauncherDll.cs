@@ -1,5 +1,5 @@
 using Downloader;
-using FlowGroup.Crypto;
+using System.Security.Cryptography;
 using System;
 using System.IO;
 using System.IO.IsolatedStorage;

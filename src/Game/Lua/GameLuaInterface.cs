@@ -6,7 +6,6 @@ using System.Security.Cryptography;
 using UnityEngine;
 using LuaInterface;
 using ObveTec;
-using ObveTec.Crypto;
 using ObveTec.IOOperation;
 using ObveTec.UtilLua;
 using LKIT;
@@ -268,7 +267,7 @@ public partial class GameLuaInterface
     private static bool m_bDefaultCreateImmediate    = false;
     private static float m_resDelay = 0.0f;
     private static bool m_resDelayOnCache = false;
-    private static ObveTec.Crypto.MD5 m_md5 = null;
+    private static MD5 m_md5 = null;
     private static bool m_bProtoStaticEnable = false;
     private static Dictionary<int, int> protocols = new Dictionary<int, int>();
     private static Dictionary<int, double> proto_times = new Dictionary<int, double>();

@@ -529,7 +529,7 @@ namespace PatcherSpace {
 		}
 		private static string                       CalcFileMd5AndSize(string filePath, out long fileSize) {
 			try {
-				var md5 = ObveTec.Crypto.MD5.Create();
+				var md5 = System.Security.Cryptography.MD5.Create();
 				using (var stream = System.IO.File.OpenRead(filePath)) {
 				    fileSize = stream.Length;
 				    var bytes = md5.ComputeHash(stream);
