@@ -1,5 +1,5 @@
 /*
- * ANativeRuntime's entry points (NaruntimeRuntime.cs): the asset folder, the Unity log callbacks
+ * ANativeRuntime's entry points (ANativeRuntime.cs): the asset folder, the Unity log callbacks
  * that native code logs through, and the setup of the game's Lua state, which gets the index glue
  * of the bindings (Lua/cs_index.lua, built into this library) before RegisterCSFuncs uses it.
  */
