@@ -106,9 +106,9 @@ namespace LuaGenerated {
                 }
 
                 LuaDLL.lua_pushvalue(L, 2);
-                int LuaComponent_msgTable_Ref = LuaDLL.luaL_ref(L, -10000);
+                int LuaComponent_msgTable_Ref = LuaDLL.luaL_ref(L, LuaIndexes.LUA_REGISTRYINDEX);
                 LuaDLL.lua_pushvalue(L, 3);
-                int LuaComponent_eventTable_Ref = LuaDLL.luaL_ref(L, -10000);
+                int LuaComponent_eventTable_Ref = LuaDLL.luaL_ref(L, LuaIndexes.LUA_REGISTRYINDEX);
 
                 obj.SetMsgTable(LuaComponent_msgTable_Ref, LuaComponent_eventTable_Ref);
                 return 0;

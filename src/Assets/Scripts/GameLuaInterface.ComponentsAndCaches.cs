@@ -164,7 +164,7 @@ public partial class GameLuaInterface
 	private static CoolDownComponet.OnOver SetCoolDownComponetOverCallback(System.IntPtr L, int nCallBackIndex)
 	{
 		LuaDLL.lua_pushvalue(L, nCallBackIndex);
-		int callbackRef = LuaDLL.luaL_ref(L, -10000);
+		int callbackRef = LuaDLL.luaL_ref(L, LuaIndexes.LUA_REGISTRYINDEX);
 		return delegate()
 		{
 			if (wLua.L == null || callbackRef == -2)
@@ -172,8 +172,8 @@ public partial class GameLuaInterface
 				return;
 			}
 			System.IntPtr mainL = wLua.L.L;
-			LuaDLL.lua_rawgeti(mainL, -10000, callbackRef);
-			LuaDLL.luaL_unref(mainL, -10000, callbackRef);
+			LuaDLL.lua_rawgeti(mainL, LuaIndexes.LUA_REGISTRYINDEX, callbackRef);
+			LuaDLL.luaL_unref(mainL, LuaIndexes.LUA_REGISTRYINDEX, callbackRef);
 			callbackRef = -2;
 			if (LuaDLL.lua_isnil(mainL, -1) || !LuaDLL.lua_isfunction(mainL, -1))
 			{
@@ -363,7 +363,7 @@ public partial class GameLuaInterface
 			return 1;
 		}
 		LuaDLL.lua_pushvalue(L, 2);
-		int cb_luaFunctionRef = LuaDLL.luaL_ref(L, -10000);
+		int cb_luaFunctionRef = LuaDLL.luaL_ref(L, LuaIndexes.LUA_REGISTRYINDEX);
 		hUDFollowTarget.SetCBWhenVisible(cb_luaFunctionRef);
 		return 0;
 	}
@@ -726,8 +726,8 @@ public partial class GameLuaInterface
 		if (wLua.L != null)
 		{
 			System.IntPtr l = wLua.L.L;
-			LuaDLL.lua_rawgeti(l, -10000, callbackRef);
-			LuaDLL.luaL_unref(l, -10000, callbackRef);
+			LuaDLL.lua_rawgeti(l, LuaIndexes.LUA_REGISTRYINDEX, callbackRef);
+			LuaDLL.luaL_unref(l, LuaIndexes.LUA_REGISTRYINDEX, callbackRef);
 			if (LuaDLL.lua_isfunction(l, -1))
 			{
 				wLua.L.PCall(0, 0);
@@ -742,7 +742,7 @@ public partial class GameLuaInterface
     [MonoPInvokeCallback(typeof(lua_CFunction))]
 	public static int UnloadUnusedAssets(System.IntPtr L)
 	{
-		int num = LuaDLL.luaL_ref(L, -10000);
+		int num = LuaDLL.luaL_ref(L, LuaIndexes.LUA_REGISTRYINDEX);
 		EntryPoint.Instance.StartCoroutine(GameLuaInterface.UnloadUnusedAssetsCoroutine(num));
 		return 0;
 	}

@@ -140,15 +140,15 @@ public partial class GameLuaInterface
     private static OnEntryDisappear SetEntryDisappearCallback(IntPtr L, int nCallBackIndex)
     {
         LuaDLL.lua_pushvalue(L, nCallBackIndex);
-        int callbackRef = LuaDLL.luaL_ref(L, -10000);
+        int callbackRef = LuaDLL.luaL_ref(L, LuaIndexes.LUA_REGISTRYINDEX);
 
         return (Vector3 pos) =>
         {
             if (wLua.L == null || callbackRef == -2)
                 return;
             System.IntPtr mainL = wLua.L.L;
-            LuaDLL.lua_rawgeti(mainL, -10000, callbackRef);
-            LuaDLL.luaL_unref(mainL, -10000, callbackRef);
+            LuaDLL.lua_rawgeti(mainL, LuaIndexes.LUA_REGISTRYINDEX, callbackRef);
+            LuaDLL.luaL_unref(mainL, LuaIndexes.LUA_REGISTRYINDEX, callbackRef);
             callbackRef = -2;
 
             LuaStatic.WriteVector3ToLua(mainL, pos);

@@ -34,7 +34,7 @@ namespace LuaInterface
 
         public static LuaRegistryRef CreateRef(IntPtr L)
         {
-            int funRef = LuaDLL.luaL_ref(L, -10000);
+            int funRef = LuaDLL.luaL_ref(L, LuaIndexes.LUA_REGISTRYINDEX);
             return new LuaRegistryRef(L, funRef);
         }
 
@@ -51,7 +51,7 @@ namespace LuaInterface
             }
             else
             {
-                LuaDLL.lua_rawgeti(L, -10000, m_refValue);
+                LuaDLL.lua_rawgeti(L, LuaIndexes.LUA_REGISTRYINDEX, m_refValue);
             }
         }
 
@@ -62,7 +62,7 @@ namespace LuaInterface
             {
                 if (L == m_L)
                 {
-                    LuaDLL.luaL_unref(wLua.L.L, -10000, m_refValue);
+                    LuaDLL.luaL_unref(wLua.L.L, LuaIndexes.LUA_REGISTRYINDEX, m_refValue);
                 }
                 else
                 {

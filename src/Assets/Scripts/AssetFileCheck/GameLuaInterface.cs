@@ -364,8 +364,8 @@ public partial class GameLuaInterface  {
         try
         {
             LuaDLL.lua_pushvalue(L, 1);
-            int funcRef = LuaDLL.luaL_ref(L, -10000);
-            LuaDLL.lua_rawgeti(L, -10000, funcRef);
+            int funcRef = LuaDLL.luaL_ref(L, LuaIndexes.LUA_REGISTRYINDEX);
+            LuaDLL.lua_rawgeti(L, LuaIndexes.LUA_REGISTRYINDEX, funcRef);
             if (LuaDLL.lua_isnil(L, -1))
             {
                 LuaDLL.lua_pop(L, 1);
@@ -374,7 +374,7 @@ public partial class GameLuaInterface  {
             }
             else
             {
-                LuaDLL.luaL_unref(L, -10000, funcRef);
+                LuaDLL.luaL_unref(L, LuaIndexes.LUA_REGISTRYINDEX, funcRef);
                 {
                     wLua.L.Call(0);
                     LuaDLL.lua_pushboolean(L, true);

@@ -264,7 +264,7 @@ namespace LuaGenerated
             }
 
             LuaDLL.lua_pushvalue(L, 2);
-            int id = LuaDLL.luaL_ref(L, -10000);
+            int id = LuaDLL.luaL_ref(L, LuaIndexes.LUA_REGISTRYINDEX);
             o.SetCBWhenVisible(id);
             return 0;
         }

@@ -221,13 +221,13 @@ public partial class GameLuaInterface
 
     static void CreateCacheTable(IntPtr L, string tablename)
     {
-        LuaDLL.lua_getfield(L, -10000, tablename);
+        LuaDLL.lua_getfield(L, LuaIndexes.LUA_REGISTRYINDEX, tablename);
         if (LuaDLL.lua_isnil(L, -1))
         {
             LuaDLL.lua_pop(L, 1);
             LuaDLL.lua_newtable(L);
             LuaDLL.lua_pushvalue(L, -1);
-            LuaDLL.lua_setfield(L, -10000, tablename);
+            LuaDLL.lua_setfield(L, LuaIndexes.LUA_REGISTRYINDEX, tablename);
         }
     }
 

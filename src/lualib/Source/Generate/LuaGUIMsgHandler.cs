@@ -154,9 +154,9 @@ namespace LuaGenerated {
                 }
 
                 LuaDLL.lua_pushvalue(L, 2);
-                int p2 = LuaDLL.luaL_ref(L, -10000);
+                int p2 = LuaDLL.luaL_ref(L, LuaIndexes.LUA_REGISTRYINDEX);
                 LuaDLL.lua_pushvalue(L, 3);
-                int p3 = LuaDLL.luaL_ref(L, -10000);
+                int p3 = LuaDLL.luaL_ref(L, LuaIndexes.LUA_REGISTRYINDEX);
                 obj.SetMsgTable(p2, p3);
 
                 return 0;

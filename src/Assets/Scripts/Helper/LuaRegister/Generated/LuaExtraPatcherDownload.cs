@@ -33,7 +33,7 @@ namespace LuaGenerated
             if ( LuaDLL.lua_isfunction( L, 6 ) || LuaDLL.lua_istable( L, 6 ) )
             {
                 LuaDLL.lua_pushvalue( L, 6 );
-                func5 = new LuaInterface.LUACALLBACKFUNC( LuaDLL.luaL_ref( L, -10000 ) );
+                func5 = new LuaInterface.LUACALLBACKFUNC( LuaDLL.luaL_ref( L, LuaIndexes.LUA_REGISTRYINDEX ) );
             }
 
             obj.Download(arg0, arg1, arg2, arg3, func5);

@@ -139,7 +139,7 @@ namespace LuaGenerated {
 			    return 1;
 			}
 			LuaDLL.lua_pushvalue(L, 7);
-			int arg5 = LuaDLL.luaL_ref(L, -10000);
+			int arg5 = LuaDLL.luaL_ref(L, LuaIndexes.LUA_REGISTRYINDEX);
 			
 			if(!bIsVector) {
 				obj.Fly(arg0, arg1.transform, arg2, arg3, arg4, arg5);
