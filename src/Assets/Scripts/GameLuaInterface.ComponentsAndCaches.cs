@@ -167,14 +167,14 @@ public partial class GameLuaInterface
 		int callbackRef = LuaDLL.luaL_ref(L, LuaIndexes.LUA_REGISTRYINDEX);
 		return delegate()
 		{
-			if (wLua.L == null || callbackRef == -2)
+			if (wLua.L == null || callbackRef == LUAREF.LUA_NOREF)
 			{
 				return;
 			}
 			System.IntPtr mainL = wLua.L.L;
 			LuaDLL.lua_rawgeti(mainL, LuaIndexes.LUA_REGISTRYINDEX, callbackRef);
 			LuaDLL.luaL_unref(mainL, LuaIndexes.LUA_REGISTRYINDEX, callbackRef);
-			callbackRef = -2;
+			callbackRef = LUAREF.LUA_NOREF;
 			if (LuaDLL.lua_isnil(mainL, -1) || !LuaDLL.lua_isfunction(mainL, -1))
 			{
 				LuaDLL.lua_pop(mainL, 1);

@@ -144,12 +144,12 @@ public partial class GameLuaInterface
 
         return (Vector3 pos) =>
         {
-            if (wLua.L == null || callbackRef == -2)
+            if (wLua.L == null || callbackRef == LUAREF.LUA_NOREF)
                 return;
             System.IntPtr mainL = wLua.L.L;
             LuaDLL.lua_rawgeti(mainL, LuaIndexes.LUA_REGISTRYINDEX, callbackRef);
             LuaDLL.luaL_unref(mainL, LuaIndexes.LUA_REGISTRYINDEX, callbackRef);
-            callbackRef = -2;
+            callbackRef = LUAREF.LUA_NOREF;
 
             LuaStatic.WriteVector3ToLua(mainL, pos);
             wLua.L.Call(1);

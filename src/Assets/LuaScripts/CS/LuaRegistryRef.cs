@@ -8,7 +8,7 @@ namespace LuaInterface
     {
         IntPtr m_L;
 
-        int m_refValue = -2;
+        int m_refValue = LUAREF.LUA_NOREF;
 
         private LuaRegistryRef(IntPtr L, int funcRef)
 		{
@@ -20,7 +20,7 @@ namespace LuaInterface
         {
             get
             {
-                return m_refValue != -2;
+                return m_refValue != LUAREF.LUA_NOREF;
             }
         }
 
@@ -28,7 +28,7 @@ namespace LuaInterface
         {
             get
             {
-                return m_refValue != -2 && m_refValue != -1;
+                return m_refValue != LUAREF.LUA_NOREF && m_refValue != LUAREF.LUA_REFNIL;
             }
         }
 
@@ -70,7 +70,7 @@ namespace LuaInterface
                 }
             }
             m_L = IntPtr.Zero;
-            m_refValue = -2;
+            m_refValue = LUAREF.LUA_NOREF;
         }
 
         ~LuaRegistryRef()

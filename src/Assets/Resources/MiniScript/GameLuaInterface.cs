@@ -120,11 +120,11 @@ public partial class GameLuaInterface
 		string backtrace = string.Empty;
 		Action<UnityEngine.Object> callback = delegate(UnityEngine.Object asset)
 		{
-			if (wLua.L == null || callbackRef == -2)return;
+			if (wLua.L == null || callbackRef == LUAREF.LUA_NOREF)return;
 			System.IntPtr mainL = wLua.L.L;
 			LuaDLL.lua_rawgeti(mainL, LuaIndexes.LUA_REGISTRYINDEX, callbackRef);
 			LuaDLL.luaL_unref(mainL, LuaIndexes.LUA_REGISTRYINDEX, callbackRef);
-			callbackRef = -2;
+			callbackRef = LUAREF.LUA_NOREF;
 			if (LuaDLL.lua_isnil(mainL, -1))
 			{
 				LuaDLL.lua_pop(mainL, 1);
@@ -255,12 +255,12 @@ public partial class GameLuaInterface
 		int callbackRef = LuaInterface.LuaDLL.luaL_ref(L, LuaInterface.LuaIndexes.LUA_REGISTRYINDEX);
 		return delegate(BehaviorFinishState FinishState)
 		{
-			if (wLua.L == null || callbackRef == -2)return;
+			if (wLua.L == null || callbackRef == LUAREF.LUA_NOREF)return;
 			System.IntPtr mainL = wLua.L.L;
 			if (FinishState == BehaviorFinishState.Clear)
 			{
 				LuaInterface.LuaDLL.luaL_unref(mainL, LuaInterface.LuaIndexes.LUA_REGISTRYINDEX, callbackRef);
-				callbackRef = -2;
+				callbackRef = LUAREF.LUA_NOREF;
 			}
 			else
 			{
@@ -268,7 +268,7 @@ public partial class GameLuaInterface
 				LuaInterface.LuaDLL.luaL_unref(mainL, LuaInterface.LuaIndexes.LUA_REGISTRYINDEX, callbackRef);
 				LuaInterface.LuaDLL.lua_pushinteger(mainL, (int)FinishState);
 				wLua.L.Call(1);
-				callbackRef = -2;
+				callbackRef = LUAREF.LUA_NOREF;
 			}
 		};
 	}
@@ -402,7 +402,7 @@ public partial class GameLuaInterface
         int cancelRef;
         if (LuaInterface.LuaDLL.lua_isnil(L, 5))
         {
-            cancelRef = -2;
+            cancelRef = LUAREF.LUA_NOREF;
         }
         else
         {
@@ -431,7 +431,7 @@ public partial class GameLuaInterface
 		int cancelRef;
 		if (LuaInterface.LuaDLL.lua_isnil(L, 4))
 		{
-			cancelRef = -2;
+			cancelRef = LUAREF.LUA_NOREF;
 		}
 		else
 		{
@@ -460,7 +460,7 @@ public partial class GameLuaInterface
 		int cancelRef;
 		if (LuaInterface.LuaDLL.lua_isnil(L, 4))
 		{
-			cancelRef = -2;
+			cancelRef = LUAREF.LUA_NOREF;
 		}
 		else
 		{

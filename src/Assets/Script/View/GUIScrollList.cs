@@ -10,10 +10,10 @@ using LuaInterface;
 
 public class GUIScrollList : MonoBehaviour {
     private GUIMsgHandler mMsgHandler;
-    private int mUpdateFuncRef = -2;
+    private int mUpdateFuncRef = LUAREF.LUA_NOREF;
 
     void onUpdateItem(Transform item, int idx) {
-        if (item && mUpdateFuncRef != -2) {
+        if (item && mUpdateFuncRef != LUAREF.LUA_NOREF) {
             LuaDLL.lua_rawgeti(wLua.L.L, LuaIndexes.LUA_REGISTRYINDEX, mUpdateFuncRef);
             LuaStatic.AddGameObject2Lua(wLua.L.L, item.gameObject);
             LuaDLL.lua_pushinteger(wLua.L.L, idx + 1);

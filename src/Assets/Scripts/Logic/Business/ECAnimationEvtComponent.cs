@@ -6,7 +6,7 @@ using LuaInterface;
 /// </summary>
 public class ECAnimationEvtComponent : MonoBehaviour
 {
-    int m_luaObjRef = -2;
+    int m_luaObjRef = LUAREF.LUA_NOREF;
 
     public void InitObjRef(int luaObjRef)
     {
@@ -15,9 +15,9 @@ public class ECAnimationEvtComponent : MonoBehaviour
 
     public void Unref()
     {
-        if (m_luaObjRef != -2 && wLua.L != null)
+        if (m_luaObjRef != LUAREF.LUA_NOREF && wLua.L != null)
             LuaDLL.luaL_unref(wLua.L.L, LuaIndexes.LUA_REGISTRYINDEX, m_luaObjRef);
-        m_luaObjRef = -2;
+        m_luaObjRef = LUAREF.LUA_NOREF;
     }
 
     void OnDestroy()

@@ -19,7 +19,7 @@ public partial class ECObjectComponent
         public float rangeZ;
     }
 
-    int m_luaObjRef = -2;
+    int m_luaObjRef = LUAREF.LUA_NOREF;
     bool m_bRegisterToCoordMgr = false;
     ECTimerList m_TimerList = null;
     ECBehavior[] m_Behaviors = new ECBehavior[(int)BehaviorType.NumType];
@@ -128,8 +128,8 @@ public partial class ECObjectComponent
 
     void UnrefObj()
     {
-        if (m_luaObjRef != -2 && wLua.L != null)
+        if (m_luaObjRef != LUAREF.LUA_NOREF && wLua.L != null)
             LuaDLL.luaL_unref(wLua.L.L, LuaIndexes.LUA_REGISTRYINDEX, m_luaObjRef);
-        m_luaObjRef = -2;
+        m_luaObjRef = LUAREF.LUA_NOREF;
     }
 }
