@@ -30,8 +30,7 @@ public class BehaviorTests
     {
         using (var lua = Hero())
         {
-            // from a coroutine: the finish is called on the main state
-            Assert.True(wLua.L.DoString("coroutine.wrap(function() GameUtil.AddBehavior(hero, 0, 3, 0, 4, 15, Finished('move')) end)()"), lua.Log);
+            Assert.True(wLua.L.DoString("GameUtil.AddBehavior(hero, 0, 3, 0, 4, 15, Finished('move'))"), lua.Log);
             Frames(5);
             Vector3 halfway = GameObject.Find("hero").transform.position;
             Frames(6);
@@ -39,6 +38,10 @@ public class BehaviorTests
             Assert.Equal(2.5f, halfway.magnitude, 3);
             Assert.Equal(new Vector3(3f, 0f, 4f), GameObject.Find("hero").transform.position);
             Assert.Equal("move 1 ", lua.Global("finished"));
+            // added from a coroutine: its finish is called on the main state
+            Assert.True(wLua.L.DoString("coroutine.wrap(function() GameUtil.AddBehavior(hero, 0, 3, 0, 5, 15, Finished('back')) end)()"), lua.Log);
+            Frames(4);
+            Assert.Equal("move 1 back 1 ", lua.Global("finished"));
             Assert.True(wLua.L.DoString("assert(not pcall(GameUtil.AddBehavior, hero, 42, 1, 2, 3, 4) and not pcall(GameUtil.AddBehavior, hero, -1, 1, 2, 3, 4))"), lua.Log);
             Object.DestroyImmediate(GameObject.Find("hero"));
         }

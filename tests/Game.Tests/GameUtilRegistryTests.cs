@@ -117,11 +117,13 @@ public class GameUtilRegistryTests
         {
             Assert.True(wLua.L.DoString(@"
                 sync = GameUtil.SyncLoad('gameutiltests/note').name
-                coroutine.wrap(function() GameUtil.AsyncLoad('gameutiltests/letter', function(asset) async = asset.name end) end)()"), lua.Log);
+                GameUtil.AsyncLoad('gameutiltests/letter', function(asset) async = asset.name end)
+                coroutine.wrap(function() GameUtil.AsyncLoad('gameutiltests/note', function(asset) from_coroutine = asset.name end) end)()"), lua.Log);
 
             Assert.Equal("note", lua.Global("sync"));
-            AssetTests.FramesUntil(() => lua.Global("async") != null);
+            AssetTests.FramesUntil(() => lua.Global("async") != null && lua.Global("from_coroutine") != null);
             Assert.Equal("letter", lua.Global("async"));
+            Assert.Equal("note", lua.Global("from_coroutine"));
         }
     }
 
