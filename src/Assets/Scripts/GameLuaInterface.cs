@@ -70,8 +70,7 @@ public partial class GameLuaInterface
 
         System.Object obj = null;
 
-        IntPtr self = new IntPtr();
-        self = LuaDLL.lua_touserdata(L, 1);
+        IntPtr self = LuaDLL.lua_touserdata(L, 1);
 
         GameObject go = null;
         obj = null;
@@ -98,8 +97,7 @@ public partial class GameLuaInterface
         int duration = (int)LuaDLL.lua_tonumber(L, 4);
         float speed = (float)LuaDLL.lua_tonumber(L, 5);
         float gravity = (float)LuaDLL.lua_tonumber(L, 6);
-        Vector3 offset = new Vector3();
-        offset = LuaStatic.ReadVector3FromLua(L, 7);
+        Vector3 offset = LuaStatic.ReadVector3FromLua(L, 7);
         bool is_camera_follow = LuaDLL.lua_toboolean(L, 8);
 
         List<MoveSegmentInfo> move_segs = new List<MoveSegmentInfo>();
@@ -160,10 +158,8 @@ public partial class GameLuaInterface
     [MonoPInvokeCallback(typeof(lua_CFunction))]
     public static int Get3DPosLerp(IntPtr L)
     {
-        Vector3 start = new Vector3();
-        start = LuaStatic.ReadVector3FromLua(L, 1);
-        Vector3 dest = new Vector3();
-        dest = LuaStatic.ReadVector3FromLua(L, 2);
+        Vector3 start = LuaStatic.ReadVector3FromLua(L, 1);
+        Vector3 dest = LuaStatic.ReadVector3FromLua(L, 2);
         float fTotal = (float)LuaDLL.lua_tonumber(L, 3);
         float fCur = (float)LuaDLL.lua_tonumber(L, 4);
 
@@ -174,7 +170,7 @@ public partial class GameLuaInterface
         dest.y = 0.0f;
 
         Vector3 vRet = Vector3.Slerp(start, dest, fCur / fTotal);
-        Vector3 temp = Vector3.Lerp(new Vector3(0.0f, y1), new Vector3(0.0f, y2), fCur / fTotal); ;
+        Vector3 temp = Vector3.Lerp(new Vector3(0.0f, y1), new Vector3(0.0f, y2), fCur / fTotal);
 
         vRet.y = temp.y;
 
@@ -186,8 +182,7 @@ public partial class GameLuaInterface
     [MonoPInvokeCallback(typeof(lua_CFunction))]
     public static int AddSkyBoxBehavior(IntPtr L)
     {
-        IntPtr self = new IntPtr();
-        self = LuaDLL.lua_touserdata(L, 1); // gameobject
+        IntPtr self = LuaDLL.lua_touserdata(L, 1); // gameobject
         GameObject go = null;
         System.Object obj = null;
         if (LuaStatic.GetObj(self, out obj))
@@ -790,8 +785,7 @@ public partial class GameLuaInterface
     [MonoPInvokeCallback(typeof(lua_CFunction))]
     public static int GetCoolDownData(IntPtr L)
     {
-        int nId = 0;
-        nId = LuaDLL.lua_tointeger(L, 1);
+        int nId = LuaDLL.lua_tointeger(L, 1);
 
         CoolDownItem cdi = ECGame.Instance.TimeMgr.GetCoolDownData(nId);
 
