@@ -29,6 +29,14 @@ public class EngineBindingTests
             LuaDLL.lua_setglobal(lua.L, "mesh");
             Assert.True(wLua.L.DoString("local v = mesh:GetVertices({}) vertices = #v .. ' ' .. v[2].y"), lua.Log);
             Assert.Equal("2 2", lua.Global("vertices"));
+            Funcs.AddObj(lua.L, new GameObject("fx").AddComponent<ParticleSystem>());
+            LuaDLL.lua_setglobal(lua.L, "fx");
+            Assert.True(wLua.L.DoString(@"
+                fx:SetCustomParticleData({ Vector4.new(1, 2, 3, 4) }, 0)
+                local d = {}
+                custom = fx:GetCustomParticleData(d, 0) .. ' ' .. #d .. ' ' .. d[1].w"), lua.Log);
+            Assert.Equal("1 1 4", lua.Global("custom"));
+            Object.DestroyImmediate(GameObject.Find("fx"));
         }
     }
 

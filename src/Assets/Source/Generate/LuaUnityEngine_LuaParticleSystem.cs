@@ -93,6 +93,12 @@ namespace LuaGenerated.LuaUnityEngine
 			particles = array0.ToArray();
 			int o;
 			o = self.GetParticles(particles);
+			for (int i = 0; i < o; i++)
+			{
+				LuaDLL.lua_pushinteger(L, i + 1);
+				LuaStatic.AddGameObject2Lua(L, particles[i]);
+				LuaDLL.lua_settable(L, 2);
+			}
 			LuaDLL.lua_pushinteger(L, o);
 			return 1; 
         }
@@ -162,6 +168,12 @@ namespace LuaGenerated.LuaUnityEngine
 			streamIndex = (UnityEngine.ParticleSystemCustomData)LuaDLL.lua_tointeger(L, 3); // UnityEngine.ParticleSystemCustomData
 			int o;
 			o = self.GetCustomParticleData(customData, streamIndex);
+			for (int i = 0; i < o; i++)
+			{
+				LuaDLL.lua_pushinteger(L, i + 1);
+				LuaStatic.WriteVector4ToLua(L, customData[i]);
+				LuaDLL.lua_settable(L, 2);
+			}
 			LuaDLL.lua_pushinteger(L, o);
 			return 1; 
         }
