@@ -93,6 +93,9 @@ public class UIEventTests
                 Tap(button);
                 Assert.Equal("login click button ", lua.Global("heard"));
 
+                // an argument that is no object is a script error, and the script goes on
+                Assert.True(wLua.L.DoString("untouched = tostring(pcall(handler.UnTouch, handler, 'button'))"), lua.Log);
+                Assert.Equal("false", lua.Global("untouched"));
                 Assert.True(wLua.L.DoString("heard = '' handler:UnTouch(button)"), lua.Log);
                 Tap(button);
                 Assert.Equal("", lua.Global("heard"));

@@ -11,25 +11,37 @@ namespace LuaGenerated {
 
         [MonoPInvokeCallback(typeof(lua_CFunction))]
         public static int UnTouch(IntPtr L) {
-            GUIMsgHandler obj = Funcs.GetObj(L, 1) as GUIMsgHandler;
+            string error;
 
-            if (obj == null) {
-                LuaStatic.traceback(L, "nullobj call");
-                LuaDLL.lua_error(L);
+            try {
+                GUIMsgHandler obj = Funcs.GetObj(L, 1) as GUIMsgHandler;
 
-                return 1;
+                if (obj == null) {
+                    LuaStatic.traceback(L, "nullobj call");
+                    LuaDLL.lua_error(L);
+
+                    return 1;
+                }
+
+                GameObject go = null;
+                if (!LuaDLL.lua_isnil(L, 2)) {
+                    go = (GameObject)Funcs.GetObj(L, 2);
+                } else {
+                    go = null;
+                }
+
+                obj.UnTouch(go);
+
+                return 0;
+
+            } catch (Exception e) {
+                error = e.ToString();
             }
 
-            GameObject go = null;
-            if (!LuaDLL.lua_isnil(L, 2)) {
-                go = (GameObject)Funcs.GetObj(L, 2);
-            } else {
-                go = null;
-            }
+            LuaStatic.traceback(L, error);
+            LuaDLL.lua_error(L);
 
-            obj.UnTouch(go);
-
-            return 0;
+            return 1;
         }
 
         [MonoPInvokeCallback(typeof(lua_CFunction))]
